@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Chance card subtype; UseCard currently has no effect.
+/// </summary>
+public class DefenseCard : ChanceCard
+{
+	public override void UseCard()
+	{
+	}
+}

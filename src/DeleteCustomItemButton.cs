@@ -1,0 +1,21 @@
+using UnityEngine;
+using Assets.Script.Common;
+using P31RestKit;
+using telnorix.proto.msg;
+using Fogs.ProtoHelper;
+
+public class DeleteCustomItemButton : MonoBehaviour {
+    public ulong index;
+    public string phrase;
+    /// <summary>
+    /// Only records which phrase to delete and opens the confirm page; the removal happens after
+    /// that page is confirmed.
+    /// </summary>
+    void OnClick()
+    {
+        CommonFunction.DebugLog("index:  " + index);
+        CommonFunction.DebugLog("phrase: " + phrase)
+;       UISystem.Instance.ChatUI.Deleteindex = index;
+        UISystem.Instance.ChatUI._ui.DeleteCustomPage.SetActive(true);
+    }
+}
