@@ -1,7 +1,6 @@
 using UnityEngine;
 using telnorix.proto.msg;
 using telnorix.proto.config;
-using Attribute = telnorix.proto.config.Attribute;
 public class AddFriendItem : MonoBehaviour {
 	public BaseInfo friend;
 	public UIButton addFriend, email;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Tool;
 using Assets.Script.Common;
 
 /// <summary>

@@ -1,10 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
 using Assets.Script.Common;
-using ilm;
 using UnityEngine;
 using ProtoBuf;
-using Proto;
 using System;
 
 public class ChatUIControl : UIBase

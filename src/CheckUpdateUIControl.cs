@@ -1,10 +1,6 @@
 using UnityEngine;
 using Assets.Script.Common;
-using P31RestKit;
 using telnorix.proto.msg;
-using Fogs.ProtoHelper;
-using Com.Fogs.Network;
-using Fogs.Configuration;
 
 /// <summary>
 /// Drives the check, download prompt and resource progress states of the update screen.

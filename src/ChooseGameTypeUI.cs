@@ -1,11 +1,7 @@
 using UnityEngine;
 using Assets.Script.Common;
-using P31RestKit;
 using telnorix.proto.msg;
-using Fogs.ProtoHelper;
 using System.Collections.Generic;
-using Com.Fogs.Network;
-using Fogs.Configuration;
 /// <summary>
 /// Holds references to the mode selection screen; all lookups assume the prefab hierarchy under
 /// ChooseGameTypeUI.

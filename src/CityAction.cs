@@ -9,6 +9,11 @@ using Assets.Script.Common;
 /// </summary>
 public class CityAction : CeilAction
 {
+    //城市等级，CityLevel 4 为地标
+    public enum BuildLevel
+    {
+        BL_5_BONUS = 4
+    }
     public string CityName;
     public UILabel LandPrice;
 	public GameObject _buildingPrefab0;

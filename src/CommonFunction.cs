@@ -609,7 +609,7 @@ public static class CommonFunction
     /// <param name="number">数值</param>  
     /// <param name="units">单位</param>  
     /// <returns></returns>  
-    public static string CutNumber(int number, int units)
+    public static string CutNumber(int number, int units = 10000)
     {
         // units ≤ 0 is treated as 1. At or above units the value is integer-divided and suffixed
         // "万". For example, 25000 with units 10000 gives "2万".

@@ -1,8 +1,6 @@
 using UnityEngine;
 using Assets.Script.Common;
-using P31RestKit;
 using telnorix.proto.msg;
-using Fogs.ProtoHelper;
 
 /// <summary>
 /// One slot in the custom phrase list; slot 0 with no stored phrase doubles as the add button.

@@ -1,8 +1,6 @@
 using UnityEngine;
 using Assets.Script.Common;
-using P31RestKit;
 using telnorix.proto.msg;
-using Fogs.ProtoHelper;
 
 public class DeleteCustomItemButton : MonoBehaviour {
     public ulong index;

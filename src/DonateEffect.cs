@@ -4,8 +4,6 @@ using Assets.Script.Common;
 using UnityEngine;
 using telnorix.proto.msg;
 using telnorix.proto.config;
-using StateEnum = MapBlock.StateEnum;
-using NameGrade = MapBlock.NameGrade;
 
 /// <summary>
 /// 土地改色动画.

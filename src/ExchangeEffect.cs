@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using P31RestKit;
 
 /// <summary>
 /// Shows a swap in two stages: land1's buildings or park in oldcolor, then after one second land2's

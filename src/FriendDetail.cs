@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using telnorix.proto.msg;
-using Rabit;
-using telnorix.proto.def;
 
 public class FriendDetail : MonoBehaviour
 {

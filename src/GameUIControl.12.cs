@@ -2,19 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Assets.Script.Common;
 
-public class GameUIControl : UIBase
+public partial class GameUIControl : UIBase
 {
-    public GameUI _ui;
-
-    /// <summary>
-    /// 想要掷出的骰子点数
-    /// </summary>
-    public int GuideWantedDiceNum = 0;
-
-    /// <summary>
-    /// 是否可以点击
-    /// </summary>
-    public bool GuideCanClick = false;
     /// <summary>
     /// 显示引导UI
     /// </summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using ProtoBuf;
-using StaticConfig;
 using telnorix.proto.msg;
 using Assets.Script.Common;
 using telnorix.proto.config;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using telnorix.proto.msg;
 using telnorix.proto.config;
-using telnorix.proto.def;
 using Assets.Script.Common;
 
 public partial class GameUIControl : UIBase {

@@ -1,19 +1,12 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Msg.ClientMessage;
-using com.fogs.eventsystem;
 using telnorix.proto.msg;
-using com.fogs.proto.msg;
 using telnorix.proto.config;
-using LitJson;
-using com.fogs.resourceManager;
 
 public partial class GameUIControl : UIBase {
 
 
 
-    public GameUI _ui;
-    
     /// <summary>
     /// 显示玩家信息资产  头像等级
     /// </summary>

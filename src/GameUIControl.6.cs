@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Assets.Script.Common;
-using DataTable;
 using telnorix.proto.msg;
 public partial class GameUIControl : UIBase
 {

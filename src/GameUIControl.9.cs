@@ -1,6 +1,5 @@
 using UnityEngine;
 using telnorix.proto.msg;
-using Mono.Xml;
 
 public partial class GameUIControl : UIBase
 {

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Assets.Script.Common;
-using Assets.Script.GameLogic;
-using Assets.Script.GameLogic.Cell;
 using telnorix.proto.msg;
-using game.main;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using Assets.Script.Common;
 using telnorix.proto.msg;
-using P31RestKit;
 public class HallNetwork
 {
 

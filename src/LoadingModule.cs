@@ -3,10 +3,7 @@ using System;
 using telnorix.proto.msg;
 using Assets.Script.Common.StateMachine;
 using telnorix.proto.config;
-using Wuxia;
-using telnorix.proto.def;
 using Assets.Script.Common;
-using Assets.Script.Singleton;
 /// <summary>
 /// Singleton that drives the login-to-lobby flow: it handles the platform handshake, the
 /// enter-platform result, character creation, reconnecting to a running match, match start and

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using ProtoBuf;
 using telnorix.proto.msg;
-using Animation;
 
 /// <summary>
 /// 登录模块

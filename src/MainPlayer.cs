@@ -1,4 +1,3 @@
-using Assets.Script.Common.Tools;
 using telnorix.proto.msg;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using System;
 using Assets.Script.Common;
-using Mogo.Util;
 using UnityEngine;
 
 public class MessageBoxUIControl : UIBase

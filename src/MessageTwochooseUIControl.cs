@@ -1,5 +1,4 @@
 using Assets.Script.Common;
-using Mogo.Util;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using UnityEngine;
-using com.mobileMM;
 
 /// <summary>
 /// Adds only the shared instance; every other member comes from SDKBase.

@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using telnorix.proto.msg;
 using telnorix.proto.config;
-using P31RestKit;
 
 
 //我的行囊
@@ -114,7 +113,7 @@ public class MyChestModule : Singleton<MyChestModule>
         // Runs after EquipOnList is complete so the model is dressed in the final set.
         InitAvatarEquip();
 
-        if (Singleton<UISystem>.Instance.UIIsOpen(UIName.HallUI))
+        if (Singleton<UISystem>.Instance.UIIsOpen(HallUI.UIName))
         {
             Singleton<UISystem>.Instance.HallUI.SetFashionNotice();
         }
@@ -212,7 +211,7 @@ public class MyChestModule : Singleton<MyChestModule>
         if (UpdateItemUI != null)
         { UpdateItemUI(); }
 
-        if (Singleton<UISystem>.Instance.UIIsOpen(UIName.FashionUI))
+        if (Singleton<UISystem>.Instance.UIIsOpen(FashionUI.UIName))
         {
             Singleton<UISystem>.Instance.FashionUI.MyChestView();
             Singleton<UISystem>.Instance.FashionUI.AutoAddMyClosetItems();
@@ -231,7 +230,7 @@ public class MyChestModule : Singleton<MyChestModule>
 
         if (equipDue.first_send == 1)
         {
-            Singleton<UISystem>.Instance.ShowGameUI(UIName.EquipDueUI);
+            Singleton<UISystem>.Instance.ShowGameUI(EquipDueUI.UIName);
             Singleton<UISystem>.Instance.EquipDueUI.SetInfo(equipDue);
         }
         for (int i = 0; i < equipDue.avatar_list.Count; i++)
@@ -418,7 +417,7 @@ public class MyChestModule : Singleton<MyChestModule>
         else
             CommonFunction.DebugLog("MyChestModule.Instance.UpdateItemUI ==null", UnityEngine.LogType.Log);
 
-        if (Singleton<UISystem>.Instance.OpeningUI.Contains(UIName.FashionUI))
+        if (Singleton<UISystem>.Instance.OpeningUI.Contains(FashionUI.UIName))
         {
             Singleton<UISystem>.Instance.FashionUI.MyChestView();
         }
@@ -686,7 +685,7 @@ public class MyChestModule : Singleton<MyChestModule>
         // Which parts are cleared depends on gender; parts 11 to 16 are always cleared.
         if (Singleton<FashionModule>.Instance.TakeOffAvatar != null)
         {
-            if (Singleton<MainPlayer>.Instance.Gender == UserBase.Gender_Male)
+            if (Singleton<MainPlayer>.Instance.Gender == (int)LoginModule.ChooseGener.boy)
             {
                 //男性
                 Singleton<FashionModule>.Instance.TakeOffAvatar(DataLookupsDefine.AVATAR_PART_HAIR);

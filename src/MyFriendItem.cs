@@ -1,6 +1,5 @@
 using UnityEngine;
 using telnorix.proto.msg;
-using P31RestKit;
 
 /// <summary>
 /// Row for one friend; friend must be assigned before Start runs, since Start calls Initialize

@@ -2,7 +2,6 @@ using System;
 
 using Assets.Script.Common;
 
-using com.fogs.p31restkit;
 
 using telnorix.proto.msg;
 

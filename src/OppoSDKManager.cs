@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using UnityEngine;
-using com.mobileMM;
 
 public class OppoSDKManager : SDKBase 
 {

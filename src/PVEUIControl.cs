@@ -365,7 +365,7 @@ public class PVEUIControl : UIBase
             {
                 case ItemTypeEnum.Avatar_Female:
                     //显示女号
-                    if (Singleton<MainPlayer>.Instance.Gender == Sex.GIRL && index < _awardsIcon.Count)
+                    if (Singleton<MainPlayer>.Instance.Gender == (int)LoginModule.ChooseGener.girl && index < _awardsIcon.Count)
                     {
                         iconPath = "avatarICON/" + dataList[i].icon;
 
@@ -379,7 +379,7 @@ public class PVEUIControl : UIBase
                     break;
                 case ItemTypeEnum.Avatar_Male:
                     //显示男号
-                    if (Singleton<MainPlayer>.Instance.Gender == Sex.BOY && index < _awardsIcon.Count)
+                    if (Singleton<MainPlayer>.Instance.Gender == (int)LoginModule.ChooseGener.boy && index < _awardsIcon.Count)
                     {
                         iconPath = "avatarICON/" + dataList[i].icon;
 

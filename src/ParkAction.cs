@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Assets.Script.Common;
-using Assets.Script.GameLogic.Net.GameServer;
 using telnorix.proto.msg;
 
 /// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using telnorix.proto.config;
 using telnorix.proto.msg;
-using sproto;
 
 /// <summary>
 /// Item record holding its stats and its list of skills.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using P31RestKit;
 
 /// <summary>
 /// One grid cell of the prop bag. The cell's 1-based position Index comes from Line and Row, and

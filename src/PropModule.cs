@@ -375,7 +375,7 @@ public class PropModule : Singleton<PropModule>
 				Singleton<UISystem>.Instance.ShadeUI.ShowProperty(mainProp);
 			}
 
-			if (showCardTpye == ShowCardTpye.ItemCard)
+			if (showCardTpye == ShowCardTpye.NormalCard)
 			{
 				Singleton<UISystem>.Instance.PropUI.InstantiationStrengthPropeffect();
 			}
@@ -756,7 +756,7 @@ public class PropModule : Singleton<PropModule>
 	
 	public enum ShowCardTpye
 	{
-		ItemCard,
+		NormalCard,
 		SpecialCard,
 		NULL	
 	}

@@ -102,7 +102,7 @@ public class RankDetialUIItem : MonoBehaviour
         if (data.avatarID1!="0")
         {
             string iconID1;
-            if (Singleton<MainPlayer>.Instance.Gender == (int)GenderType.Female)
+            if (Singleton<MainPlayer>.Instance.Gender == (int)LoginModule.ChooseGener.girl)
             {
                 iconID1 = Boot.Instance.AvatarConfigDate.GetAvatarDate(data.avatarID1F).Icon;
             }
@@ -115,7 +115,7 @@ public class RankDetialUIItem : MonoBehaviour
             if (data.avatarID2!="0")
             {
                 string iconID2 = null;
-                if (Singleton<MainPlayer>.Instance.Gender == (int)GenderType.Female)
+                if (Singleton<MainPlayer>.Instance.Gender == (int)LoginModule.ChooseGener.girl)
                 {
                     iconID2 = Boot.Instance.AvatarConfigDate.GetAvatarDate(data.avatarID2F).Icon;
                 }

@@ -470,7 +470,7 @@ public class RankItem : MonoBehaviour
         // With no photo found the default picture for the player's gender is used.
         if (vTex == null)//如果未找到玩家头像
         {
-            if (mPlayerData.gender == (int)GenderType.Female)//性别为女
+            if (mPlayerData.gender == (int)LoginModule.ChooseGener.girl)//性别为女
             {
                 vTex = MonoSingleton<UpLoadFileManager>.Instance.mWomanPic;
             }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using telnorix.proto.msg;
-using P31RestKit;
 using Assets.Script.Common;
 
 /// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 using telnorix.proto.msg;
 using System.Collections.Generic;
 using Assets.Script.Common.StateMachine;
-using Game.Table;
 using Assets.Script.Common;
 using Scheduler = Assets.Script.Common.Scheduler;
 
@@ -777,7 +776,7 @@ public class RoomModule : Singleton<RoomModule>
             {
                 
                     DeductHPItem hpscript = _go.GetComponent<DeductHPItem>();
-                    int hpcost = Singleton<UISystem>.Instance.PVEUI.CurrentLevelData.GetCostByType(Game.Table.CostTypeEnum.HP);
+                    int hpcost = Singleton<UISystem>.Instance.PVEUI.CurrentLevelData.GetCostByType(CostTypeEnum.HP);
                     hpscript.SetNumber(-hpcost);
                     _go.transform.parent = Singleton<UISystem>.Instance.PVEUI._ui.BeginGameBtnUIButton.transform;
                     _go.transform.localPosition = Vector3.zero;

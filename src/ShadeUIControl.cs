@@ -1,5 +1,4 @@
 using Assets.Script.Common.StateMachine;
-using telnorix.proto.def;
 using telnorix.proto.msg;
 using System.Collections.Generic;
 using UnityEngine;
@@ -19,6 +18,7 @@ public class ShadeUIControl : UIBase
         ChoosePropShade, //道具强化引导第8步
         ChooseOnePropShade, //道具强化引导第13步
         ChooseSecondPropShade, //道具强化引导第15步
+        Shade,
         NULL
     };
 

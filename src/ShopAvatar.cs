@@ -37,6 +37,13 @@ public class ShopAvatar
         Diamond = 1,
         Colorbean = 2
     }
+    //商城列表类型，与 FashionModule 请求里的 2、3、4 一致
+    public enum Shoptype
+    {
+        ClothingType = 2,
+        DecorateType = 3,
+        OtherType = 4
+    }
 
     
     

@@ -1,5 +1,4 @@
 using telnorix.proto.msg;
-using P31;
 using UnityEngine;
 
 /// <summary>

@@ -383,24 +383,24 @@ public class TalkingDataManager : Singleton<TalkingDataManager>
 				// still sent.
 				switch(cardType)
 				{
-					case (int)SummonType.One:
+					case (int)PropModule.CardType.Gold5:
 						name = "Gold5";
 						break;
-					case (int)SummonType.Twenty:
+					case (int)PropModule.CardType.Gold20:
 						name = "Gold20";
 						break;
-					case (int)SummonType.FDiamond:
+					case (int)PropModule.CardType.Diamond5:
 						name = "Diamond5";
 						isDianmond = true;
 						break;
-					case (int)SummonType.FFDiamond:
+					case (int)PropModule.CardType.Diamond20:
 						name = "Diamond20";
 						isDianmond = true;
 						break;
-					case (int)SummonType.New:
+					case (int)PropModule.CardType.Gold1:
 						name = "Gold1";
 						break;
-					case (int)SummonType.OneDiamond:
+					case (int)PropModule.CardType.Diamond1:
 						name = "Diamond1";
 						isDianmond = true;
 						break;

@@ -1445,7 +1445,7 @@ public class TaskAndMailUIControl : UIBase
         // dataCount - 1. With 5 configured messages, ids 1 to 4 can come back and id 5 never does.
         // Ids are 1-based.
         int i = Random.Range(1, dataCount);
-        CommometData data = Boot.Instance.SendMailMessageConfigData.GetCommomDate(i);
+        MailMessageDate data = Boot.Instance.SendMailMessageConfigData.GetCommomDate(i);
         string result = data.Message;
         return result;
     }

@@ -23,6 +23,9 @@ namespace telnorix.proto.msg
 		{
 			get { return _initcash; }
 		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   
 		[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PlayerCash")]
 		public partial class PlayerCash : global::ProtoBuf.IExtensible

@@ -5,14 +5,14 @@ using UnityEngine;
 /// </summary>
 
 [AddComponentMenu("NGUI/Examples/UIFollow TargetView")]
-public class UIFollowTargetView : MonoBehaviour
+public class UIFollowTarget : MonoBehaviour
 {
 	public Transform target;
 	Transform mTrans;
 	public Camera mGameCamera;
 	public Camera mUICamera;
 	private bool isGetModleBounds = false;
-	private float offY = 1.73f;
+	public float offY = 1.73f;
 	void Awake ()
 	{
 		mTrans = transform;

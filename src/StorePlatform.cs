@@ -1,0 +1,7 @@
+/// <summary>
+/// 商店平台。
+/// </summary>
+public enum StorePlatform
+{
+    None
+}

@@ -1,0 +1,102 @@
+// Stand-in for the host's part (what the Unity player does on the phone): makes the scene object "Boot"
+// with the Boot component, runs frames, delivers typed input in place of touches and prints the screen in
+// place of rendering. The Player program and the tests drive the game through this class.
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Threading;
+using UnityEngine;
+
+public sealed class GamePlayer
+{
+    public const float FrameTime = 1f / 30;
+
+    /// <summary>Starts the game as the Boot scene does: the platform SDK's Java side, then "Boot".</summary>
+    public void Start()
+    {
+        AndroidSDK.Install();
+        GameObject.Find("Boot").AddComponent<Boot>();
+        Host.Step(FrameTime);
+    }
+
+    /// <summary>Runs frames for this many seconds of game time; realTime paces them as a phone would.</summary>
+    public void Run(float seconds, bool realTime = false)
+    {
+        for (float t = 0; t < seconds; t += FrameTime)
+        {
+            Host.Step(FrameTime);
+            Thread.Sleep(realTime ? (int)(FrameTime * 1000) : 1);
+        }
+    }
+
+    /// <summary>A touch on the object at this path: NGUI's camera sends it OnClick.</summary>
+    public bool Click(string path)
+    {
+        GameObject go = Host.Find(path);
+        if (go == null) return false;
+        go.SendMessage("OnClick");
+        return true;
+    }
+
+    /// <summary>Text typed into the UIInput at this path.</summary>
+    public bool Type(string path, string text)
+    {
+        GameObject go = Host.Find(path);
+        if (go == null) return false;
+        go.GetComponent<UIInput>().value = text;
+        return true;
+    }
+
+    public void Key(string name)
+    {
+        Host.SetKeyDown((KeyCode)Enum.Parse(typeof(KeyCode), name, true));
+    }
+
+    /// <summary>The state machine's state and every active label under UIsystem, as "path: text" lines.</summary>
+    public string Screen()
+    {
+        StringBuilder sb = new StringBuilder();
+        sb.AppendLine("state: " + MonoSingleton<Boot>.Instance.StateMachine.CurrentStateName);
+        foreach (KeyValuePair<string, string> label in Labels())
+            sb.AppendLine(label.Key + ": " + label.Value);
+        return sb.ToString();
+    }
+
+    public List<KeyValuePair<string, string>> Labels()
+    {
+        List<KeyValuePair<string, string>> labels = new List<KeyValuePair<string, string>>();
+        GameObject root = Host.Find("UIsystem");
+        if (root != null) Collect(root.transform, "UIsystem", labels);
+        return labels;
+    }
+
+    static void Collect(Transform t, string path, List<KeyValuePair<string, string>> labels)
+    {
+        UILabel label = t.gameObject.GetComponent<UILabel>();
+        if (label != null && !string.IsNullOrEmpty(label.text))
+            labels.Add(new KeyValuePair<string, string>(path, label.text));
+        for (int i = 0; i < t.childCount; i++)
+        {
+            Transform child = t.GetChild(i);
+            if (child.gameObject.activeSelf) Collect(child, path + "/" + child.name, labels);
+        }
+    }
+
+    /// <summary>One typed command; false on quit.</summary>
+    public bool Command(string line)
+    {
+        string[] parts = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+        if (parts.Length == 0) return true;
+        switch (parts[0])
+        {
+            case "click": Console.WriteLine(parts.Length > 1 && Click(parts[1]) ? "ok" : "no such object"); break;
+            case "type": Console.WriteLine(parts.Length > 1 && Type(parts[1], parts.Length > 2 ? parts[2] : "") ? "ok" : "no such object"); break;
+            case "key": Key(parts[1]); break;
+            case "wait": Run(float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture), true); break;
+            case "screen": Console.Write(Screen()); break;
+            case "quit": Host.Quit(); return false;
+            default: Console.WriteLine("commands: click <path>, type <path> <text>, key <KeyCode>, wait <seconds>, screen, quit"); break;
+        }
+        return true;
+    }
+}

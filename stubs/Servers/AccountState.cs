@@ -1,0 +1,142 @@
+// Stand-in for the game's servers: the small in-memory state kept per account (name, gender,
+// money, items, friends, mail, room, match).
+using System;
+using System.Collections.Generic;
+using telnorix.proto.msg;
+
+namespace Servers
+{
+    public sealed class MailEntry
+    {
+        public ulong Id;
+        public uint SenderId;
+        public string SenderName = string.Empty;
+        public MailType.Type Type;
+        public string Title = string.Empty;
+        public string Body = string.Empty;
+        public string Date = string.Empty;
+        public uint Status;
+        public int Gold;
+        public int Diamond;
+        public bool Fetched;
+        public List<string> Chat = new List<string>();
+    }
+
+    public sealed class Account
+    {
+        public uint Id;
+        public string Key = string.Empty;
+        public string Password = string.Empty;
+        public uint Session;
+        public uint LoginIndex;
+
+        public bool Created;
+        /// <summary>A seat the server plays itself.</summary>
+        public bool Bot;
+        public string Name = string.Empty;
+        public string OfferedName = string.Empty;
+        public uint Gender;
+        public string Icon = string.Empty;
+        public string Signature = string.Empty;
+        public int Level = 1;
+        public int Exp;
+        public int Gold = 20000;
+        public int Diamond = 200;
+        public int Hp = 100;
+        public int Honour;
+        public int Charm;
+        public uint Chips = 1000;
+        public uint Slots = 3;
+        public int FeedbackLeft = 3;
+        public int FreeDraws = 1;
+
+        public readonly List<Item> Wardrobe = new List<Item>();
+        public readonly List<Item> Cards = new List<Item>();
+        public readonly List<Phrase> Phrases = new List<Phrase>();
+        public readonly List<uint> Friends = new List<uint>();
+        public readonly List<MailEntry> Mail = new List<MailEntry>();
+        public readonly List<uint> GuideSchedule = new List<uint>(new uint[10]);
+        /// <summary>Pass flags of the five level guides; the basic rules count as known.</summary>
+        public readonly int[] LevelGuides = new int[] { 1, 0, 0, 0, 0 };
+        public readonly List<uint> TasksDone = new List<uint>();
+
+        public Connection Plat;
+        public Connection Game;
+        public Room Room;
+        public Match Match;
+
+        public bool Online { get { return Plat != null && Plat.IsOpen; } }
+    }
+
+    /// <summary>All accounts, by id and by login key, and the id/uuid counters.</summary>
+    public sealed class AccountStore
+    {
+        private static readonly string[] Syllables = { "an", "bo", "chen", "da", "fei", "gu", "hai", "jin", "ka", "lan", "mei", "ning", "pu", "qiu", "rui", "shan", "tao", "wen", "xia", "yun", "zhi" };
+
+        public readonly Dictionary<uint, Account> ById = new Dictionary<uint, Account>();
+        public readonly Dictionary<string, Account> ByKey = new Dictionary<string, Account>();
+        public readonly Random Rng = new Random();
+        private uint _nextId = 10001;
+        private ulong _nextUuid = 1;
+        private uint _nextLoginIndex = 1;
+
+        public Account Create(string key, string password)
+        {
+            Account a = new Account();
+            a.Id = _nextId++;
+            a.Key = key;
+            a.Password = password;
+            ById[a.Id] = a;
+            ByKey[key] = a;
+            return a;
+        }
+
+        public Account Get(uint id)
+        {
+            Account a;
+            ById.TryGetValue(id, out a);
+            return a;
+        }
+
+        public ulong NewUuid()
+        {
+            return _nextUuid++;
+        }
+
+        public uint NewLoginIndex()
+        {
+            return _nextLoginIndex++;
+        }
+
+        /// <summary>A random name of two or three syllables that no account carries yet.</summary>
+        public string RandomName()
+        {
+            while (true)
+            {
+                int n = 2 + Rng.Next(2);
+                string name = string.Empty;
+                for (int i = 0; i < n; i++)
+                {
+                    name += Syllables[Rng.Next(Syllables.Length)];
+                }
+                name = char.ToUpperInvariant(name[0]) + name.Substring(1);
+                if (FindByName(name) == null)
+                {
+                    return name;
+                }
+            }
+        }
+
+        public Account FindByName(string name)
+        {
+            foreach (Account a in ById.Values)
+            {
+                if (a.Created && a.Name == name)
+                {
+                    return a;
+                }
+            }
+            return null;
+        }
+    }
+}

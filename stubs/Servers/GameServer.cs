@@ -1,0 +1,532 @@
+// Stand-in for the game's servers: the platform server (sign-in completion, character creation,
+// hall, items, shop, fashion, friends, chat, mail, tasks, ranks, settings, rooms) and the game
+// server entry; the match itself is in Match.cs. Each reply is computed from the request and the
+// account state.
+using System;
+using System.Collections.Generic;
+using telnorix.proto.msg;
+
+namespace Servers
+{
+    internal sealed partial class GameServer
+    {
+        public readonly Dictionary<uint, Action<Connection, byte[]>> Handlers = new Dictionary<uint, Action<Connection, byte[]>>();
+        private readonly ServerHost _host;
+        private readonly AccountStore _accounts;
+        private ulong _nextMailId = 1;
+        private ulong _nextPhraseId = 1;
+        private readonly HashSet<Connection> _beating = new HashSet<Connection>();
+
+        public GameServer(ServerHost host)
+        {
+            _host = host;
+            _accounts = host.Accounts;
+            // sign-in and player data
+            Handlers.On<EnterServer>(MessageIDManager.EnterServerID, OnEnterServer);
+            Handlers.On<CharNameReq>(MessageIDManager.CharNameReqID, (c, m) => { CharNameResp r = new CharNameResp(); r.name = _accounts.RandomName(); c.Send(MessageIDManager.CharNameRespID, r); });
+            Handlers.On<ModifyCharInfo>(MessageIDManager.ModifyCharInfoID, OnModifyCharInfo);
+            Handlers.On<CancelLogin>(MessageIDManager.CancelLoginID, (c, m) => Leave(c));
+            Handlers.On<Logout>(MessageIDManager.LogoutID, OnLogout);
+            Handlers.On<Heartbeat>(MessageIDManager.HeartbeatID, (c, m) => { });
+            Handlers.On<MyLocation>(MessageIDManager.MyLocationID, (c, m) => { });
+            Handlers.On<SetPlayerIsAdult>(MessageIDManager.SetPlayerIsAdultID, (c, m) => { });
+            Handlers.On<HeartbeatAction>(MessageIDManager.OpenOrCloseHearBeat, (c, m) => { });
+            Handlers.On<PrivilegeCodeRequest>(MessageIDManager.PrivilegeCodeRequestID, OnPrivilegeCode);
+            Handlers.On<ChargeCharInfoDataReq>(MessageIDManager.ChargeCharInfoDataReqID, OnChargeCharInfo);
+            Handlers.On<SuggestionFeedbackRequest>(MessageIDManager.SuggestionFeedbackRequestID, OnFeedback);
+            Handlers.On<SetHeadPicture>(MessageIDManager.SetHeadPictureID, (c, m) => { });
+            Handlers.On<SetMd5IconReq>(0x88C, (c, m) => { if (c.Account != null) c.Account.Icon = m.icon; });
+            // hall and guides
+            Handlers.On<LevelGuideListRequest>(MessageIDManager.LevelGuideListRequestID, OnLevelGuideList);
+            Handlers.On<DoNormalGuideRequest>(MessageIDManager.DoNormalGuideRequestID, OnNormalGuide);
+            Handlers.On<DoLevelGuideRequest>(MessageIDManager.DoLevelGuideRequestID, OnLevelGuide);
+            Handlers.On<ItemInfoNotifyRequest>(MessageIDManager.ItemInfoNotifyRequestID, OnItemInfoNotify);
+            Handlers.On<ClientFetchRankRequest>(MessageIDManager.ClientFetchRankRequestID, OnFetchRank);
+            Handlers.On<GetRankSingleRoleInfoRequest>(MessageIDManager.GetRankSingleRoleInfoRequestID, (c, m) => SendRoleInfo(c, m.accid, MessageIDManager.GetRankSingleRoleInfoResponseID));
+            Handlers.On<GetRankSingleRoleInfoRequest>(MessageIDManager.GetSingleNeighborRequestID, (c, m) => SendRoleInfo(c, m.accid, MessageIDManager.GetSingleNeighborResponseID));
+            Handlers.On<TaskInfoReq>(MessageIDManager.TaskInfoReqID, OnTaskInfo);
+            Handlers.On<GetTaskAward>(MessageIDManager.GetTaskAwardID, OnTaskAward);
+            RegisterLobby();
+            RegisterRoom();
+            RegisterMatch();
+        }
+
+        private Account Me(Connection c)
+        {
+            return c.Account;
+        }
+
+        public void OnClosed(Connection c)
+        {
+            Account a = c.Account;
+            if (a == null)
+            {
+                return;
+            }
+            if (a.Plat == c)
+            {
+                a.Plat = null;
+                if (a.Room != null && a.Match == null)
+                {
+                    LeaveRoom(a, ActionType.AT_EXIT);
+                }
+            }
+            if (a.Game == c)
+            {
+                a.Game = null;
+            }
+        }
+
+        private void Leave(Connection c)
+        {
+            if (c.Account != null && c.Account.Plat == c)
+            {
+                c.Account.Plat = null;
+            }
+        }
+
+        #region sign-in
+        private void OnEnterServer(Connection c, EnterServer req)
+        {
+            Account a = _accounts.Get(req.acc_id);
+            if (c.Kind == "Game")
+            {
+                EnterGame(c, a, req);
+                return;
+            }
+            EnterPlatResp resp = new EnterPlatResp();
+            resp.acc_id = req.acc_id;
+            if (a == null || a.Session != (uint)req.session_id || a.LoginIndex != req.login_index)
+            {
+                resp.result = 107;
+                c.Send(MessageIDManager.EnterPlatResponseID, resp);
+                return;
+            }
+            if (a.Online && a.Plat != c && req.force_in == 0)
+            {
+                resp.result = 108;
+                c.Send(MessageIDManager.EnterPlatResponseID, resp);
+                return;
+            }
+            if (a.Online && a.Plat != c)
+            {
+                a.Plat.Account = null;
+                a.Plat.Close();
+            }
+            a.Plat = c;
+            c.Account = a;
+            if (!a.Created)
+            {
+                resp.freshman = 1;
+                if (a.OfferedName == string.Empty)
+                {
+                    a.OfferedName = _accounts.RandomName();
+                }
+                resp.original_name = a.OfferedName;
+            }
+            if (a.Match != null && !a.Match.Over)
+            {
+                resp.in_game = 1;
+                resp.game_ip = ServerHost.Address;
+                resp.game_port = (uint)_host.GamePort;
+            }
+            FillPlayer(a, resp);
+            c.Send(MessageIDManager.EnterPlatResponseID, resp);
+            if (a.Created)
+            {
+                SendItemInfo(a);
+                StartHeartbeat(c);
+            }
+        }
+
+        private void OnModifyCharInfo(Connection c, ModifyCharInfo req)
+        {
+            Account a = Me(c);
+            ModifyCharInfoResp resp = new ModifyCharInfoResp();
+            string name = (req.name ?? string.Empty).Trim();
+            Account other = _accounts.FindByName(name);
+            if (name.Length == 0 || name.Length > 16 || (other != null && other != a))
+            {
+                resp.result = 150;
+                c.Send(MessageIDManager.ModifyCharInfoRespID, resp);
+                return;
+            }
+            a.Name = name;
+            a.Gender = req.gender;
+            a.Created = true;
+            a.Wardrobe.Clear();
+            foreach (uint id in req.avatar_id)
+            {
+                Item item = new Item();
+                item.uuid = _accounts.NewUuid();
+                item.id = id;
+                item.is_equipon = 1;
+                a.Wardrobe.Add(item);
+            }
+            EnterPlatResp player = new EnterPlatResp();
+            FillPlayer(a, player);
+            resp.acc_id = a.Id;
+            resp.char_info = player.char_info;
+            resp.props_native = player.props_native;
+            resp.props_avatar = player.props_avatar;
+            resp.props_item = player.props_item;
+            resp.props_final = player.props_final;
+            c.Send(MessageIDManager.ModifyCharInfoRespID, resp);
+            SendItemInfo(a);
+            StartHeartbeat(c);
+        }
+
+        private void OnLogout(Connection c, Logout req)
+        {
+            LogoutResp resp = new LogoutResp();
+            if (Me(c) == null || Me(c).Plat != c)
+            {
+                resp.result = 112;
+            }
+            c.Send(MessageIDManager.LogoutRespID, resp);
+            Leave(c);
+        }
+
+        /// <summary>Sends a heartbeat with the server time every few seconds while the connection is open.</summary>
+        private void StartHeartbeat(Connection c)
+        {
+            if (_host.HeartbeatSeconds > 0 && _beating.Add(c))
+            {
+                Beat(c);
+            }
+        }
+
+        private void Beat(Connection c)
+        {
+            if (!c.IsOpen)
+            {
+                _beating.Remove(c);
+                return;
+            }
+            Heartbeat h = new Heartbeat();
+            h.server_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            c.Send(MessageIDManager.HeartbeatID, h);
+            _host.Later(_host.HeartbeatSeconds, () => Beat(c));
+        }
+
+        /// <summary>The whole player as EnterPlatResp carries it.</summary>
+        private void FillPlayer(Account a, EnterPlatResp resp)
+        {
+            CharInfo ci = new CharInfo();
+            ci.charname = a.Name;
+            ci.charid = a.Id;
+            ci.accid = a.Id;
+            ci.accname = a.Key;
+            ci.gender = a.Gender;
+            ci.level = a.Level;
+            ci.exp = a.Exp;
+            ci.gold = a.Gold;
+            ci.diamond = a.Diamond;
+            ci.honour = a.Honour;
+            ci.charm = a.Charm;
+            ci.hp = a.Hp;
+            ci.icon = a.Icon;
+            ci.valid = 1;
+            CharExtraInfo ex = new CharExtraInfo();
+            ex.guide_schedule.AddRange(a.GuideSchedule);
+            ex.level_guide.AddRange(a.LevelGuides);
+            ex.b_wardrobe = Inventory(a.Wardrobe, a.Slots);
+            ex.b_cardset = Inventory(a.Cards, a.Slots);
+            ex.b_phraseset = new ChatPhrase();
+            ex.b_phraseset.phrase_list.AddRange(a.Phrases);
+            ex.b_phraseset.phrase_num = (uint)a.Phrases.Count;
+            ex.item_inroom = new ItemInRoom();
+            ex.signature = a.Signature;
+            if (a.Created)
+            {
+                ex.modify_status = 1;
+            }
+            ex.month_card = new MonthCardInfo();
+            ex.top_up_info = new TopUpInfo();
+            ex.chips = a.Chips;
+            ci.b_info = ex;
+            ci.b_friends = new FriendData();
+            ci.b_friends.friends = new FriendData.FriendList();
+            foreach (uint id in a.Friends)
+            {
+                FriendData.FriendInfo fi = new FriendData.FriendInfo();
+                fi.b_info = BaseInfoOf(_accounts.Get(id));
+                ci.b_friends.friends.infos.Add(fi);
+            }
+            resp.char_info = ci;
+            resp.props_native = new Properties();
+            resp.props_avatar = PropsOf(a);
+            resp.props_item = new Properties();
+            resp.props_final = PropsOf(a);
+        }
+
+        private static ItemInventory Inventory(List<Item> items, uint slots)
+        {
+            ItemInventory inv = new ItemInventory();
+            inv.item.AddRange(items);
+            inv.slots_num = slots;
+            return inv;
+        }
+
+        /// <summary>The attributes of the equipped avatars, summed from the client's avatar table.</summary>
+        private Properties PropsOf(Account a)
+        {
+            Properties p = new Properties();
+            foreach (Item item in a.Wardrobe)
+            {
+                Dictionary<string, string> row;
+                if (item.is_equipon != 1 || !_host.Data.AvatarRows.TryGetValue((int)item.id, out row))
+                {
+                    continue;
+                }
+                p.build_discount += (uint)GameData.Int(row, "build_discount");
+                p.buy_discount += (uint)GameData.Int(row, "buy_discount");
+                p.discount_special_fee += (uint)GameData.Int(row, "discount_special_fee");
+                p.escape_prob += (uint)GameData.Int(row, "escape_prob");
+                p.goodcards_prob += (uint)GameData.Int(row, "goodcards_prob");
+                p.increase_honor += (uint)GameData.Int(row, "increase_honor");
+                p.roll_precision += (uint)GameData.Int(row, "roll_precision");
+            }
+            return p;
+        }
+
+        private BaseInfo BaseInfoOf(Account a)
+        {
+            BaseInfo b = new BaseInfo();
+            if (a == null)
+            {
+                return b;
+            }
+            b.accid = a.Id;
+            b.charname = a.Name;
+            b.gender = (int)a.Gender;
+            b.level = a.Level;
+            b.charm = a.Charm;
+            b.honour = a.Honour;
+            b.diamond = a.Diamond;
+            b.hp = a.Hp;
+            b.icon = a.Icon;
+            b.signature = a.Signature;
+            if (a.Online)
+            {
+                b.online = 1;
+            }
+            return b;
+        }
+
+        private Friend FriendOf(Account a)
+        {
+            Friend f = new Friend();
+            f.b_info = BaseInfoOf(a);
+            f.f_prop = PropsOf(a);
+            f.item_slots_num = a.Slots;
+            foreach (Item card in a.Cards)
+            {
+                if (card.is_equipon == 1)
+                {
+                    Friend.ItemIDList e = new Friend.ItemIDList();
+                    e.id = card.id;
+                    e.level = (int)card.level;
+                    e.exp = card.exp;
+                    f.f_item.Add(e);
+                }
+            }
+            foreach (Item item in a.Wardrobe)
+            {
+                if (item.is_equipon == 1)
+                {
+                    f.f_avatar.Add(item);
+                }
+            }
+            return f;
+        }
+        #endregion
+
+        #region settings, guides, ranks, tasks
+        private void OnPrivilegeCode(Connection c, PrivilegeCodeRequest req)
+        {
+            // the stand-in hands out no privilege codes, so every code is unknown
+            PrivilegeCodeResponse resp = new PrivilegeCodeResponse();
+            resp.result = string.IsNullOrEmpty(req.code) ? 821 : 820;
+            c.Send(MessageIDManager.PrivilegeCodeResponseID, resp);
+        }
+
+        private void OnChargeCharInfo(Connection c, ChargeCharInfoDataReq req)
+        {
+            Account a = Me(c);
+            ChargeCharInfoDataResp resp = new ChargeCharInfoDataResp();
+            string name = (req.char_name ?? string.Empty).Trim();
+            Account other = _accounts.FindByName(name);
+            if (name.Length == 0 || name.Length > 16 || (other != null && other != a))
+            {
+                resp.result = 150;
+            }
+            else
+            {
+                a.Name = name;
+                a.Signature = req.signature ?? string.Empty;
+            }
+            resp.char_name = a.Name;
+            resp.signature = a.Signature;
+            c.Send(MessageIDManager.ChargeCharInfoDataRespID, resp);
+        }
+
+        private void OnFeedback(Connection c, SuggestionFeedbackRequest req)
+        {
+            Account a = Me(c);
+            SuggestionFeedbackResponse resp = new SuggestionFeedbackResponse();
+            if (a.FeedbackLeft <= 0)
+            {
+                resp.result = 825;
+            }
+            else
+            {
+                a.FeedbackLeft--;
+                Console.WriteLine("feedback from " + a.Name + ": " + req.content);
+            }
+            resp.residue_times = (uint)a.FeedbackLeft;
+            c.Send(MessageIDManager.SuggestionFeedbackResponseID, resp);
+        }
+
+        private void OnLevelGuideList(Connection c, LevelGuideListRequest req)
+        {
+            LevelGuideListResp resp = new LevelGuideListResp();
+            resp.info.AddRange(Me(c).LevelGuides);
+            c.Send(MessageIDManager.LevelGuideListRespID, resp);
+        }
+
+        /// <summary>Records the step the client reached and names the next one.</summary>
+        private void OnNormalGuide(Connection c, DoNormalGuideRequest req)
+        {
+            Account a = Me(c);
+            int slot = (int)req.type;
+            uint step = req.restart == 1 ? 0 : req.scene_schedule;
+            if (slot >= 0 && slot < a.GuideSchedule.Count)
+            {
+                a.GuideSchedule[slot] = step;
+            }
+            DoGuideResponse resp = new DoGuideResponse();
+            resp.type = req.type;
+            resp.next_schedule = (int)step + 1;
+            c.Send(MessageIDManager.DoGuideResponseID, resp);
+        }
+
+        private void OnLevelGuide(Connection c, DoLevelGuideRequest req)
+        {
+            DoLevelGuideResponse resp = new DoLevelGuideResponse();
+            resp.type = req.type;
+            resp.next_schedule = (int)req.scene_schedule + 1;
+            c.Send(MessageIDManager.DoLevelGuideResponseID, resp);
+        }
+
+        private void OnItemInfoNotify(Connection c, ItemInfoNotifyRequest req)
+        {
+            ItemInfoNotifyResponse resp = new ItemInfoNotifyResponse();
+            resp.num = (uint)Me(c).FreeDraws;
+            c.Send(MessageIDManager.ItemInfoNotifyResponseID, resp);
+        }
+
+        /// <summary>Ranks every created account by the asked value, ten to a page.</summary>
+        private void OnFetchRank(Connection c, ClientFetchRankRequest req)
+        {
+            List<Account> list = new List<Account>();
+            foreach (Account a in _accounts.ById.Values)
+            {
+                if (a.Created && (req.rtype != RankType.RankFriend || a == Me(c) || Me(c).Friends.Contains(a.Id)))
+                {
+                    list.Add(a);
+                }
+            }
+            Func<Account, int> key = a => req.rtype == RankType.RANKWORLD_CHARM ? a.Charm : req.rtype == RankType.RANKWORLD_HONOUR ? a.Honour : a.Gold;
+            list.Sort((x, y) => key(y).CompareTo(key(x)));
+            ClientFetchRankResponse resp = new ClientFetchRankResponse();
+            resp.rtype = req.rtype;
+            uint page = Math.Max(1, req.pageid);
+            resp.pageid = page;
+            resp.maxpage = (uint)Math.Max(1, (list.Count + 9) / 10);
+            for (int i = (int)(page - 1) * 10; i < list.Count && i < page * 10; i++)
+            {
+                RankCharDetail d = new RankCharDetail();
+                d.currank = (uint)(i + 1);
+                d.baseInfo = BaseInfoOf(list[i]);
+                d.native = PropsOf(list[i]);
+                d.b_wardrobe.AddRange(list[i].Wardrobe.FindAll(w => w.is_equipon == 1));
+                d.b_cardset.AddRange(list[i].Cards.FindAll(w => w.is_equipon == 1));
+                resp.chardetaillist.Add(d);
+            }
+            c.Send(MessageIDManager.ClientFetchRankResponseID, resp);
+        }
+
+        private void SendRoleInfo(Connection c, uint accid, uint replyId)
+        {
+            Account a = _accounts.Get(accid);
+            GetRankSingleRoleInfoResponse resp = new GetRankSingleRoleInfoResponse();
+            if (a == null)
+            {
+                resp.result = 1;
+            }
+            else
+            {
+                resp.roleinfo = FriendOf(a);
+            }
+            c.Send(replyId, resp);
+        }
+
+        /// <summary>The task list of the asked type: the rows of the client's task table, done when awarded.</summary>
+        private void OnTaskInfo(Connection c, TaskInfoReq req)
+        {
+            Account a = Me(c);
+            TaskInfoResp resp = new TaskInfoResp();
+            resp.acc_id = a.Id;
+            resp.type = req.type;
+            foreach (uint id in _host.Data.Tasks(req.type))
+            {
+                TaskData t = new TaskData();
+                t.id = id;
+                t.ttype = req.type;
+                t.cond_need = 1;
+                if (a.TasksDone.Contains(id))
+                {
+                    t.state = 1;
+                    t.awarded = 1;
+                    t.cond_curt = 1;
+                }
+                resp.task_list.Add(t);
+            }
+            c.Send(MessageIDManager.TaskInfoRespID, resp);
+        }
+
+        private void OnTaskAward(Connection c, GetTaskAward req)
+        {
+            Account a = Me(c);
+            GetTaskAwardResult resp = new GetTaskAwardResult();
+            resp.acc_id = a.Id;
+            resp.id = req.id;
+            if (a.TasksDone.Contains(req.id))
+            {
+                resp.result = 1;
+            }
+            else
+            {
+                a.TasksDone.Add(req.id);
+            }
+            c.Send(MessageIDManager.GetTaskAwardResultID, resp);
+        }
+        #endregion
+
+        /// <summary>Pushes the current gold and diamonds to the player.</summary>
+        private void SendMoney(Account a)
+        {
+            if (a.Plat == null)
+            {
+                return;
+            }
+            UpdateGold g = new UpdateGold();
+            g.gold = a.Gold;
+            a.Plat.Send(MessageIDManager.UpdateGoldID, g);
+            UpdateDiamond d = new UpdateDiamond();
+            d.diamond = a.Diamond;
+            a.Plat.Send(MessageIDManager.UpdateDiamondID, d);
+        }
+    }
+}

@@ -1,0 +1,699 @@
+// Stand-in for the game's servers: the platform server's lobby requests — item cards, shop,
+// fashion mall, friends, chat and mail — answered from the account state and the client's tables.
+using System;
+using System.Collections.Generic;
+using telnorix.proto.msg;
+
+namespace Servers
+{
+    internal sealed partial class GameServer
+    {
+        private void RegisterLobby()
+        {
+            // item cards
+            Handlers.On<InstallItemRequest>(MessageIDManager.InstallItemRequestID, (c, m) => OnEquipCard(c, m.uuid, 1));
+            Handlers.On<UninstallItemRequest>(MessageIDManager.UninstallItemRequestID, (c, m) => OnEquipCard(c, m.uuid, 0));
+            Handlers.On<IntensifyItemRequest>(MessageIDManager.IntensifyItemRequestID, OnIntensify);
+            Handlers.On<ExtractItemRequest>(0x806, OnExtract);
+            Handlers.On<GetExtractItemInfoRequest>(MessageIDManager.GetExtractItemInfoRequestID, OnExtractInfo);
+            Handlers.On<ItemSoltsUnlockRequest>(MessageIDManager.ItemSoltsUnlockRequestID, OnUnlockSlots);
+            // shop and fashion
+            Handlers.On<OtherBuyRequest>(MessageIDManager.OtherBuyRequestID, OnStoreBuy);
+            Handlers.On<SLLOrderNumRequest>(MessageIDManager.SLLOrderNumRequestID, OnOrderNum);
+            Handlers.On<GetMallCommodityListRequest>(MessageIDManager.GetMallCommodityListRequestID, OnMallList);
+            Handlers.On<BuyCommodityRequest>(MessageIDManager.BuyCommodityRequestID, OnMallBuy);
+            Handlers.On<LoadAvatarRequest>(MessageIDManager.LoadAvatarRequestID, OnWear);
+            // friends
+            Handlers.On<GetFriendListRequest>(MessageIDManager.GetFriendListRequestID, OnFriendList);
+            Handlers.On<AddFriendRequest>(MessageIDManager.AddFriendRequestID, OnAddFriend);
+            Handlers.On<DelFriendRequest>(MessageIDManager.DelFriendRequestID, OnDelFriend);
+            Handlers.On<GetSingleFriendInfoRequest>(MessageIDManager.GetSingleFriendInfoRequestID, OnFriendInfo);
+            Handlers.On<SearchFriendRequest>(MessageIDManager.SearchFriendRequestID, OnSearchFriend);
+            Handlers.On<GetPlatPlayerListRequest>(MessageIDManager.GetPlatPlayerListRequestID, (c, m) => SendPlayers(c, MessageIDManager.GetPlatPlayerListResponseID));
+            Handlers.On<NeighborRequest>(MessageIDManager.NeighborRequestID, (c, m) => SendPlayers(c, MessageIDManager.NeighborResponseID));
+            // chat
+            Handlers.On<AddChatPhraseRequest>(MessageIDManager.AddChatPhraseRequestID, OnAddPhrase);
+            Handlers.On<DeleteChatPhraseRequest>(MessageIDManager.DeleteChatPhraseRequestID, OnDeletePhrase);
+            Handlers.On<ChatRequest>(MessageIDManager.ChatRequestID, OnChat);
+            // mail
+            Handlers.On<SendMailRequest>(MessageIDManager.SendMailRequestID, OnSendMail);
+            Handlers.On<MailListRequest>(MessageIDManager.MailListRequestID, OnMailList);
+            Handlers.On<FetchMailAttachmentRequest>(MessageIDManager.FetchMailAttachmentRequestID, OnFetchMail);
+            Handlers.On<DeleteMailRequest>(MessageIDManager.DeleteMailRequestID, OnDeleteMail);
+            Handlers.On<MailAllReadRequest>(MessageIDManager.MailAllReadRequestID, (c, m) => { foreach (MailEntry e in Me(c).Mail) e.Status = 1; });
+            Handlers.On<MailClearReq>(MessageIDManager.MailClearReqID, (c, m) => Me(c).Mail.RemoveAll(e => MailKindOf(e.Type) == m.mail_kind));
+        }
+
+        #region item cards
+        private Item FindCard(Account a, ulong uuid)
+        {
+            return a.Cards.Find(i => i.uuid == uuid);
+        }
+
+        private void SendItemInfo(Account a)
+        {
+            SendItemInfo info = new SendItemInfo();
+            info.item_info = Inventory(a.Cards, a.Slots);
+            a.Plat.Send(MessageIDManager.SendItemInfoID, info);
+        }
+
+        private void OnEquipCard(Connection c, ulong uuid, int on)
+        {
+            Account a = Me(c);
+            Item card = FindCard(a, uuid);
+            int equipped = a.Cards.FindAll(i => i.is_equipon == 1).Count;
+            int result = 0;
+            if (card == null)
+            {
+                result = 801;
+            }
+            else if (on == 1 && equipped >= a.Slots)
+            {
+                result = 802;
+            }
+            else
+            {
+                card.is_equipon = on;
+            }
+            if (on == 1)
+            {
+                InstallItemResponse r = new InstallItemResponse();
+                r.result = result;
+                r.uuid = uuid;
+                c.Send(MessageIDManager.InstallItemResponseID, r);
+            }
+            else
+            {
+                UninstallItemResponse r = new UninstallItemResponse();
+                r.result = result;
+                r.uuid = uuid;
+                c.Send(MessageIDManager.UninstallItemResponseID, r);
+            }
+        }
+
+        /// <summary>Feeding cards to a card: each fed card gives 10 exp, every 100 exp a level; costs 100 gold a card.</summary>
+        private void OnIntensify(Connection c, IntensifyItemRequest req)
+        {
+            Account a = Me(c);
+            Item card = FindCard(a, req.intensify_uuid);
+            IntensifyItemResponse r = new IntensifyItemResponse();
+            r.intensify_uuid = req.intensify_uuid;
+            int cost = 100 * req.consume_uuid_list.Count;
+            if (card == null)
+            {
+                r.result = 801;
+            }
+            else if (a.Gold < cost)
+            {
+                r.result = 803;
+            }
+            else
+            {
+                a.Gold -= cost;
+                foreach (ulong fed in req.consume_uuid_list)
+                {
+                    if (a.Cards.RemoveAll(i => i.uuid == fed && i != card) > 0)
+                    {
+                        card.exp += 10;
+                        r.consume_uuid_list.Add(fed);
+                    }
+                }
+                while (card.exp >= 100)
+                {
+                    card.exp -= 100;
+                    card.level++;
+                }
+                r.level = (uint)card.level;
+                r.exp = (uint)card.exp;
+                r.multiple = 1;
+                SendMoney(a);
+            }
+            c.Send(MessageIDManager.IntensifyItemResponseID, r);
+        }
+
+        /// <summary>A draw from the client's extract table: free while free draws remain, else its price; the card is a random row of the item table.</summary>
+        private void OnExtract(Connection c, ExtractItemRequest req)
+        {
+            Account a = Me(c);
+            Dictionary<string, string> row = _host.Data.Extract.Find(r => GameData.Int(r, "type") == (int)req.extracttype) ?? (_host.Data.Extract.Count > 0 ? _host.Data.Extract[0] : new Dictionary<string, string>());
+            int result = 0;
+            if (a.FreeDraws > 0)
+            {
+                a.FreeDraws--;
+            }
+            else if (!Pay(a, GameData.Int(row, "money_type"), GameData.Int(row, "money_data")))
+            {
+                result = GameData.Int(row, "money_type") == 2 ? 804 : 803;
+            }
+            List<Item> drawn = new List<Item>();
+            if (result == 0 && _host.Data.ItemIds.Count > 0)
+            {
+                int n = Math.Max(1, GameData.Int(row, "item_num"));
+                for (int i = 0; i < n; i++)
+                {
+                    Item card = new Item();
+                    card.uuid = _accounts.NewUuid();
+                    card.id = (uint)_host.Data.ItemIds[_accounts.Rng.Next(_host.Data.ItemIds.Count)];
+                    card.level = 1;
+                    a.Cards.Add(card);
+                    drawn.Add(card);
+                }
+                SendMoney(a);
+            }
+            if (req.extracttype == 5)
+            {
+                ExtractItemInRoomResponse r = new ExtractItemInRoomResponse();
+                r.result = result;
+                if (drawn.Count > 0)
+                {
+                    r.item_id = drawn[0].id;
+                }
+                c.Send(MessageIDManager.ExtractItemInRoomResponseID, r);
+                return;
+            }
+            ExtractItemResponse resp = new ExtractItemResponse();
+            resp.result = result;
+            resp.type = req.extracttype;
+            foreach (Item card in drawn)
+            {
+                ExtractItemResponse.ExtractItem e = new ExtractItemResponse.ExtractItem();
+                e.uuid = card.uuid;
+                e.item_id = card.id;
+                resp.itemlist.Add(e);
+            }
+            c.Send(MessageIDManager.ExtractItemResponseID, resp);
+        }
+
+        private void OnExtractInfo(Connection c, GetExtractItemInfoRequest req)
+        {
+            GetExtractItemInfoResponse resp = new GetExtractItemInfoResponse();
+            foreach (Dictionary<string, string> row in _host.Data.Extract)
+            {
+                ExtractItemInfo e = new ExtractItemInfo();
+                e.type = (uint)GameData.Int(row, "type");
+                if (Me(c).FreeDraws > 0)
+                {
+                    e.is_free = 1;
+                }
+                e.times = Me(c).FreeDraws;
+                resp.extract_info.Add(e);
+            }
+            c.Send(MessageIDManager.GetExtractItemInfoResponseID, resp);
+        }
+
+        private void OnUnlockSlots(Connection c, ItemSoltsUnlockRequest req)
+        {
+            Account a = Me(c);
+            ItemSoltsUnlockResponse resp = new ItemSoltsUnlockResponse();
+            if (a.Slots + req.number > 6)
+            {
+                resp.result = 806;
+            }
+            else
+            {
+                a.Slots += req.number;
+            }
+            resp.slots_num = a.Slots;
+            c.Send(MessageIDManager.ItemSoltsUnlockResponseID, resp);
+        }
+
+        /// <summary>Takes a price in gold (money type 1) or diamonds (2); false when the player has too little.</summary>
+        private static bool Pay(Account a, int moneyType, int price)
+        {
+            if (moneyType == 2)
+            {
+                if (a.Diamond < price) return false;
+                a.Diamond -= price;
+                return true;
+            }
+            if (a.Gold < price) return false;
+            a.Gold -= price;
+            return true;
+        }
+        #endregion
+
+        #region shop and fashion
+        /// <summary>Buys a row of the client's store table at the price the row names and adds what it gives.</summary>
+        private void OnStoreBuy(Connection c, OtherBuyRequest req)
+        {
+            Account a = Me(c);
+            OtherBuyResponse resp = new OtherBuyResponse();
+            Dictionary<string, string> row;
+            if (!_host.Data.Store.TryGetValue((int)req.id, out row))
+            {
+                resp.result = 500;
+            }
+            else
+            {
+                int gold = GameData.Int(row, "item_need_gold");
+                int diamond = GameData.Int(row, "item_need_diamond");
+                if (a.Gold < gold)
+                {
+                    resp.result = 803;
+                }
+                else if (a.Diamond < diamond)
+                {
+                    resp.result = 804;
+                }
+                else if (gold == 0 && diamond == 0)
+                {
+                    // bought with real money: that goes through the payment SDK, not this request
+                    resp.result = 501;
+                }
+                else
+                {
+                    a.Gold += GameData.Int(row, "item_add_gold") - gold;
+                    a.Diamond += GameData.Int(row, "item_add_diamond") - diamond;
+                    a.Hp += GameData.Int(row, "item_add_hp");
+                }
+            }
+            c.Send(MessageIDManager.OtherBuyResponseID, resp);
+            if (resp.result == 0)
+            {
+                SendMoney(a);
+                UpdateHp hp = new UpdateHp();
+                hp.hp = a.Hp;
+                c.Send(MessageIDManager.UpdateHpID, hp);
+            }
+        }
+
+        /// <summary>An order number for a payment through the SDK; the payment itself stays unpaid.</summary>
+        private void OnOrderNum(Connection c, SLLOrderNumRequest req)
+        {
+            SLLOrderNumResponse resp = new SLLOrderNumResponse();
+            resp.order_num = Me(c).Id + "-" + req.commodity_id + "-" + DateTime.UtcNow.Ticks;
+            c.Send(MessageIDManager.SLLOrderNumResponseID, resp);
+        }
+
+        /// <summary>The mall shelf: the avatars of the client's avatar table for the player's gender, by part (type 2 body and hair, 3 pets, 4 the rest).</summary>
+        private List<int> MallShelf(Account a, uint type)
+        {
+            List<int> shelf = new List<int>();
+            foreach (KeyValuePair<int, Dictionary<string, string>> e in _host.Data.AvatarRows)
+            {
+                int part = GameData.Int(e.Value, "Part");
+                int t = part == DataLookupsDefine.AVATAR_PART_BODY || part == DataLookupsDefine.AVATAR_PART_HAIR ? 2 : part == DataLookupsDefine.AVATAR_PART_PET ? 3 : 4;
+                if (t == type && GameData.Int(e.Value, "Gender") == (int)a.Gender)
+                {
+                    shelf.Add(e.Key);
+                }
+            }
+            shelf.Sort();
+            return shelf;
+        }
+
+        /// <summary>Mall price: a stand-in price list, 500 gold per part number.</summary>
+        private int MallPrice(int avatarId)
+        {
+            Dictionary<string, string> row;
+            _host.Data.AvatarRows.TryGetValue(avatarId, out row);
+            return 500 * Math.Max(1, row == null ? 1 : GameData.Int(row, "Part"));
+        }
+
+        private void OnMallList(Connection c, GetMallCommodityListRequest req)
+        {
+            List<int> shelf = MallShelf(Me(c), req.type);
+            GetMallCommodityListResponse resp = new GetMallCommodityListResponse();
+            resp.type = req.type;
+            int per = req.p_number == 0 ? 16 : (int)req.p_number;
+            for (int i = (int)Math.Max(0, req.page - 1) * per; i < shelf.Count && resp.c_list.Count < per; i++)
+            {
+                GetMallCommodityListResponse.Commodity e = new GetMallCommodityListResponse.Commodity();
+                e.id = shelf[i];
+                e.name = GameData.Str(_host.Data.AvatarRows[shelf[i]], "PrefabName");
+                e.price = MallPrice(shelf[i]);
+                e.price_type = 1;
+                e.discount = 100;
+                resp.c_list.Add(e);
+            }
+            c.Send(MessageIDManager.GetMallCommodityListResponseID, resp);
+        }
+
+        private void OnMallBuy(Connection c, BuyCommodityRequest req)
+        {
+            Account a = Me(c);
+            BuyCommodityResponse resp = new BuyCommodityResponse();
+            int total = 0;
+            foreach (BuyMallCommodityList e in req.c_list)
+            {
+                if (!_host.Data.AvatarRows.ContainsKey(e.commodity_id))
+                {
+                    resp.result = 500;
+                }
+                total += MallPrice(e.commodity_id) * (int)Math.Max(1, e.commodity_number);
+            }
+            if (resp.result == 0 && a.Gold < total)
+            {
+                resp.result = 501;
+            }
+            if (resp.result == 0)
+            {
+                a.Gold -= total;
+                foreach (BuyMallCommodityList e in req.c_list)
+                {
+                    Item item = new Item();
+                    item.uuid = _accounts.NewUuid();
+                    item.id = (uint)e.commodity_id;
+                    a.Wardrobe.Add(item);
+                    resp.result_list.Add(item);
+                }
+                SendMoney(a);
+            }
+            c.Send(MessageIDManager.BuyCommodityResponseID, resp);
+        }
+
+        /// <summary>Wears the listed wardrobe items; each takes off what was worn on the same part.</summary>
+        private void OnWear(Connection c, LoadAvatarRequest req)
+        {
+            Account a = Me(c);
+            LoadAvatarResponse resp = new LoadAvatarResponse();
+            foreach (ulong uuid in req.ava_uuid_list)
+            {
+                Item item = a.Wardrobe.Find(i => i.uuid == uuid);
+                AvatarInfo info = new AvatarInfo();
+                info.ava_uuid = uuid;
+                if (item == null)
+                {
+                    info.result = 1;
+                    resp.avatar_list.Add(info);
+                    continue;
+                }
+                int part = PartOf(item.id);
+                foreach (Item worn in a.Wardrobe)
+                {
+                    if (worn.is_equipon == 1 && PartOf(worn.id) == part)
+                    {
+                        worn.is_equipon = 0;
+                    }
+                }
+                item.is_equipon = 1;
+                info.ava_id = item.id;
+                resp.avatar_list.Add(info);
+            }
+            c.Send(MessageIDManager.LoadAvatarResponseID, resp);
+        }
+
+        private int PartOf(uint avatarId)
+        {
+            Dictionary<string, string> row;
+            return _host.Data.AvatarRows.TryGetValue((int)avatarId, out row) ? GameData.Int(row, "Part") : -1;
+        }
+        #endregion
+
+        #region friends and chat
+        private void OnFriendList(Connection c, GetFriendListRequest req)
+        {
+            GetFriendListResponse resp = new GetFriendListResponse();
+            resp.friends = new GetFriendListResponse.FriendList();
+            foreach (uint id in Me(c).Friends)
+            {
+                resp.friends.b_infos.Add(BaseInfoOf(_accounts.Get(id)));
+            }
+            c.Send(MessageIDManager.GetFriendListResponseID, resp);
+        }
+
+        private void OnAddFriend(Connection c, AddFriendRequest req)
+        {
+            Account a = Me(c);
+            Account f = _accounts.Get(req.accid);
+            AddFriendResponse resp = new AddFriendResponse();
+            resp.mail_id = req.mail_id;
+            if (f == null || f == a || !f.Created)
+            {
+                resp.result = 1;
+            }
+            else if (a.Friends.Contains(f.Id))
+            {
+                resp.result = 512;
+            }
+            else if (a.Friends.Count >= 50)
+            {
+                resp.result = 513;
+            }
+            else
+            {
+                a.Friends.Add(f.Id);
+                if (!f.Friends.Contains(a.Id))
+                {
+                    f.Friends.Add(a.Id);
+                }
+                resp.b_info = BaseInfoOf(f);
+            }
+            c.Send(MessageIDManager.AddFriendResponseID, resp);
+        }
+
+        private void OnDelFriend(Connection c, DelFriendRequest req)
+        {
+            DelFriendResponse resp = new DelFriendResponse();
+            resp.accid = req.accid;
+            if (!Me(c).Friends.Remove(req.accid))
+            {
+                resp.result = 1;
+            }
+            c.Send(MessageIDManager.DelFriendResponseID, resp);
+        }
+
+        private void OnFriendInfo(Connection c, GetSingleFriendInfoRequest req)
+        {
+            Account f = _accounts.Get(req.accid);
+            GetSingleFriendInfoResponse resp = new GetSingleFriendInfoResponse();
+            if (f == null)
+            {
+                resp.result = 1;
+            }
+            else
+            {
+                resp.friendinfo = FriendOf(f);
+            }
+            c.Send(MessageIDManager.GetSingleFriendInfoResponseID, resp);
+        }
+
+        private void OnSearchFriend(Connection c, SearchFriendRequest req)
+        {
+            Account f = _accounts.Get(req.accid);
+            SearchFriendResponse resp = new SearchFriendResponse();
+            resp.rType = req.type;
+            if (f == null || !f.Created)
+            {
+                resp.result = 1;
+            }
+            else
+            {
+                resp.list = BaseInfoOf(f);
+            }
+            c.Send(MessageIDManager.SearchFriendResponseID, resp);
+        }
+
+        /// <summary>The other players online now.</summary>
+        private void SendPlayers(Connection c, uint replyId)
+        {
+            List<BaseInfo> list = new List<BaseInfo>();
+            foreach (Account a in _accounts.ById.Values)
+            {
+                if (a != Me(c) && a.Created && a.Online)
+                {
+                    list.Add(BaseInfoOf(a));
+                }
+            }
+            if (replyId == MessageIDManager.NeighborResponseID)
+            {
+                NeighborResponse r = new NeighborResponse();
+                r.list.AddRange(list);
+                c.Send(replyId, r);
+            }
+            else
+            {
+                GetPlatPlayerListResponse r = new GetPlatPlayerListResponse();
+                r.list.AddRange(list);
+                c.Send(replyId, r);
+            }
+        }
+
+        private void OnAddPhrase(Connection c, AddChatPhraseRequest req)
+        {
+            AddChatPhraseResponse resp = new AddChatPhraseResponse();
+            if (string.IsNullOrEmpty(req.phrase))
+            {
+                resp.result = 812;
+            }
+            else
+            {
+                Phrase p = new Phrase();
+                p.uuid = _nextPhraseId++;
+                p.phrase = req.phrase;
+                Me(c).Phrases.Add(p);
+                resp.phrase = p;
+            }
+            c.Send(MessageIDManager.AddChatPhraseResponseID, resp);
+        }
+
+        private void OnDeletePhrase(Connection c, DeleteChatPhraseRequest req)
+        {
+            DeleteChatPhraseResponse resp = new DeleteChatPhraseResponse();
+            resp.uuid = req.uuid;
+            if (Me(c).Phrases.RemoveAll(p => p.uuid == req.uuid) == 0)
+            {
+                resp.result = 1;
+            }
+            c.Send(MessageIDManager.DeleteChatPhraseResponseID, resp);
+        }
+
+        /// <summary>Chat goes to the players of the sender's match (type 2) or room (type 1).</summary>
+        private void OnChat(Connection c, ChatRequest req)
+        {
+            Account a = Me(c);
+            ChatResponse resp = new ChatResponse();
+            if (string.IsNullOrEmpty(req.phrase))
+            {
+                resp.result = 812;
+                c.Send(MessageIDManager.ChatResponseID, resp);
+                return;
+            }
+            c.Send(MessageIDManager.ChatResponseID, resp);
+            ChatBroadcast b = new ChatBroadcast();
+            b.accid = a.Id;
+            b.phrase = req.phrase;
+            List<Account> to = new List<Account>();
+            if (a.Match != null && !a.Match.Over)
+            {
+                b.type = 2;
+                to.AddRange(a.Match.Humans());
+            }
+            else if (a.Room != null)
+            {
+                b.type = 1;
+                to.AddRange(a.Room.Humans());
+            }
+            else
+            {
+                to.Add(a);
+            }
+            foreach (Account r in to)
+            {
+                if (r.Plat != null)
+                {
+                    r.Plat.Send(MessageIDManager.ChatBroadcastID, b);
+                }
+            }
+        }
+        #endregion
+
+        #region mail
+        private void OnSendMail(Connection c, SendMailRequest req)
+        {
+            Account a = Me(c);
+            Account to = _accounts.Get(req.receiver_id);
+            SendMailResponse resp = new SendMailResponse();
+            resp.type = req.type;
+            if (to == null || !to.Created)
+            {
+                resp.result = 900;
+                c.Send(MessageIDManager.SendMailResponseID, resp);
+                return;
+            }
+            MailEntry m = new MailEntry();
+            m.Id = req.mail_id != 0 ? req.mail_id : _nextMailId++;
+            m.SenderId = a.Id;
+            m.SenderName = a.Name;
+            m.Type = req.type;
+            m.Title = req.title ?? string.Empty;
+            m.Body = req.body ?? string.Empty;
+            m.Date = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+            to.Mail.Add(m);
+            c.Send(MessageIDManager.SendMailResponseID, resp);
+            if (to.Plat != null)
+            {
+                to.Plat.SendEmpty(MessageIDManager.RecvMailNoticeID);
+                MailCountNotice n = new MailCountNotice();
+                n.count = (uint)to.Mail.FindAll(e => e.Status == 0).Count;
+                to.Plat.Send(MessageIDManager.MailCountNoticeID, n);
+            }
+        }
+
+        private void OnMailList(Connection c, MailListRequest req)
+        {
+            Account a = Me(c);
+            MailListResponse resp = new MailListResponse();
+            foreach (MailEntry m in a.Mail)
+            {
+                if (MailKindOf(m.Type) != req.mail_kind)
+                {
+                    continue;
+                }
+                MailInfo info = new MailInfo();
+                info.mail_id = m.Id;
+                info.sender_info = new MailInfo.SenderInfo();
+                info.sender_info.sender_id = m.SenderId;
+                info.sender_info.charname = m.SenderName;
+                info.sentdate = m.Date;
+                info.status = m.Status;
+                info.title = m.Title;
+                info.type = m.Type;
+                info.body = m.Body;
+                info.attachment = new Attachment();
+                resp.mail_list.Add(info);
+            }
+            resp.mail_count = resp.mail_list.Count;
+            c.Send(MessageIDManager.MailListResponseID, resp);
+        }
+
+        private static MailType.MailKind MailKindOf(MailType.Type type)
+        {
+            switch (type)
+            {
+                case MailType.Type.FRIEND_MAIL:
+                case MailType.Type.REPLY_MAIL:
+                case MailType.Type.FLOWER_MAIL:
+                    return MailType.MailKind.CHAT;
+                case MailType.Type.HP_MAIL:
+                    return MailType.MailKind.HP;
+                default:
+                    return MailType.MailKind.SYSTEM;
+            }
+        }
+
+        private void OnFetchMail(Connection c, FetchMailAttachmentRequest req)
+        {
+            Account a = Me(c);
+            MailEntry m = a.Mail.Find(e => e.Id == req.mail_id);
+            FetchMailAttachmentResponse resp = new FetchMailAttachmentResponse();
+            resp.mail_id = req.mail_id;
+            if (m == null)
+            {
+                resp.result = 916;
+            }
+            else if (m.Fetched)
+            {
+                resp.result = 917;
+            }
+            else
+            {
+                m.Fetched = true;
+                m.Status = 1;
+                resp.type = m.Type;
+                if (m.Type == MailType.Type.HP_MAIL)
+                {
+                    a.Hp += 1;
+                    UpdateHp hp = new UpdateHp();
+                    hp.hp = a.Hp;
+                    c.Send(MessageIDManager.UpdateHpID, hp);
+                }
+            }
+            c.Send(MessageIDManager.FetchMailAttachmentResponseID, resp);
+        }
+
+        private void OnDeleteMail(Connection c, DeleteMailRequest req)
+        {
+            DeleteMailResponse resp = new DeleteMailResponse();
+            foreach (ulong id in req.mail_id_list)
+            {
+                if (Me(c).Mail.RemoveAll(e => e.Id == id) > 0)
+                {
+                    resp.mail_id_list.Add(id);
+                }
+            }
+            c.Send(MessageIDManager.DeleteMailResponseID, resp);
+        }
+        #endregion
+    }
+}

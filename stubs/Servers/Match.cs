@@ -1,0 +1,695 @@
+// Stand-in for the game's servers: the game server's match loop, played plainly — order cards,
+// turns, a roll of two random dice, a move that many cells round the board of the client's map
+// data, a landing that prompts what its cell offers (buy a city or park, pay a toll or a tax),
+// money moved by the prices and tolls of the map data; seats without a client are played the
+// same plain way by the server.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using telnorix.proto.msg;
+
+namespace Servers
+{
+    public sealed class Seat
+    {
+        public Account A;
+        public int SeatNo;
+        public int Team;
+        public int Cash;
+        public int Pos;
+        public int Card;
+        public int Order;
+        public bool Loaded;
+        public bool Bankrupt;
+        public bool Left;
+    }
+
+    public sealed class LandOwner
+    {
+        public Seat Owner;
+        public readonly List<int> Levels = new List<int>();
+    }
+
+    public sealed class Match
+    {
+        public Room Room;
+        public Board Board;
+        public readonly List<Seat> Seats = new List<Seat>();
+        public readonly Dictionary<int, LandOwner> Lands = new Dictionary<int, LandOwner>();
+        public readonly Dictionary<int, int> CardOrder = new Dictionary<int, int>();
+        public List<Seat> Turns = new List<Seat>();
+        public Seat Active;
+        public int Bout = 1;
+        public int MaxBout = 20;
+        public int InitCash;
+        public bool Started;
+        public bool Over;
+        /// <summary>What the active seat is expected to do next: "roll", "move", "act", "".</summary>
+        public string Waiting = string.Empty;
+        /// <summary>Bumped at every step so that a timer of an earlier step does nothing.</summary>
+        public int Step;
+
+        public List<Account> Humans()
+        {
+            List<Account> list = new List<Account>();
+            foreach (Seat s in Seats)
+            {
+                if (!s.A.Bot) list.Add(s.A);
+            }
+            return list;
+        }
+
+        public Seat SeatOf(uint accid)
+        {
+            return Seats.Find(s => s.A.Id == accid);
+        }
+
+        public Land LandAt(int id)
+        {
+            return Board.Lands.Find(l => l.Id == id);
+        }
+
+        public int Treasure(Seat s)
+        {
+            int t = s.Cash;
+            foreach (KeyValuePair<int, LandOwner> e in Lands)
+            {
+                if (e.Value.Owner == s)
+                {
+                    foreach (int lv in e.Value.Levels) t += LandAt(e.Key).Price[lv];
+                }
+            }
+            return t;
+        }
+    }
+
+    internal sealed partial class GameServer
+    {
+        private const double Pause = 1.5;
+
+        private void RegisterMatch()
+        {
+            Handlers.On<PlayerLoadEnd>(MessageIDManager.PlayerLoadEndID, OnLoadEnd);
+            Handlers.On<PlayerChooseOrder>(MessageIDManager.PlayerChooseOrderID, (c, m) => ChooseCard(Me(c).Match, Me(c).Match.SeatOf(Me(c).Id), m.card_id));
+            Handlers.On<PlayerRoll>(MessageIDManager.PlayerRollID, (c, m) => { Match g = Me(c).Match; if (g != null && g.Active == g.SeatOf(Me(c).Id) && g.Waiting == "roll") Roll(g); });
+            Handlers.On<PlayerMoveToDest>(MessageIDManager.PlayerMoveToDestID, OnMoveToDest);
+            Handlers.On<PlayerOperateLand>(MessageIDManager.PlayerOperateLandID, OnOperateLand);
+            Handlers.On<PlayerDisplayEnd>(MessageIDManager.PlayerDisplayEndID, OnDisplayEnd);
+            Handlers.On<PlayerFinishTurn>(MessageIDManager.PlayerFinishTurnID, (c, m) => { Match g = Me(c).Match; if (g != null && g.Active == g.SeatOf(Me(c).Id) && g.Waiting == "act") EndTurn(g); });
+            Handlers.On<PlayerSetAuto>(MessageIDManager.PlayerSetAutoID, OnSetAuto);
+            Handlers.On<PlayerLeaveGame>(MessageIDManager.PlayerLeaveGameID, OnLeaveGame);
+            Handlers.On<PlayerLeaveGameDeductReq>(MessageIDManager.PlayerLeaveGameDeductReqID, (c, m) => c.Send(MessageIDManager.PlayerLeaveGameDeductRespID, new PlayerLeaveGameDeductResp()));
+        }
+
+        private void ToAll(Match g, uint id, object msg)
+        {
+            foreach (Seat s in g.Seats)
+            {
+                if (!s.A.Bot && !s.Left && s.A.Game != null)
+                {
+                    s.A.Game.Send(id, msg);
+                }
+            }
+        }
+
+        /// <summary>Runs an action after a delay unless the match has moved on meanwhile.</summary>
+        private void After(Match g, double seconds, Action action)
+        {
+            int step = g.Step;
+            _host.Later(seconds, () => { if (!g.Over && g.Step == step) action(); });
+        }
+
+        #region start
+        /// <summary>Fills the free seats with server-played seats (to 2, or 4 for teams) and sends the humans to the game server.</summary>
+        private void StartMatch(Room room)
+        {
+            Match g = new Match();
+            g.Room = room;
+            g.Board = PickBoard(room.SceneId);
+            if (g.Board == null)
+            {
+                Console.Error.WriteLine("no map with a GameScene1/2 resource in the asset folder");
+                return;
+            }
+            Dictionary<string, string> terms = _host.Data.EnterGame.Find(r => GameData.Int(r, "difficulty") == (int)room.Difficulty);
+            g.InitCash = terms == null ? 0 : GameData.Int(terms, "gold_init");
+            if (g.InitCash <= 0) g.InitCash = 10 * g.Board.Lands.ConvertAll(l => l.Price[0]).Find(p => p > 0);
+            int want = room.Team ? 4 : Math.Max(2, room.Members().Count);
+            for (int pos = 1; pos <= 4 && room.Members().Count < want; pos++)
+            {
+                if (room.Seats[pos] == null)
+                {
+                    room.Seats[pos] = NewBot();
+                }
+            }
+            int start = g.Board.Lands.Find(l => l.Type == 1) != null ? g.Board.Lands.Find(l => l.Type == 1).Id : g.Board.Lands[0].Id;
+            for (int pos = 1; pos <= 4; pos++)
+            {
+                Account a = room.Seats[pos];
+                if (a == null) continue;
+                Seat s = new Seat();
+                s.A = a;
+                s.SeatNo = g.Seats.Count + 1;
+                s.Team = room.Team ? (pos % 2 == 1 ? 1 : 2) : s.SeatNo;
+                s.Cash = g.InitCash;
+                s.Pos = start;
+                s.Loaded = a.Bot;
+                g.Seats.Add(s);
+                a.Match = g;
+                a.Room = null;
+                room.Seats[pos] = null;
+            }
+            _rooms.Remove(room);
+            foreach (Account a in g.Humans())
+            {
+                if (terms != null && GameData.Int(terms, "need_hp") > 0)
+                {
+                    a.Hp -= GameData.Int(terms, "need_hp");
+                    UpdateHp hp = new UpdateHp();
+                    hp.hp = a.Hp;
+                    a.Plat.Send(MessageIDManager.UpdateHpID, hp);
+                }
+                StartGameNotify n = new StartGameNotify();
+                n.game_srv_ip = ServerHost.Address;
+                n.game_srv_port = (uint)_host.GamePort;
+                a.Plat.Send(MessageIDManager.StartGameNotifyID, n);
+            }
+        }
+
+        /// <summary>The map the room asked for when it is a board scene, else the first board map of the asset list.</summary>
+        private Board PickBoard(string sceneId)
+        {
+            int id;
+            Board b;
+            if (int.TryParse(sceneId, out id) && _host.Data.Maps.TryGetValue(id, out b) && IsBoard(b))
+            {
+                return b;
+            }
+            foreach (Board m in _host.Data.Maps.Values)
+            {
+                if (IsBoard(m)) return m;
+            }
+            return null;
+        }
+
+        private static bool IsBoard(Board b)
+        {
+            return (b.Resource == "GameScene1" || b.Resource == "GameScene2") && b.Lands.Count > 0;
+        }
+
+        private Account NewBot()
+        {
+            Account bot = _accounts.Create("bot:" + Guid.NewGuid().ToString("N"), string.Empty);
+            bot.Bot = true;
+            bot.Created = true;
+            bot.Name = _accounts.RandomName();
+            bot.Gender = (uint)_accounts.Rng.Next(2);
+            List<int> looks = bot.Gender == 1 ? _host.Data.BoyAvatars : _host.Data.GirlAvatars;
+            int half = looks.Count / 2;
+            foreach (int id in half > 0 ? new[] { looks[_accounts.Rng.Next(half)], looks[half + _accounts.Rng.Next(looks.Count - half)] } : new int[0])
+            {
+                Item item = new Item();
+                item.uuid = _accounts.NewUuid();
+                item.id = (uint)id;
+                item.is_equipon = 1;
+                bot.Wardrobe.Add(item);
+            }
+            return bot;
+        }
+
+        /// <summary>EnterServer on the game connection: the match as it stands.</summary>
+        private void EnterGame(Connection c, Account a, EnterServer req)
+        {
+            EnterGameResp resp = new EnterGameResp();
+            if (a == null || a.Match == null || a.Match.Over || a.LoginIndex != req.login_index)
+            {
+                resp.result = 1;
+                c.Send(MessageIDManager.EnterGameRespID, resp);
+                return;
+            }
+            Match g = a.Match;
+            a.Game = c;
+            c.Account = a;
+            resp.scene_id = g.Board.Id.ToString();
+            resp.max_bout = g.MaxBout;
+            resp.max_time = g.MaxBout * 60;
+            resp.remain_time = (g.MaxBout - g.Bout + 1) * 60;
+            resp.bout = g.Bout;
+            resp.model = g.Room.Model;
+            resp.difficulty = g.Room.Difficulty;
+            resp.type = g.Room.Type;
+            resp.default_init_cash = g.InitCash;
+            if (g.Started)
+            {
+                resp.is_reconnect = 1;
+            }
+            foreach (Seat s in g.Seats)
+            {
+                EnterGameResp.PlayerInfo p = new EnterGameResp.PlayerInfo();
+                p.accid = s.A.Id;
+                p.cash = s.Cash;
+                p.treasure = g.Treasure(s);
+                p.pos = s.Pos;
+                p.bout = g.Bout;
+                if (s.Bankrupt) p.bankrupt = 1;
+                GameMemberInfo mi = new GameMemberInfo();
+                mi.accid = s.A.Id;
+                mi.charname = s.A.Name;
+                mi.gender = s.A.Gender;
+                mi.level = s.A.Level;
+                mi.icon = s.A.Icon;
+                mi.seat = s.SeatNo;
+                mi.team_id = s.Team;
+                mi.honour = s.A.Honour;
+                mi.charm = s.A.Charm;
+                mi.signature = s.A.Signature;
+                mi.avatar = Inventory(s.A.Wardrobe.FindAll(i => i.is_equipon == 1), 0);
+                mi.cardset = Inventory(s.A.Cards.FindAll(i => i.is_equipon == 1), s.A.Slots);
+                mi.props = PropsOf(s.A);
+                p.member_info = mi;
+                resp.players.Add(p);
+                if (s.Order > 0)
+                {
+                    EnterGameResp.Order o = new EnterGameResp.Order();
+                    o.order_id = s.Order;
+                    o.player_id = s.A.Id;
+                    resp.orders.Add(o);
+                }
+            }
+            foreach (KeyValuePair<int, LandOwner> e in g.Lands)
+            {
+                EnterGameResp.LandState l = new EnterGameResp.LandState();
+                l.land_id = e.Key;
+                l.owner = e.Value.Owner.A.Id;
+                l.cities.AddRange(e.Value.Levels);
+                resp.lands.Add(l);
+            }
+            c.Send(MessageIDManager.EnterGameRespID, resp);
+        }
+
+        private void OnLoadEnd(Connection c, PlayerLoadEnd req)
+        {
+            Match g = Me(c).Match;
+            if (g == null) return;
+            g.SeatOf(Me(c).Id).Loaded = true;
+            if (g.Started || g.Seats.Exists(s => !s.Loaded && !s.Left)) return;
+            g.Started = true;
+            InitPlayerCash cash = new InitPlayerCash();
+            cash.default_init_cash = g.InitCash;
+            foreach (Seat s in g.Seats)
+            {
+                InitPlayerCash.PlayerCash pc = new InitPlayerCash.PlayerCash();
+                pc.player_id = s.A.Id;
+                pc.cash = s.Cash;
+                pc.treasure = g.Treasure(s);
+                cash.initcash.Add(pc);
+            }
+            ToAll(g, MessageIDManager.InitPlayerCashID, cash);
+            // the order cards: a random order behind cards 1..n
+            List<int> orders = new List<int>();
+            for (int i = 1; i <= g.Seats.Count; i++) orders.Insert(_accounts.Rng.Next(orders.Count + 1), i);
+            for (int card = 1; card <= g.Seats.Count; card++) g.CardOrder[card] = orders[card - 1];
+            foreach (Account a in g.Humans()) if (a.Game != null) a.Game.SendEmpty(MessageIDManager.NotifyChooseOrderStartID);
+            After(g, 3, () => { foreach (Seat s in g.Seats) if (s.A.Bot || s.Left) ChooseCard(g, s, 0); });
+        }
+
+        /// <summary>A seat takes an order card (0 = any free card); when all have one the order is told and the first turn starts.</summary>
+        private void ChooseCard(Match g, Seat s, int card)
+        {
+            if (g == null || s == null || s.Card != 0 || g.CardOrder.Count == 0) return;
+            if (card == 0)
+            {
+                for (card = 1; g.Seats.Exists(o => o.Card == card); card++) { }
+            }
+            if (!g.CardOrder.ContainsKey(card) || g.Seats.Exists(o => o.Card == card))
+            {
+                if (s.A.Game != null) s.A.Game.SendEmpty(0x331);
+                return;
+            }
+            s.Card = card;
+            s.Order = g.CardOrder[card];
+            SyncPlayerChooseOrder sync = new SyncPlayerChooseOrder();
+            sync.player_id = s.A.Id;
+            sync.card_id = card;
+            ToAll(g, MessageIDManager.SyncPlayerChooseOrderID, sync);
+            if (g.Seats.Exists(o => o.Card == 0)) return;
+            g.Turns = new List<Seat>(g.Seats);
+            g.Turns.Sort((x, y) => x.Order.CompareTo(y.Order));
+            NotifyChooseOrderResult result = new NotifyChooseOrderResult();
+            result.card_id = g.Turns[0].Card;
+            result.first_player = (int)g.Turns[0].A.Id;
+            foreach (Seat o in g.Turns)
+            {
+                NotifyChooseOrderResult.Order e = new NotifyChooseOrderResult.Order();
+                e.player_id = o.A.Id;
+                e.order_id = o.Order;
+                result.orders.Add(e);
+            }
+            ToAll(g, MessageIDManager.NotifyChooseOrderResultID, result);
+            g.Step++;
+            After(g, 4, () => StartTurn(g, g.Turns[0]));
+        }
+        #endregion
+
+        #region turns
+        private void StartTurn(Match g, Seat s)
+        {
+            g.Step++;
+            g.Active = s;
+            g.Waiting = "roll";
+            NotifyStartTurn n = new NotifyStartTurn();
+            n.player_id = s.A.Id;
+            n.bout = (uint)g.Bout;
+            n.remain_time = (uint)((g.MaxBout - g.Bout + 1) * 60);
+            n.type = NotifyStartTurn.StartTurnType.NORMAL;
+            ToAll(g, MessageIDManager.NotifyStartTurnID, n);
+            if (s.A.Bot || s.Left)
+            {
+                After(g, 2, () => Roll(g));
+            }
+        }
+
+        /// <summary>Two random dice; the seat goes that many cells on, collecting the start cell's money when it passes it.</summary>
+        private void Roll(Match g)
+        {
+            Seat s = g.Active;
+            g.Step++;
+            int d1 = _accounts.Rng.Next(1, 7);
+            int d2 = _accounts.Rng.Next(1, 7);
+            int index = g.Board.Lands.FindIndex(l => l.Id == s.Pos);
+            bool passedStart = false;
+            for (int i = 0; i < d1 + d2; i++)
+            {
+                index = (index + 1) % g.Board.Lands.Count;
+                if (g.Board.Lands[index].Type == 1) passedStart = true;
+            }
+            s.Pos = g.Board.Lands[index].Id;
+            if (passedStart && Math.Max(g.Board.Lands.Find(l => l.Type == 1).Price[0], g.Board.Lands.Find(l => l.Type == 1).Toll[0]) > 0)
+            {
+                Land start = g.Board.Lands.Find(l => l.Type == 1);
+                int bonus = Math.Max(start.Price[0], start.Toll[0]);
+                s.Cash += bonus;
+                Money(g, null, s, bonus, NotifyPlayerMoneyChange.ChangeReason.START);
+            }
+            NotifyPlayerMoveTo move = new NotifyPlayerMoveTo();
+            move.player_id = s.A.Id;
+            move.bout = g.Bout;
+            move.land_id = s.Pos;
+            move.type = NotifyPlayerMoveTo.MoveType.NORAMAL;
+            ToAll(g, MessageIDManager.NotifyPlayerMoveToID, move);
+            SyncPlayerRollResult roll = new SyncPlayerRollResult();
+            roll.player_id = s.A.Id;
+            roll.roll_value1 = d1;
+            roll.roll_value2 = d2;
+            roll.type = SyncPlayerRollResult.RollResultType.NORMAL_ROLL;
+            ToAll(g, MessageIDManager.SyncPlayerRollResultID, roll);
+            g.Waiting = "move";
+            if (s.A.Bot || s.Left)
+            {
+                // nobody reports this seat's arrival unless the client plays stand-alone; allow the walk's time
+                After(g, 3 + 0.4 * (d1 + d2), () => Arrive(g));
+            }
+        }
+
+        private void OnMoveToDest(Connection c, PlayerMoveToDest req)
+        {
+            Match g = Me(c).Match;
+            if (g != null && g.Active != null && g.Active.A.Id == req.player_id && g.Waiting == "move")
+            {
+                Arrive(g);
+            }
+        }
+
+        /// <summary>What the cell offers: a free city or park to buy, the owner's further levels, a toll to the owner, a tax.</summary>
+        private void Arrive(Match g)
+        {
+            Seat s = g.Active;
+            g.Step++;
+            g.Waiting = "act";
+            Land land = g.LandAt(s.Pos);
+            LandOwner owner;
+            g.Lands.TryGetValue(land.Id, out owner);
+            if (land.Type == 2 || land.Type == 3)
+            {
+                if (owner != null && owner.Owner != s)
+                {
+                    int toll = land.Toll[Math.Min(4, owner.Levels.Max())];
+                    Pay(g, s, owner.Owner, toll, NotifyPlayerMoneyChange.ChangeReason.PAY_TOLL);
+                    return;
+                }
+                List<int> levels = new List<int>();
+                if (land.Type == 3)
+                {
+                    if (owner == null) levels.Add(0);
+                }
+                else if (owner == null)
+                {
+                    levels.AddRange(new[] { 0, 1, 2, 3 });
+                }
+                else if (owner.Levels.Count < 4)
+                {
+                    for (int lv = 1; lv <= 3; lv++) if (!owner.Levels.Contains(lv)) levels.Add(lv);
+                }
+                else if (!owner.Levels.Contains(4))
+                {
+                    levels.Add(4);
+                }
+                if (levels.Count == 0)
+                {
+                    After(g, Pause, () => EndTurn(g));
+                    return;
+                }
+                if (s.A.Bot || s.Left)
+                {
+                    After(g, Pause, () => Buy(g, s, land, new List<int> { levels[0] }));
+                    return;
+                }
+                PromptPlayerOpt p = new PromptPlayerOpt();
+                p.opt = land.Type == 3 ? PromptPlayerOpt.PromptOpt.BUY_PARK : PromptPlayerOpt.PromptOpt.BUY_LAND;
+                p.player_id = s.A.Id;
+                p.land_id = land.Id;
+                p.discount = 100;
+                p.land_lvs.AddRange(levels);
+                ToAll(g, MessageIDManager.PrompPlayerOptID, p);
+                return;
+            }
+            if (land.Type == 4)
+            {
+                int tax = land.Toll[0] > 0 ? land.Toll[0] : land.Price[0];
+                if (s.A.Bot || s.Left)
+                {
+                    Pay(g, s, null, tax, NotifyPlayerMoneyChange.ChangeReason.PAY_TAX);
+                    return;
+                }
+                PromptPlayerOpt p = new PromptPlayerOpt();
+                p.opt = PromptPlayerOpt.PromptOpt.PAY_TAX;
+                p.player_id = s.A.Id;
+                p.land_id = land.Id;
+                p.list_cash = tax;
+                ToAll(g, MessageIDManager.PrompPlayerOptID, p);
+                return;
+            }
+            After(g, Pause, () => EndTurn(g));
+        }
+
+        private void OnOperateLand(Connection c, PlayerOperateLand req)
+        {
+            Match g = Me(c).Match;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "act" || req.type != LandOptType.BUY) return;
+            Land land = g.LandAt(req.land_id);
+            List<int> levels = new List<int>(req.land_level);
+            if (land != null && land.Type == 3 && levels.Count == 0) levels.Add(0);
+            if (land == null || land.Id != g.Active.Pos) return;
+            Buy(g, g.Active, land, levels);
+        }
+
+        /// <summary>Buys the given levels at the map's prices when the seat has the cash, then ends the turn.</summary>
+        private void Buy(Match g, Seat s, Land land, List<int> levels)
+        {
+            g.Step++;
+            int cost = 0;
+            foreach (int lv in levels) cost += land.Price[Math.Max(0, Math.Min(4, lv))];
+            if (cost > s.Cash || levels.Count == 0)
+            {
+                NotifyShowTips tip = new NotifyShowTips();
+                tip.tips = NotifyShowTips.ShowTips.LACK_OF_CASH;
+                tip.player_id = s.A.Id;
+                ToAll(g, MessageIDManager.NotifyShowTipsID, tip);
+                After(g, Pause, () => EndTurn(g));
+                return;
+            }
+            LandOwner owner;
+            bool first = !g.Lands.TryGetValue(land.Id, out owner);
+            if (first)
+            {
+                owner = new LandOwner();
+                owner.Owner = s;
+                g.Lands[land.Id] = owner;
+            }
+            owner.Levels.AddRange(levels);
+            s.Cash -= cost;
+            SyncLandsState sync = new SyncLandsState();
+            SyncLandsState.UpdateLand u = new SyncLandsState.UpdateLand();
+            u.id = land.Id;
+            u.state = SyncLandsState.UpdateLand.LandState.BOUGHT;
+            u.owner = s.A.Id;
+            u.coefficient = 1;
+            if (land.Type == 3) u.level.Add(1); else u.level.AddRange(levels);
+            sync.lands.Add(u);
+            ToAll(g, MessageIDManager.SyncLandStateID, sync);
+            Money(g, s, null, cost, first ? NotifyPlayerMoneyChange.ChangeReason.BUY_LAND : NotifyPlayerMoneyChange.ChangeReason.LEVEL_UP_LAND);
+            After(g, Pause + 1, () => EndTurn(g));
+        }
+
+        private void OnDisplayEnd(Connection c, PlayerDisplayEnd req)
+        {
+            Match g = Me(c).Match;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "act" || req.type != PlayerDisplayEnd.DisplayType.TAX) return;
+            Land land = g.LandAt(g.Active.Pos);
+            Pay(g, g.Active, null, land.Toll[0] > 0 ? land.Toll[0] : land.Price[0], NotifyPlayerMoneyChange.ChangeReason.PAY_TAX);
+        }
+
+        /// <summary>A seat pays another seat (or the bank); one who cannot pay in full pays what is left and goes bankrupt.</summary>
+        private void Pay(Match g, Seat payer, Seat payee, int amount, NotifyPlayerMoneyChange.ChangeReason reason)
+        {
+            g.Step++;
+            int paid = Math.Min(amount, payer.Cash);
+            payer.Cash -= paid;
+            if (payee != null) payee.Cash += paid;
+            Money(g, payer, payee, paid, reason);
+            if (paid < amount)
+            {
+                payer.Bankrupt = true;
+                List<int> sold = new List<int>();
+                foreach (KeyValuePair<int, LandOwner> e in g.Lands) if (e.Value.Owner == payer) sold.Add(e.Key);
+                foreach (int id in sold) g.Lands.Remove(id);
+                NotifyPlayerBankrupt b = new NotifyPlayerBankrupt();
+                b.player_id = payer.A.Id;
+                ToAll(g, MessageIDManager.NotifyPlayerBankruptID, b);
+            }
+            After(g, Pause + 1, () => EndTurn(g));
+        }
+
+        private void Money(Match g, Seat payer, Seat payee, int amount, NotifyPlayerMoneyChange.ChangeReason reason)
+        {
+            NotifyPlayerMoneyChange m = new NotifyPlayerMoneyChange();
+            m.change_cash = amount;
+            m.reason = reason;
+            if (payer != null)
+            {
+                m.payer = payer.A.Id;
+                m.payer_cash = payer.Cash;
+            }
+            if (payee != null)
+            {
+                m.payee = payee.A.Id;
+                m.payee_cash = payee.Cash;
+            }
+            ToAll(g, MessageIDManager.NotifyPlayerMoneyChangeID, m);
+            foreach (Seat s in new[] { payer, payee })
+            {
+                if (s == null) continue;
+                NotifyPlayerTreasure t = new NotifyPlayerTreasure();
+                t.player_id = s.A.Id;
+                t.treasure = g.Treasure(s);
+                ToAll(g, MessageIDManager.NotifyPlayerTreasureID, t);
+            }
+        }
+
+        /// <summary>The next seat in order that is still in; past the last seat a new bout begins; the match ends after the last bout or with one seat (team) left.</summary>
+        private void EndTurn(Match g)
+        {
+            g.Step++;
+            g.Waiting = string.Empty;
+            List<Seat> live = g.Turns.FindAll(s => !s.Bankrupt);
+            bool oneLeft = live.ConvertAll(s => s.Team).TrueForAll(t => t == live[0].Team);
+            int i = g.Turns.IndexOf(g.Active);
+            Seat next = null;
+            for (int n = 1; n <= g.Turns.Count && next == null; n++)
+            {
+                if (i + n == g.Turns.Count)
+                {
+                    g.Bout++;
+                }
+                Seat cand = g.Turns[(i + n) % g.Turns.Count];
+                if (!cand.Bankrupt) next = cand;
+            }
+            if (oneLeft || next == null || g.Bout > g.MaxBout)
+            {
+                Finish(g, oneLeft);
+                return;
+            }
+            StartTurn(g, next);
+        }
+
+        /// <summary>The richest seat (or team) wins and gets the winnings of the client's table for the difficulty.</summary>
+        private void Finish(Match g, bool byBankrupt)
+        {
+            g.Over = true;
+            g.Step++;
+            List<Seat> ranked = new List<Seat>(g.Seats);
+            ranked.Sort((x, y) => (y.Bankrupt ? -1 : g.Treasure(y)).CompareTo(x.Bankrupt ? -1 : g.Treasure(x)));
+            int winTeam = ranked[0].Team;
+            Dictionary<string, string> row = _host.Data.Winnings.Find(r => GameData.Int(r, "difficulty") == (int)g.Room.Difficulty);
+            int prize = row == null ? 0 : GameData.Int(row, "get");
+            NotifyGameResult result = new NotifyGameResult();
+            result.wintype = byBankrupt ? NotifyGameResult.WinType.BANKRUPT : NotifyGameResult.WinType.MORE_TREASURE;
+            for (int i = 0; i < ranked.Count; i++)
+            {
+                Seat s = ranked[i];
+                NotifyGameResult.MemberResult r = new NotifyGameResult.MemberResult();
+                r.accid = s.A.Id;
+                r.rank = i + 1;
+                if (s.Team == winTeam)
+                {
+                    r.res = NotifyGameResult.MemberResult.GameResult.WIN;
+                    r.gold = prize;
+                    s.A.Gold += prize;
+                }
+                else
+                {
+                    r.res = NotifyGameResult.MemberResult.GameResult.LOSE;
+                }
+                result.result.Add(r);
+            }
+            ToAll(g, MessageIDManager.NotifyGameResultID, result);
+            foreach (Account a in g.Humans())
+            {
+                a.Match = null;
+                SendMoney(a);
+            }
+        }
+        #endregion
+
+        private void OnSetAuto(Connection c, PlayerSetAuto req)
+        {
+            Match g = Me(c).Match;
+            if (g == null) return;
+            SyncPlayerSetAuto sync = new SyncPlayerSetAuto();
+            sync.player_id = Me(c).Id;
+            sync.type = req.type;
+            ToAll(g, MessageIDManager.SyncPlayerSetAutoId, sync);
+        }
+
+        /// <summary>A player who leaves keeps the seat, which the server then plays.</summary>
+        private void OnLeaveGame(Connection c, PlayerLeaveGame req)
+        {
+            Account a = Me(c);
+            Match g = a.Match;
+            if (g == null) return;
+            Seat s = g.SeatOf(a.Id);
+            s.Left = true;
+            a.Match = null;
+            if (g.Active == s)
+            {
+                if (g.Waiting == "roll") Roll(g);
+                else if (g.Waiting == "act") EndTurn(g);
+                else if (g.Waiting == "move") After(g, 1, () => Arrive(g));
+            }
+            if (g.Seats.TrueForAll(o => o.A.Bot || o.Left))
+            {
+                g.Over = true;
+            }
+        }
+    }
+}

@@ -1,0 +1,371 @@
+// Stand-in for the game's servers: rooms on the platform server — matching, ready/start/leave,
+// invitations — and the hand-over to the game server when the room master starts.
+using System;
+using System.Collections.Generic;
+using telnorix.proto.msg;
+
+namespace Servers
+{
+    public sealed class Room
+    {
+        public uint Id;
+        public GameModel Model;
+        public GameDifficulty Difficulty;
+        public GameType Type;
+        public string SceneId = string.Empty;
+        /// <summary>Seat 1..4 → account (null = free); seat 0 unused.</summary>
+        public readonly Account[] Seats = new Account[5];
+        public readonly bool[] Ready = new bool[5];
+        public readonly bool[] Closed = new bool[5];
+        public Account Master;
+
+        public int PosOf(Account a)
+        {
+            for (int i = 1; i <= 4; i++)
+            {
+                if (Seats[i] == a) return i;
+            }
+            return 0;
+        }
+
+        public List<Account> Members()
+        {
+            List<Account> list = new List<Account>();
+            for (int i = 1; i <= 4; i++)
+            {
+                if (Seats[i] != null) list.Add(Seats[i]);
+            }
+            return list;
+        }
+
+        public List<Account> Humans()
+        {
+            return Members().FindAll(a => !a.Bot);
+        }
+
+        public bool Team { get { return Type == GameType.GT_INSTANT_TEAM || Type == GameType.GT_FRIEND_TEAM; } }
+    }
+
+    internal sealed partial class GameServer
+    {
+        private readonly List<Room> _rooms = new List<Room>();
+        private uint _nextRoomId = 1;
+
+        private void RegisterRoom()
+        {
+            Handlers.On<GameMatchReq>(MessageIDManager.GameMatchReqID, OnGameMatch);
+            Handlers.On<RoomAction>(MessageIDManager.RoomActionID, OnRoomAction);
+            Handlers.On<InviteFriends>(MessageIDManager.InviteFriendsID, OnInvite);
+            Handlers.On<AnswerInvitation>(MessageIDManager.AnswerInvitationID, OnAnswerInvitation);
+            Handlers.On<StandAloneGame>(MessageIDManager.StandAloneGameID, (c, m) => { EnterStandAloneGameResp r = new EnterStandAloneGameResp(); r.result = 609; c.Send(MessageIDManager.EnterStandAloneGameRespID, r); });
+            Handlers.On<VerifyGameResult>(MessageIDManager.VerifyGameResultID, (c, m) => { });
+            Handlers.On<KeepHonour>(MessageIDManager.KeepHonourID, (c, m) => { });
+        }
+
+        /// <summary>The entry terms of the client's EnterGame table for a difficulty; 0 = met.</summary>
+        private int EntryCheck(Account a, GameDifficulty difficulty)
+        {
+            Dictionary<string, string> row = _host.Data.EnterGame.Find(r => GameData.Int(r, "difficulty") == (int)difficulty);
+            if (row == null) return 0;
+            if (a.Hp < GameData.Int(row, "need_hp")) return 807;
+            if (a.Level < GameData.Int(row, "need_level")) return 813;
+            if (a.Gold < GameData.Int(row, "need_gold")) return 803;
+            if (a.Diamond < GameData.Int(row, "need_diamond")) return 804;
+            if (a.Chips < GameData.Int(row, "need_chips")) return 814;
+            return 0;
+        }
+
+        /// <summary>Joins an open room of the same kind, or opens a new one with the player as master.</summary>
+        private void OnGameMatch(Connection c, GameMatchReq req)
+        {
+            Account a = Me(c);
+            GameMatchResp resp = new GameMatchResp();
+            resp.acc_id = a.Id;
+            resp.difficulty = req.difficulty;
+            resp.type = req.type;
+            resp.result = EntryCheck(a, req.difficulty);
+            if (resp.result != 0)
+            {
+                c.Send(MessageIDManager.GameMatchRespID, resp);
+                return;
+            }
+            if (a.Room != null)
+            {
+                LeaveRoom(a, ActionType.AT_LEAVE);
+            }
+            Room room = null;
+            if (req.type == GameType.GT_INSTANT_SINGLE || req.type == GameType.GT_INSTANT_TEAM)
+            {
+                room = _rooms.Find(r => r.Difficulty == req.difficulty && r.Type == req.type && r.SceneId == req.scene_id && FreeSeat(r) > 0);
+            }
+            if (room == null)
+            {
+                room = new Room();
+                room.Id = _nextRoomId++;
+                room.Model = req.model;
+                room.Difficulty = req.difficulty;
+                room.Type = req.type;
+                room.SceneId = req.scene_id ?? string.Empty;
+                room.Master = a;
+                _rooms.Add(room);
+            }
+            Seat(room, a);
+            resp.server_id = room.Id;
+            FillRoom(room, resp.others_info);
+            for (int i = 1; i <= 4; i++)
+            {
+                if (!room.Closed[i]) resp.room_pos_info.Add((uint)i);
+            }
+            c.Send(MessageIDManager.GameMatchRespID, resp);
+            SendRoomState(room, a, ActionType.AT_CANCEL);
+        }
+
+        private static int FreeSeat(Room r)
+        {
+            for (int i = 1; i <= 4; i++)
+            {
+                if (r.Seats[i] == null && !r.Closed[i]) return i;
+            }
+            return 0;
+        }
+
+        private void Seat(Room room, Account a)
+        {
+            int pos = FreeSeat(room);
+            room.Seats[pos] = a;
+            room.Ready[pos] = false;
+            a.Room = room;
+            RoommateInfoNotify n = new RoommateInfoNotify();
+            n.acc_id = a.Id;
+            n.info = OthersInfo(room, a);
+            foreach (Account m in room.Humans())
+            {
+                if (m != a && m.Plat != null) m.Plat.Send(MessageIDManager.RoommateInfoNotifyID, n);
+            }
+        }
+
+        private void FillRoom(Room room, List<CharInfoForOthers> list)
+        {
+            foreach (Account m in room.Members())
+            {
+                list.Add(OthersInfo(room, m));
+            }
+        }
+
+        private CharInfoForOthers OthersInfo(Room room, Account a)
+        {
+            CharInfoForOthers o = new CharInfoForOthers();
+            int pos = room.PosOf(a);
+            o.acc_id = a.Id;
+            o.char_name = a.Name;
+            o.level = a.Level;
+            o.gender = a.Gender;
+            o.charm = (uint)a.Charm;
+            o.honour = a.Honour;
+            o.icon = a.Icon;
+            o.room_pos = (uint)pos;
+            if (room.Master == a) o.is_room_master = 1;
+            if (room.Ready[pos]) o.is_room_ready = 1;
+            o.b_info = new CharInfoForOthers.OthersBaseInfo();
+            o.b_info.props_final = PropsOf(a);
+            o.b_info.card_equipped = Inventory(a.Cards.FindAll(i => i.is_equipon == 1), a.Slots);
+            o.b_info.avatar_equipped = Inventory(a.Wardrobe.FindAll(i => i.is_equipon == 1), 0);
+            return o;
+        }
+
+        /// <summary>The master may start once every other human in the room is ready.</summary>
+        private static bool CanStart(Room room)
+        {
+            for (int i = 1; i <= 4; i++)
+            {
+                if (room.Seats[i] != null && room.Seats[i] != room.Master && !room.Ready[i]) return false;
+            }
+            return true;
+        }
+
+        /// <summary>Tells every human of the room what happened at a seat, with whether the master can start.</summary>
+        private void SendRoomState(Room room, Account who, ActionType type, uint oldPos = 0)
+        {
+            ActionNotify n = new ActionNotify();
+            n.acc_id = who.Id;
+            n.type = type;
+            n.pos = (uint)Math.Max(room.PosOf(who), 0);
+            n.old_pos = oldPos;
+            if (CanStart(room)) n.can_start = 1;
+            foreach (Account m in room.Humans())
+            {
+                if (m.Plat != null) m.Plat.Send(MessageIDManager.ActionNotifyID, n);
+            }
+        }
+
+        private void OnRoomAction(Connection c, RoomAction req)
+        {
+            Account a = Me(c);
+            Room room = a.Room;
+            if (room == null)
+            {
+                ActionNotify n = new ActionNotify();
+                n.acc_id = a.Id;
+                n.type = req.type;
+                n.result = 302;
+                c.Send(MessageIDManager.ActionNotifyID, n);
+                return;
+            }
+            int pos = room.PosOf(a);
+            switch (req.type)
+            {
+                case ActionType.AT_READY:
+                case ActionType.AT_CANCEL:
+                    int check = req.type == ActionType.AT_READY ? EntryCheck(a, room.Difficulty) : 0;
+                    if (check != 0)
+                    {
+                        ActionNotify n = new ActionNotify();
+                        n.acc_id = a.Id;
+                        n.type = req.type;
+                        n.result = check;
+                        c.Send(MessageIDManager.ActionNotifyID, n);
+                        return;
+                    }
+                    room.Ready[pos] = req.type == ActionType.AT_READY;
+                    SendRoomState(room, a, req.type);
+                    break;
+                case ActionType.AT_LEAVE:
+                case ActionType.AT_EXIT:
+                case ActionType.AT_CHANGE_ROOM:
+                    LeaveRoom(a, req.type);
+                    break;
+                case ActionType.AT_KICK:
+                    Account kicked = req.pos >= 1 && req.pos <= 4 ? room.Seats[req.pos] : null;
+                    if (room.Master == a && kicked != null && kicked != a)
+                    {
+                        LeaveRoom(kicked, ActionType.AT_KICK);
+                    }
+                    break;
+                case ActionType.AT_CLOSE:
+                case ActionType.AT_OPEN:
+                    if (room.Master == a && req.pos >= 1 && req.pos <= 4 && room.Seats[req.pos] == null)
+                    {
+                        room.Closed[req.pos] = req.type == ActionType.AT_CLOSE;
+                        ActionNotify n = new ActionNotify();
+                        n.acc_id = a.Id;
+                        n.type = req.type;
+                        n.pos = req.pos;
+                        if (CanStart(room)) n.can_start = 1;
+                        foreach (Account m in room.Humans())
+                        {
+                            if (m.Plat != null) m.Plat.Send(MessageIDManager.ActionNotifyID, n);
+                        }
+                    }
+                    break;
+                case ActionType.AT_CHANGE_POS:
+                    if (req.pos >= 1 && req.pos <= 4 && room.Seats[req.pos] == null && !room.Closed[req.pos])
+                    {
+                        room.Seats[pos] = null;
+                        room.Seats[req.pos] = a;
+                        room.Ready[req.pos] = room.Ready[pos];
+                        room.Ready[pos] = false;
+                        SendRoomState(room, a, req.type, (uint)pos);
+                    }
+                    break;
+                case ActionType.AT_START:
+                    if (room.Master == a && CanStart(room))
+                    {
+                        StartMatch(room);
+                    }
+                    break;
+            }
+        }
+
+        /// <summary>Takes a player out of the room; a new master is the next seat when the master goes; an empty room closes.</summary>
+        private void LeaveRoom(Account a, ActionType type)
+        {
+            Room room = a.Room;
+            if (room == null) return;
+            int pos = room.PosOf(a);
+            ActionNotify n = new ActionNotify();
+            n.acc_id = a.Id;
+            n.type = type;
+            n.pos = (uint)pos;
+            List<Account> told = room.Humans();
+            room.Seats[pos] = null;
+            room.Ready[pos] = false;
+            a.Room = null;
+            if (room.Humans().Count == 0)
+            {
+                _rooms.Remove(room);
+            }
+            else if (room.Master == a)
+            {
+                room.Master = room.Humans()[0];
+                room.Ready[room.PosOf(room.Master)] = false;
+            }
+            if (CanStart(room)) n.can_start = 1;
+            foreach (Account m in told)
+            {
+                if (m.Plat != null) m.Plat.Send(MessageIDManager.ActionNotifyID, n);
+            }
+        }
+
+        private void OnInvite(Connection c, InviteFriends req)
+        {
+            Account a = Me(c);
+            Account f = _accounts.Get(req.friend_id);
+            if (a.Room == null || f == null || f.Plat == null)
+            {
+                return;
+            }
+            BeenInvited b = new BeenInvited();
+            b.inviter_name = a.Name;
+            b.inviter_id = a.Id;
+            b.inviter_gender = a.Gender;
+            b.game_difficulty = (uint)a.Room.Difficulty;
+            b.room_id = a.Room.Id;
+            f.Plat.Send(MessageIDManager.BeenInvitedID, b);
+        }
+
+        private void OnAnswerInvitation(Connection c, AnswerInvitation req)
+        {
+            Account a = Me(c);
+            if (req.result != 1)
+            {
+                return;
+            }
+            AnswerInvitationResp resp = new AnswerInvitationResp();
+            Room room = _rooms.Find(r => r.Id == req.room_id);
+            if (room == null)
+            {
+                resp.result = 304;
+            }
+            else if (FreeSeat(room) == 0)
+            {
+                resp.result = 305;
+            }
+            else
+            {
+                resp.result = EntryCheck(a, room.Difficulty);
+            }
+            c.Send(MessageIDManager.AnswerInvitationRespID, resp);
+            if (resp.result != 0)
+            {
+                return;
+            }
+            if (a.Room != null)
+            {
+                LeaveRoom(a, ActionType.AT_LEAVE);
+            }
+            Seat(room, a);
+            GameMatchResp join = new GameMatchResp();
+            join.acc_id = a.Id;
+            join.difficulty = room.Difficulty;
+            join.type = room.Type;
+            join.server_id = room.Id;
+            FillRoom(room, join.others_info);
+            for (int i = 1; i <= 4; i++)
+            {
+                if (!room.Closed[i]) join.room_pos_info.Add((uint)i);
+            }
+            c.Send(MessageIDManager.GameMatchRespID, join);
+            SendRoomState(room, a, ActionType.AT_CANCEL);
+        }
+    }
+}
