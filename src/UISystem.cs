@@ -104,6 +104,7 @@ public class UISystem : Singleton<UISystem>
     public LogoUIControl LogoUI { get { return (LogoUIControl)GetUI(GlobalConst.DIR_UINAME_LOGOUI); } }
     public WaitUIControl WaitUI { get { return (WaitUIControl)GetUI(GlobalConst.DIR_UINAME_WAITUI); } }
     public EquipDueUIControl EquipDueUI { get { return (EquipDueUIControl)GetUI(GlobalConst.DIR_UINAME_EQUIPDUEUI); } }
+    public NoticeUIControl NoticeUI { get { return (NoticeUIControl)GetUI(GlobalConst.DIR_UINAME_NOTICEUI); } }
     #endregion
 
     /// <summary>

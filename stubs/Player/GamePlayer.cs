@@ -56,7 +56,8 @@ public sealed class GamePlayer
     public string Screen()
     {
         StringBuilder sb = new StringBuilder();
-        sb.AppendLine("state: " + MonoSingleton<Boot>.Instance.StateMachine.CurrentStateName);
+        Assets.Script.Common.StateMachine.State state = MonoSingleton<Boot>.Instance.StateMachine.CurrentState();
+        sb.AppendLine("state: " + (state == null ? "" : state.GetType().Name));
         foreach (KeyValuePair<string, string> label in Labels())
             sb.AppendLine(label.Key + ": " + label.Value);
         return sb.ToString();

@@ -303,6 +303,18 @@ namespace telnorix.proto.msg
 		MT_DIAMOND = 2
 	}
 	
+	[global::ProtoBuf.ProtoContract(Name=@"AvatarPart")]
+	public enum AvatarPart
+	{
+		
+		[global::ProtoBuf.ProtoEnum(Name=@"AP_BODY_SKIN", Value=5)]
+		AP_BODY_SKIN = 5,
+		[global::ProtoBuf.ProtoEnum(Name=@"AP_FACE_SKIN", Value=6)]
+		AP_FACE_SKIN = 6,
+		[global::ProtoBuf.ProtoEnum(Name=@"AP_POSE", Value=17)]
+		AP_POSE = 17
+	}
+	
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"MailType")]
 	public partial class MailType : global::ProtoBuf.IExtensible
 	{
