@@ -58,6 +58,7 @@ public sealed class GamePlayer
         StringBuilder sb = new StringBuilder();
         Assets.Script.Common.StateMachine.State state = MonoSingleton<Boot>.Instance.StateMachine.CurrentState();
         sb.AppendLine("state: " + (state == null ? "" : state.GetType().Name));
+        sb.AppendLine("screens: " + string.Join(" ", Singleton<UISystem>.Instance.OpeningUI));
         foreach (KeyValuePair<string, string> label in Labels())
             sb.AppendLine(label.Key + ": " + label.Value);
         return sb.ToString();
@@ -73,9 +74,8 @@ public sealed class GamePlayer
 
     static void Collect(Transform t, string path, List<KeyValuePair<string, string>> labels)
     {
-        UILabel label = t.gameObject.GetComponent<UILabel>();
-        if (label != null && !string.IsNullOrEmpty(label.text))
-            labels.Add(new KeyValuePair<string, string>(path, label.text));
+        foreach (UILabel label in t.gameObject.GetComponents<UILabel>())
+            if (!string.IsNullOrEmpty(label.text)) labels.Add(new KeyValuePair<string, string>(path, label.text));
         for (int i = 0; i < t.childCount; i++)
         {
             Transform child = t.GetChild(i);

@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Linq;
+using Servers;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>The servers stand-in, once for the whole test run, on the ports the shipped data names.</summary>
+    public static class TestServers
+    {
+        static readonly Lazy<ServerHost> s_Host = new Lazy<ServerHost>(() =>
+        {
+            ServerHost host = new ServerHost();
+            host.Start();
+            Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + host.HttpPort);
+            return host;
+        });
+
+        public static ServerHost Host { get { return s_Host.Value; } }
+    }
+
+    /// <summary>
+    /// One game in this process, started as the Player starts it, signed in with a new account and
+    /// brought to the hall. The tests of the "game" collection share it and run one after another;
+    /// each leaves the game in the hall.
+    /// </summary>
+    public sealed class GameSession
+    {
+        public const string Panel = "UIsystem/Camera/Anchor/Panel/";
+        public readonly GamePlayer Player = new GamePlayer();
+        public readonly string Account = "session" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        /// <summary>What the first frame showed: the state and whether HealthyUI was open.</summary>
+        public readonly string FirstState;
+        public readonly bool HealthyOpenAtStart;
+
+        public GameSession()
+        {
+            ServerHost host = TestServers.Host;
+            Application.persistentDataPath = Directory.CreateTempSubdirectory("game").FullName;
+            Environment.SetEnvironmentVariable("GAME_ACCOUNT", Account);
+            Player.Start();
+            FirstState = Boot.Instance.StateMachine.CurrentState().GetType().Name;
+            HealthyOpenAtStart = Singleton<UISystem>.Instance.UIIsOpen("HealthyUI");
+            Run(6);
+            Click("LogoUI/EnterBox");
+            Run(5);
+            Click("LoginUI/ChooseModelUI/EnterGame");
+            Run(5);
+        }
+
+        public void Run(float seconds) { Player.Run(seconds); }
+
+        public bool Click(string path) { return Player.Click(Panel + path); }
+
+        public bool Type(string path, string text) { return Player.Type(Panel + path, text); }
+
+        /// <summary>The text of the active label at this path under the panel, or null.</summary>
+        public string Label(string path)
+        {
+            return Player.Labels().Where(l => l.Key == Panel + path).Select(l => l.Value).FirstOrDefault();
+        }
+
+        public bool IsOpen(string screen) { return Singleton<UISystem>.Instance.UIIsOpen(screen); }
+
+        public string State { get { return Boot.Instance.StateMachine.CurrentState().GetType().Name; } }
+    }
+
+    [CollectionDefinition("game")]
+    public class GameCollection : ICollectionFixture<GameSession> { }
+}
