@@ -1,18 +1,21 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Xml;
 using Servers;
 using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The servers stand-in, once for the whole test run, on the ports the shipped data names.</summary>
+    /// <summary>The servers stand-in, once for the whole test run: login on the port of the shipped server list.</summary>
     public static class TestServers
     {
         static readonly Lazy<ServerHost> s_Host = new Lazy<ServerHost>(() =>
         {
-            ServerHost host = new ServerHost();
+            XmlDocument list = new XmlDocument();
+            list.Load(Path.Combine(AppContext.BaseDirectory, "Assets/Resources/XML/ServerData.xml"));
+            ServerHost host = new ServerHost(int.Parse(list.SelectSingleNode("//EndPoint").InnerText), 0, 0, 0);
             host.Start();
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + host.HttpPort);
             return host;
