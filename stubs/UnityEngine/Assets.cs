@@ -22,7 +22,7 @@ namespace UnityEngine
 
         /// <summary>
         /// A file under the Resources root named path + any extension (case-insensitive) is a TextAsset
-        /// (a .png/.jpg is a Texture2D). Otherwise a blank placeholder: a prefab GameObject, or a
+        /// (a .png/.jpg is a Texture2D, a .prefab a placeholder prefab with the children it names). Otherwise a blank placeholder: a prefab GameObject, or a
         /// Texture2D / AudioClip when systemTypeInstance asks for one.
         /// </summary>
         public static Object Load(string path, Type systemTypeInstance)
@@ -34,7 +34,7 @@ namespace UnityEngine
             if (file != null)
             {
                 string ext = Path.GetExtension(file).ToLowerInvariant();
-                kind = ext == ".png" || ext == ".jpg" || ext == ".jpeg" ? typeof(Texture2D) : typeof(TextAsset);
+                kind = ext == ".png" || ext == ".jpg" || ext == ".jpeg" ? typeof(Texture2D) : ext == ".prefab" ? typeof(GameObject) : typeof(TextAsset);
                 if (systemTypeInstance != null && !systemTypeInstance.IsAssignableFrom(kind)) file = null;
             }
             if (file == null)
@@ -66,7 +66,18 @@ namespace UnityEngine
                 return tex;
             }
             if (kind == typeof(AudioClip)) return new AudioClip { name = name };
-            return MakePrefab(name);
+            GameObject prefab = MakePrefab(name);
+            // A .prefab file names the children that the code looks up by name, one per line:
+            // "<child path> <engine component>..."; everything else stays blank.
+            if (file != null)
+                foreach (string line in File.ReadAllLines(file))
+                {
+                    string[] parts = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    if (parts.Length == 0) continue;
+                    GameObject child = prefab.transform.FindChild(parts[0]).gameObject;
+                    for (int i = 1; i < parts.Length; i++) child.AddComponent(Type.GetType("UnityEngine." + parts[i]));
+                }
+            return prefab;
         }
 
         /// <summary>A blank prefab: a placeholder root outside the scene, only to be instantiated.</summary>

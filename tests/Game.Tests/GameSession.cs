@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Xml;
@@ -46,11 +47,24 @@ namespace Game.Tests
             Player.Start();
             FirstState = Boot.Instance.StateMachine.CurrentState().GetType().Name;
             HealthyOpenAtStart = Singleton<UISystem>.Instance.UIIsOpen("HealthyUI");
-            Run(6);
+            // The enter box answers once the logo's bar has filled and shown its tip.
+            RunUntil(() => UnityEngine.Host.Find(Panel + "LogoUI/Label") != null);
             Click("LogoUI/EnterBox");
-            Run(5);
+            RunUntil(() => !string.IsNullOrEmpty(Label("LoginUI/ChooseModelUI/Inputname/label")));
             Click("LoginUI/ChooseModelUI/EnterGame");
-            Run(5);
+            RunUntil(() => State == "HallState");
+        }
+
+        /// <summary>Runs frames until done holds, for at most a minute of real time (replies take real time).</summary>
+        public bool RunUntil(Func<bool> done)
+        {
+            Stopwatch clock = Stopwatch.StartNew();
+            while (!done())
+            {
+                if (clock.Elapsed.TotalSeconds > 60) return false;
+                Run(0.1f);
+            }
+            return true;
         }
 
         public void Run(float seconds) { Player.Run(seconds); }
