@@ -49,6 +49,8 @@ namespace Servers
         public uint Slots = 3;
         public int FeedbackLeft = 3;
         public int FreeDraws = 1;
+        /// <summary>The chance card drawn in a room for the next match (0 = none).</summary>
+        public int RoomCard;
 
         public readonly List<Item> Wardrobe = new List<Item>();
         public readonly List<Item> Cards = new List<Item>();

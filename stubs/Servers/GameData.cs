@@ -40,6 +40,8 @@ namespace Servers
         public readonly List<Dictionary<string, string>> Extract;
         /// <summary>Card ids of XML/item.</summary>
         public readonly List<int> ItemIds = new List<int>();
+        /// <summary>The chance cards drawn in a room (the client's ItemInRoom table).</summary>
+        public readonly List<int> RoomCardIds = new List<int>();
         /// <summary>Rows of XML/EnterGame (entry terms and starting cash per difficulty) and XML/singlegetgold (winnings).</summary>
         public readonly List<Dictionary<string, string>> EnterGame;
         public readonly List<Dictionary<string, string>> Winnings;
@@ -77,6 +79,10 @@ namespace Servers
             foreach (Dictionary<string, string> row in Rows(Path.Combine(resourcesDir, "XML", "item.xml")))
             {
                 ItemIds.Add(Int(row, "item_id"));
+            }
+            foreach (Dictionary<string, string> row in Rows(Path.Combine(resourcesDir, "XML", "ItemInRoom.xml")))
+            {
+                RoomCardIds.Add(Int(row, "item_id"));
             }
             foreach (Dictionary<string, string> row in Rows(Path.Combine(resourcesDir, "XML", "client_store_Android.xml")))
             {

@@ -236,6 +236,7 @@ namespace Servers
             ex.b_phraseset.phrase_list.AddRange(a.Phrases);
             ex.b_phraseset.phrase_num = (uint)a.Phrases.Count;
             ex.item_inroom = new ItemInRoom();
+            ex.item_inroom.id = a.RoomCard;
             ex.signature = a.Signature;
             if (a.Created)
             {

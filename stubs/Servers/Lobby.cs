@@ -135,6 +135,11 @@ namespace Servers
         private void OnExtract(Connection c, ExtractItemRequest req)
         {
             Account a = Me(c);
+            if (req.extracttype == 5)
+            {
+                ExtractInRoom(c, a);
+                return;
+            }
             Dictionary<string, string> row = _host.Data.Extract.Find(r => GameData.Int(r, "type") == (int)req.extracttype) ?? (_host.Data.Extract.Count > 0 ? _host.Data.Extract[0] : new Dictionary<string, string>());
             int result = 0;
             if (a.FreeDraws > 0)

@@ -53,7 +53,7 @@ namespace Servers
 
         private void RegisterRoom()
         {
-            Handlers.On<GameMatchReq>(MessageIDManager.GameMatchReqID, OnGameMatch);
+            Handlers.On<GameMatchReq>(MessageIDManager.GameMatchReqID, (c, m) => OnGameMatch(c, m, null));
             Handlers.On<RoomAction>(MessageIDManager.RoomActionID, OnRoomAction);
             Handlers.On<InviteFriends>(MessageIDManager.InviteFriendsID, OnInvite);
             Handlers.On<AnswerInvitation>(MessageIDManager.AnswerInvitationID, OnAnswerInvitation);
@@ -75,8 +75,8 @@ namespace Servers
             return 0;
         }
 
-        /// <summary>Joins an open room of the same kind, or opens a new one with the player as master.</summary>
-        private void OnGameMatch(Connection c, GameMatchReq req)
+        /// <summary>Joins an open room of the same kind (other than the one just left), or opens a new one with the player as master.</summary>
+        private void OnGameMatch(Connection c, GameMatchReq req, Room left)
         {
             Account a = Me(c);
             GameMatchResp resp = new GameMatchResp();
@@ -96,7 +96,7 @@ namespace Servers
             Room room = null;
             if (req.type == GameType.GT_INSTANT_SINGLE || req.type == GameType.GT_INSTANT_TEAM)
             {
-                room = _rooms.Find(r => r.Difficulty == req.difficulty && r.Type == req.type && r.SceneId == req.scene_id && FreeSeat(r) > 0);
+                room = _rooms.Find(r => r != left && r.Difficulty == req.difficulty && r.Type == req.type && r.SceneId == req.scene_id && FreeSeat(r) > 0);
             }
             if (room == null)
             {
@@ -112,12 +112,18 @@ namespace Servers
             Seat(room, a);
             resp.server_id = room.Id;
             FillRoom(room, resp.others_info);
-            for (int i = 1; i <= 4; i++)
-            {
-                if (!room.Closed[i]) resp.room_pos_info.Add((uint)i);
-            }
+            RoomPosInfo(room, resp.room_pos_info);
             c.Send(MessageIDManager.GameMatchRespID, resp);
             SendRoomState(room, a, ActionType.AT_CANCEL);
+        }
+
+        /// <summary>One flag a seat, in seat order: 1 open, 0 closed.</summary>
+        private static void RoomPosInfo(Room room, List<uint> flags)
+        {
+            for (int i = 1; i <= 4; i++)
+            {
+                flags.Add(room.Closed[i] ? 0u : 1u);
+            }
         }
 
         private static int FreeSeat(Room r)
@@ -231,8 +237,16 @@ namespace Servers
                     break;
                 case ActionType.AT_LEAVE:
                 case ActionType.AT_EXIT:
+                    LeaveRoom(a, req.type);
+                    break;
                 case ActionType.AT_CHANGE_ROOM:
                     LeaveRoom(a, req.type);
+                    GameMatchReq again = new GameMatchReq();
+                    again.model = room.Model;
+                    again.difficulty = room.Difficulty;
+                    again.type = room.Type;
+                    again.scene_id = room.SceneId;
+                    OnGameMatch(c, again, room);
                     break;
                 case ActionType.AT_KICK:
                     Account kicked = req.pos >= 1 && req.pos <= 4 ? room.Seats[req.pos] : null;
@@ -306,6 +320,27 @@ namespace Servers
             }
         }
 
+        /// <summary>The price of a chance card drawn in the room, as the client's room screen names it.</summary>
+        private const int RoomDrawPrice = 500;
+
+        /// <summary>A chance card for the next match: a random row of the room card table for 500 gold; it replaces the card held.</summary>
+        private void ExtractInRoom(Connection c, Account a)
+        {
+            ExtractItemInRoomResponse r = new ExtractItemInRoomResponse();
+            if (a.Gold < RoomDrawPrice)
+            {
+                r.result = 803;
+            }
+            else if (_host.Data.RoomCardIds.Count > 0)
+            {
+                a.Gold -= RoomDrawPrice;
+                a.RoomCard = _host.Data.RoomCardIds[_accounts.Rng.Next(_host.Data.RoomCardIds.Count)];
+                r.item_id = (uint)a.RoomCard;
+                SendMoney(a);
+            }
+            c.Send(MessageIDManager.ExtractItemInRoomResponseID, r);
+        }
+
         private void OnInvite(Connection c, InviteFriends req)
         {
             Account a = Me(c);
@@ -360,10 +395,7 @@ namespace Servers
             join.type = room.Type;
             join.server_id = room.Id;
             FillRoom(room, join.others_info);
-            for (int i = 1; i <= 4; i++)
-            {
-                if (!room.Closed[i]) join.room_pos_info.Add((uint)i);
-            }
+            RoomPosInfo(room, join.room_pos_info);
             c.Send(MessageIDManager.GameMatchRespID, join);
             SendRoomState(room, a, ActionType.AT_CANCEL);
         }
