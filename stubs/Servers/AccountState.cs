@@ -48,7 +48,10 @@ namespace Servers
         public uint Chips = 1000;
         public uint Slots = 3;
         public int FeedbackLeft = 3;
-        public int FreeDraws = 1;
+        /// <summary>Free draws used, by draw type (the extract table gives each type its free times).</summary>
+        public readonly Dictionary<uint, int> FreeDrawsUsed = new Dictionary<uint, int>();
+        /// <summary>Special items (skill books) by item id: the count held.</summary>
+        public readonly Dictionary<uint, int> Specials = new Dictionary<uint, int>();
 
         public readonly List<Item> Wardrobe = new List<Item>();
         public readonly List<Item> Cards = new List<Item>();

@@ -40,6 +40,11 @@ namespace Servers
         public readonly List<Dictionary<string, string>> Extract;
         /// <summary>Card ids of XML/item.</summary>
         public readonly List<int> ItemIds = new List<int>();
+        /// <summary>Rows of XML/item by item_id; a row without skills is a special item (skill book), not a card.</summary>
+        public readonly Dictionary<int, Dictionary<string, string>> Items = new Dictionary<int, Dictionary<string, string>>();
+        /// <summary>Rows of XML/ItemExp (exp a card needs per level and quality) and XML/ItemSkill (skill levels and their costs).</summary>
+        public readonly List<Dictionary<string, string>> ItemExp;
+        public readonly List<Dictionary<string, string>> ItemSkills;
         /// <summary>Rows of XML/EnterGame (entry terms and starting cash per difficulty) and XML/singlegetgold (winnings).</summary>
         public readonly List<Dictionary<string, string>> EnterGame;
         public readonly List<Dictionary<string, string>> Winnings;
@@ -77,7 +82,10 @@ namespace Servers
             foreach (Dictionary<string, string> row in Rows(Path.Combine(resourcesDir, "XML", "item.xml")))
             {
                 ItemIds.Add(Int(row, "item_id"));
+                Items[Int(row, "item_id")] = row;
             }
+            ItemExp = Rows(Path.Combine(resourcesDir, "XML", "ItemExp.xml"));
+            ItemSkills = Rows(Path.Combine(resourcesDir, "XML", "ItemSkill.xml"));
             foreach (Dictionary<string, string> row in Rows(Path.Combine(resourcesDir, "XML", "client_store_Android.xml")))
             {
                 Store[Int(row, "item_id")] = row;

@@ -422,7 +422,10 @@ namespace Servers
         private void OnItemInfoNotify(Connection c, ItemInfoNotifyRequest req)
         {
             ItemInfoNotifyResponse resp = new ItemInfoNotifyResponse();
-            resp.num = (uint)Me(c).FreeDraws;
+            foreach (Dictionary<string, string> row in _host.Data.Extract)
+            {
+                resp.num += (uint)FreeDrawsLeft(Me(c), row);
+            }
             c.Send(MessageIDManager.ItemInfoNotifyResponseID, resp);
         }
 

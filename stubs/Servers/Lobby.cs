@@ -17,6 +17,7 @@ namespace Servers
             Handlers.On<ExtractItemRequest>(0x806, OnExtract);
             Handlers.On<GetExtractItemInfoRequest>(MessageIDManager.GetExtractItemInfoRequestID, OnExtractInfo);
             Handlers.On<ItemSoltsUnlockRequest>(MessageIDManager.ItemSoltsUnlockRequestID, OnUnlockSlots);
+            Handlers.On<IntensifyItemSkillRequest>(MessageIDManager.IntensityItemSkillRequestID, OnIntensifySkill);
             // shop and fashion
             Handlers.On<OtherBuyRequest>(MessageIDManager.OtherBuyRequestID, OnStoreBuy);
             Handlers.On<SLLOrderNumRequest>(MessageIDManager.SLLOrderNumRequestID, OnOrderNum);
@@ -54,7 +55,32 @@ namespace Servers
         {
             SendItemInfo info = new SendItemInfo();
             info.item_info = Inventory(a.Cards, a.Slots);
+            info.item_info.special_list.AddRange(SpecialList(a));
             a.Plat.Send(MessageIDManager.SendItemInfoID, info);
+        }
+
+        private static List<SpecialItem> SpecialList(Account a)
+        {
+            List<SpecialItem> list = new List<SpecialItem>();
+            foreach (KeyValuePair<uint, int> s in a.Specials)
+            {
+                if (s.Value > 0)
+                {
+                    SpecialItem e = new SpecialItem();
+                    e.id = s.Key;
+                    e.num = s.Value;
+                    list.Add(e);
+                }
+            }
+            return list;
+        }
+
+        /// <summary>Pushes the special items (skill books) the player holds.</summary>
+        private void SendSpecials(Account a)
+        {
+            UpdateSpecialItem u = new UpdateSpecialItem();
+            u.special_list.AddRange(SpecialList(a));
+            a.Plat.Send(MessageIDManager.UpdateSpecialItemID, u);
         }
 
         private void OnEquipCard(Connection c, ulong uuid, int on)
@@ -65,11 +91,11 @@ namespace Servers
             int result = 0;
             if (card == null)
             {
-                result = 801;
+                result = 1;
             }
             else if (on == 1 && equipped >= a.Slots)
             {
-                result = 802;
+                result = 801;
             }
             else
             {
@@ -91,37 +117,82 @@ namespace Servers
             }
         }
 
-        /// <summary>Feeding cards to a card: each fed card gives 10 exp, every 100 exp a level; costs 100 gold a card.</summary>
+        /// <summary>A column of XML/ItemExp at a card level, e.g. "quality3" (exp to the next level) or "quality3_total".</summary>
+        private int ItemExp(int level, int quality, string suffix)
+        {
+            Dictionary<string, string> row = _host.Data.ItemExp.Find(r => GameData.Int(r, "cur_level") == level);
+            return row == null ? 0 : GameData.Int(row, "quality" + quality + suffix);
+        }
+
+        private Dictionary<string, string> ItemRow(uint id)
+        {
+            Dictionary<string, string> row;
+            return _host.Data.Items.TryGetValue((int)id, out row) ? row : new Dictionary<string, string>();
+        }
+
+        /// <summary>
+        /// Feeding cards to a card, by the rules the client's strengthen screen shows: an exp card gives
+        /// its fixed exp, another card 80% (level 1) or 75% of its exp; the fee is 18 gold per level of
+        /// each fed card, or a fifth of that in diamonds for type 2; the exp raises the level by the
+        /// item exp table up to the card's max level.
+        /// </summary>
         private void OnIntensify(Connection c, IntensifyItemRequest req)
         {
             Account a = Me(c);
             Item card = FindCard(a, req.intensify_uuid);
             IntensifyItemResponse r = new IntensifyItemResponse();
             r.intensify_uuid = req.intensify_uuid;
-            int cost = 100 * req.consume_uuid_list.Count;
-            if (card == null)
+            List<Item> fed = a.Cards.FindAll(i => i != card && i.is_equipon != 1 && req.consume_uuid_list.Contains(i.uuid));
+            int exp = 0;
+            int levels = 0;
+            foreach (Item f in fed)
             {
-                r.result = 801;
+                if (f.id == GlobalConst.LITTLEEXPPROPID)
+                {
+                    exp += GlobalConst.LITTLESTRENGTHGETEXP;
+                }
+                else if (f.id == GlobalConst.LARGEEXPPROPID)
+                {
+                    exp += GlobalConst.LARGESTRENGTHGETEXP;
+                }
+                else
+                {
+                    float rate = f.level <= 1 ? GlobalConst.LEVELONESTRENGTHGETEXP : GlobalConst.STRENGTHGETEXP;
+                    exp += (int)((ItemExp(f.level, GameData.Int(ItemRow(f.id), "item_quanlity"), "_total") + f.exp) * rate);
+                }
+                levels += Math.Max(1, f.level);
             }
-            else if (a.Gold < cost)
+            int gold = levels * GlobalConst.STRENGTHNEEDGOLD;
+            int diamond = (int)(gold * GlobalConst.STRENGTHNEEDDIANMOND);
+            if (card == null || fed.Count == 0)
             {
-                r.result = 803;
+                r.result = 1;
+            }
+            else if (!Pay(a, req.type == 2 ? 2 : 1, req.type == 2 ? diamond : gold))
+            {
+                r.result = req.type == 2 ? 804 : 803;
             }
             else
             {
-                a.Gold -= cost;
-                foreach (ulong fed in req.consume_uuid_list)
+                Dictionary<string, string> row = ItemRow(card.id);
+                int quality = GameData.Int(row, "item_quanlity");
+                int max = GameData.Int(row, "item_maxlevel");
+                card.exp += exp;
+                int need = ItemExp(card.level, quality, string.Empty);
+                while (card.level < max && need > 0 && card.exp >= need)
                 {
-                    if (a.Cards.RemoveAll(i => i.uuid == fed && i != card) > 0)
-                    {
-                        card.exp += 10;
-                        r.consume_uuid_list.Add(fed);
-                    }
-                }
-                while (card.exp >= 100)
-                {
-                    card.exp -= 100;
+                    card.exp -= need;
                     card.level++;
+                    need = ItemExp(card.level, quality, string.Empty);
+                }
+                foreach (Item f in fed)
+                {
+                    a.Cards.Remove(f);
+                    r.consume_uuid_list.Add(f.uuid);
+                }
+                foreach (ItemSkill skill in card.skill_list)
+                {
+                    skill.state = card.level >= SkillUnlockLevel(skill.id) ? 1 : 0;
                 }
                 r.level = (uint)card.level;
                 r.exp = (uint)card.exp;
@@ -131,32 +202,123 @@ namespace Servers
             c.Send(MessageIDManager.IntensifyItemResponseID, r);
         }
 
-        /// <summary>A draw from the client's extract table: free while free draws remain, else its price; the card is a random row of the item table.</summary>
+        private Dictionary<string, string> SkillRow(uint skillId, uint level)
+        {
+            return _host.Data.ItemSkills.Find(r => GameData.Int(r, "skill_id") == (int)skillId && GameData.Int(r, "cur_level") == (int)level);
+        }
+
+        private int SkillUnlockLevel(uint skillId)
+        {
+            Dictionary<string, string> row = SkillRow(skillId, 1);
+            return row == null ? 1 : GameData.Int(row, "unlock_level");
+        }
+
+        /// <summary>A new card at level 1 with the skills its item row names.</summary>
+        private Item NewCard(uint id)
+        {
+            Item card = new Item();
+            card.uuid = _accounts.NewUuid();
+            card.id = id;
+            card.level = 1;
+            Dictionary<string, string> row = ItemRow(id);
+            foreach (string column in new[] { "skill1_id", "skill2_id", "skill3_id" })
+            {
+                if (GameData.Int(row, column) != 0)
+                {
+                    ItemSkill skill = new ItemSkill();
+                    skill.id = (uint)GameData.Int(row, column);
+                    skill.level = 1;
+                    skill.state = card.level >= SkillUnlockLevel(skill.id) ? 1 : 0;
+                    card.skill_list.Add(skill);
+                }
+            }
+            return card;
+        }
+
+        /// <summary>Raises a card's skill one level for the gold and skill books the skill table asks.</summary>
+        private void OnIntensifySkill(Connection c, IntensifyItemSkillRequest req)
+        {
+            Account a = Me(c);
+            Item card = FindCard(a, req.item_uuid);
+            ItemSkill skill = card == null ? null : card.skill_list.Find(s => s.id == req.skill_id);
+            IntensifyItemSkillResponse r = new IntensifyItemSkillResponse();
+            r.item_uuid = req.item_uuid;
+            r.skill_id = req.skill_id;
+            Dictionary<string, string> row = skill == null ? null : SkillRow(skill.id, skill.level);
+            int books;
+            if (row == null || SkillRow(skill.id, skill.level + 1) == null || skill.level >= card.level)
+            {
+                r.result = 808;
+            }
+            else if (!a.Specials.TryGetValue((uint)GameData.Int(row, "strength_itemid"), out books) || books < GameData.Int(row, "strength_itemnum"))
+            {
+                r.result = 809;
+            }
+            else if (!Pay(a, 1, GameData.Int(row, "strength_gold")))
+            {
+                r.result = 803;
+            }
+            else
+            {
+                a.Specials[(uint)GameData.Int(row, "strength_itemid")] = books - GameData.Int(row, "strength_itemnum");
+                skill.level++;
+                r.skill_level = skill.level;
+                SendMoney(a);
+                SendSpecials(a);
+            }
+            c.Send(MessageIDManager.IntensityItemSkillResponseID, r);
+        }
+
+        private int FreeDrawsLeft(Account a, Dictionary<string, string> row)
+        {
+            int used;
+            a.FreeDrawsUsed.TryGetValue((uint)GameData.Int(row, "type"), out used);
+            return Math.Max(0, GameData.Int(row, "free_times") - used);
+        }
+
+        /// <summary>
+        /// A draw from the client's extract table: free while that type's free draws remain, else its
+        /// price; each item is a random row of the item table. Cards go to the bag (pushed as AddItem),
+        /// skill books to the special items (pushed as UpdateSpecialItem).
+        /// </summary>
         private void OnExtract(Connection c, ExtractItemRequest req)
         {
             Account a = Me(c);
             Dictionary<string, string> row = _host.Data.Extract.Find(r => GameData.Int(r, "type") == (int)req.extracttype) ?? (_host.Data.Extract.Count > 0 ? _host.Data.Extract[0] : new Dictionary<string, string>());
             int result = 0;
-            if (a.FreeDraws > 0)
+            if (FreeDrawsLeft(a, row) > 0)
             {
-                a.FreeDraws--;
+                int used;
+                a.FreeDrawsUsed.TryGetValue((uint)GameData.Int(row, "type"), out used);
+                a.FreeDrawsUsed[(uint)GameData.Int(row, "type")] = used + 1;
             }
             else if (!Pay(a, GameData.Int(row, "money_type"), GameData.Int(row, "money_data")))
             {
                 result = GameData.Int(row, "money_type") == 2 ? 804 : 803;
             }
             List<Item> drawn = new List<Item>();
+            AddItem added = new AddItem();
+            bool books = false;
             if (result == 0 && _host.Data.ItemIds.Count > 0)
             {
                 int n = Math.Max(1, GameData.Int(row, "item_num"));
                 for (int i = 0; i < n; i++)
                 {
-                    Item card = new Item();
-                    card.uuid = _accounts.NewUuid();
-                    card.id = (uint)_host.Data.ItemIds[_accounts.Rng.Next(_host.Data.ItemIds.Count)];
-                    card.level = 1;
-                    a.Cards.Add(card);
+                    Item card = NewCard((uint)_host.Data.ItemIds[_accounts.Rng.Next(_host.Data.ItemIds.Count)]);
                     drawn.Add(card);
+                    if (card.skill_list.Count == 0)
+                    {
+                        int held;
+                        a.Specials.TryGetValue(card.id, out held);
+                        a.Specials[card.id] = held + 1;
+                        books = true;
+                        continue;
+                    }
+                    a.Cards.Add(card);
+                    AddItem.NewItem e = new AddItem.NewItem();
+                    e.uuid = card.uuid;
+                    e.item_id = card.id;
+                    added.itemlist.Add(e);
                 }
                 SendMoney(a);
             }
@@ -171,6 +333,14 @@ namespace Servers
                 c.Send(MessageIDManager.ExtractItemInRoomResponseID, r);
                 return;
             }
+            if (added.itemlist.Count > 0)
+            {
+                c.Send(MessageIDManager.AddItemID, added);
+            }
+            if (books)
+            {
+                SendSpecials(a);
+            }
             ExtractItemResponse resp = new ExtractItemResponse();
             resp.result = result;
             resp.type = req.extracttype;
@@ -184,6 +354,7 @@ namespace Servers
             c.Send(MessageIDManager.ExtractItemResponseID, resp);
         }
 
+        /// <summary>Each draw type's free draws left, at full price (discount 100 percent).</summary>
         private void OnExtractInfo(Connection c, GetExtractItemInfoRequest req)
         {
             GetExtractItemInfoResponse resp = new GetExtractItemInfoResponse();
@@ -191,27 +362,34 @@ namespace Servers
             {
                 ExtractItemInfo e = new ExtractItemInfo();
                 e.type = (uint)GameData.Int(row, "type");
-                if (Me(c).FreeDraws > 0)
+                e.times = FreeDrawsLeft(Me(c), row);
+                if (e.times > 0)
                 {
                     e.is_free = 1;
                 }
-                e.times = Me(c).FreeDraws;
+                e.discount = 100;
                 resp.extract_info.Add(e);
             }
             c.Send(MessageIDManager.GetExtractItemInfoResponseID, resp);
         }
 
+        /// <summary>Opens slot number req.number, the one after the open slots, for the diamonds the client names for it.</summary>
         private void OnUnlockSlots(Connection c, ItemSoltsUnlockRequest req)
         {
             Account a = Me(c);
             ItemSoltsUnlockResponse resp = new ItemSoltsUnlockResponse();
-            if (a.Slots + req.number > 6)
+            if (req.number != a.Slots + 1 || req.number > GlobalConst.EQUIPPROPMAXNO)
             {
                 resp.result = 806;
             }
+            else if (!Pay(a, 2, GlobalConst.UNLOCKFIRSTPROPDIAMOND))
+            {
+                resp.result = 804;
+            }
             else
             {
-                a.Slots += req.number;
+                a.Slots = req.number;
+                SendMoney(a);
             }
             resp.slots_num = a.Slots;
             c.Send(MessageIDManager.ItemSoltsUnlockResponseID, resp);
