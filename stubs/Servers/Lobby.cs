@@ -354,7 +354,7 @@ namespace Servers
             c.Send(MessageIDManager.ExtractItemResponseID, resp);
         }
 
-        /// <summary>Each draw type's free draws left, at full price (discount 100 percent).</summary>
+        /// <summary>Each draw type's free draws left (is_free: the type has free draws at all), at full price (discount 100 percent).</summary>
         private void OnExtractInfo(Connection c, GetExtractItemInfoRequest req)
         {
             GetExtractItemInfoResponse resp = new GetExtractItemInfoResponse();
@@ -363,7 +363,7 @@ namespace Servers
                 ExtractItemInfo e = new ExtractItemInfo();
                 e.type = (uint)GameData.Int(row, "type");
                 e.times = FreeDrawsLeft(Me(c), row);
-                if (e.times > 0)
+                if (GameData.Int(row, "free_times") > 0)
                 {
                     e.is_free = 1;
                 }
