@@ -59,6 +59,8 @@ namespace Servers
         /// <summary>Pass flags of the five level guides; the basic rules count as known.</summary>
         public readonly int[] LevelGuides = new int[] { 1, 0, 0, 0, 0 };
         public readonly List<uint> TasksDone = new List<uint>();
+        /// <summary>The PVE levels passed.</summary>
+        public readonly List<uint> Clearance = new List<uint>();
 
         public Connection Plat;
         public Connection Game;

@@ -43,6 +43,8 @@ namespace Servers
         /// <summary>Rows of XML/EnterGame (entry terms and starting cash per difficulty) and XML/singlegetgold (winnings).</summary>
         public readonly List<Dictionary<string, string>> EnterGame;
         public readonly List<Dictionary<string, string>> Winnings;
+        /// <summary>The client's PVE tables: levels, start info, drops, NPCs.</summary>
+        public readonly List<Dictionary<string, string>> PveLevels, PveStarts, PveDrops, PveNpcs;
         /// <summary>Avatar ids of XML/LoginChooseavatar for boys and girls.</summary>
         public readonly List<int> BoyAvatars = new List<int>();
         public readonly List<int> GirlAvatars = new List<int>();
@@ -68,6 +70,10 @@ namespace Servers
             }
             EnterGame = Rows(Path.Combine(resourcesDir, "XML", "EnterGame.xml"));
             Winnings = Rows(Path.Combine(resourcesDir, "XML", "singlegetgold.xml"));
+            PveLevels = Rows(AssetFile("PVELevelConfig"));
+            PveStarts = Rows(AssetFile("PVEGameInitConfig"));
+            PveDrops = Rows(AssetFile("PVEDropConfig"));
+            PveNpcs = Rows(AssetFile("PVENpcConfig"));
             foreach (Dictionary<string, string> row in Rows(Path.Combine(resourcesDir, "XML", "LoginChooseavatar.xml")))
             {
                 if (Int(row, "boyavatarid") != 0) BoyAvatars.Add(Int(row, "boyavatarid"));

@@ -230,6 +230,7 @@ namespace Servers
             CharExtraInfo ex = new CharExtraInfo();
             ex.guide_schedule.AddRange(a.GuideSchedule);
             ex.level_guide.AddRange(a.LevelGuides);
+            ex.clearance_list.AddRange(a.Clearance);
             ex.b_wardrobe = Inventory(a.Wardrobe, a.Slots);
             ex.b_cardset = Inventory(a.Cards, a.Slots);
             ex.b_phraseset = new ChatPhrase();

@@ -131,8 +131,8 @@ namespace Servers
                 Console.Error.WriteLine("no map with a GameScene1/2 resource in the asset folder");
                 return;
             }
-            Dictionary<string, string> terms = _host.Data.EnterGame.Find(r => GameData.Int(r, "difficulty") == (int)room.Difficulty);
-            g.InitCash = terms == null ? 0 : GameData.Int(terms, "gold_init");
+            Dictionary<string, string> terms = room.Level != 0 ? null : _host.Data.EnterGame.Find(r => GameData.Int(r, "difficulty") == (int)room.Difficulty);
+            g.InitCash = terms == null ? room.InitCash : GameData.Int(terms, "gold_init");
             if (g.InitCash <= 0) g.InitCash = 10 * g.Board.Lands.ConvertAll(l => l.Price[0]).Find(p => p > 0);
             int want = room.Team ? 4 : Math.Max(2, room.Members().Count);
             for (int pos = 1; pos <= 4 && room.Members().Count < want; pos++)
@@ -231,6 +231,7 @@ namespace Servers
             a.Game = c;
             c.Account = a;
             resp.scene_id = g.Board.Id.ToString();
+            resp.level_id = g.Room.Level;
             resp.max_bout = g.MaxBout;
             resp.max_time = g.MaxBout * 60;
             resp.remain_time = (g.MaxBout - g.Bout + 1) * 60;
@@ -630,6 +631,11 @@ namespace Servers
             List<Seat> ranked = new List<Seat>(g.Seats);
             ranked.Sort((x, y) => (y.Bankrupt ? -1 : g.Treasure(y)).CompareTo(x.Bankrupt ? -1 : g.Treasure(x)));
             int winTeam = ranked[0].Team;
+            if (g.Room.Level != 0)
+            {
+                LevelResult(g, ranked[0], byBankrupt);
+                return;
+            }
             Dictionary<string, string> row = _host.Data.Winnings.Find(r => GameData.Int(r, "difficulty") == (int)g.Room.Difficulty);
             int prize = row == null ? 0 : GameData.Int(row, "get");
             NotifyGameResult result = new NotifyGameResult();

@@ -18,6 +18,9 @@ namespace Servers
         public readonly bool[] Ready = new bool[5];
         public readonly bool[] Closed = new bool[5];
         public Account Master;
+        /// <summary>The PVE level of a stand-alone game (0 = none) and the cash its start info gives.</summary>
+        public int Level;
+        public int InitCash;
 
         public int PosOf(Account a)
         {
@@ -57,9 +60,133 @@ namespace Servers
             Handlers.On<RoomAction>(MessageIDManager.RoomActionID, OnRoomAction);
             Handlers.On<InviteFriends>(MessageIDManager.InviteFriendsID, OnInvite);
             Handlers.On<AnswerInvitation>(MessageIDManager.AnswerInvitationID, OnAnswerInvitation);
-            Handlers.On<StandAloneGame>(MessageIDManager.StandAloneGameID, (c, m) => { EnterStandAloneGameResp r = new EnterStandAloneGameResp(); r.result = 609; c.Send(MessageIDManager.EnterStandAloneGameRespID, r); });
+            Handlers.On<StandAloneGame>(MessageIDManager.StandAloneGameID, OnStandAloneGame);
             Handlers.On<VerifyGameResult>(MessageIDManager.VerifyGameResultID, (c, m) => { });
             Handlers.On<KeepHonour>(MessageIDManager.KeepHonourID, (c, m) => { });
+        }
+
+        /// <summary>
+        /// A PVE level by the client's PVE tables: it must exist (617) with its earlier level passed (612)
+        /// and its HP cost ("type:amount", type 1 = HP) paid (613); then the player and the NPCs of the
+        /// level's start info play it as a match on the level's map.
+        /// </summary>
+        private void OnStandAloneGame(Connection c, StandAloneGame req)
+        {
+            Account a = Me(c);
+            Dictionary<string, string> level = _host.Data.PveLevels.Find(r => GameData.Int(r, "id") == req.level_id);
+            Dictionary<string, string> start = level == null ? null : _host.Data.PveStarts.Find(r => GameData.Int(r, "id") == GameData.Int(level, "init_info_id"));
+            int hp = 0;
+            foreach (string cost in level == null ? new string[0] : GameData.Str(level, "cost").Split(';'))
+            {
+                string[] kv = cost.Split(':');
+                if (kv.Length == 2 && kv[0] == "1") hp += int.Parse(kv[1]);
+            }
+            EnterStandAloneGameResp resp = new EnterStandAloneGameResp();
+            if (level == null || start == null) resp.result = 617;
+            else if (GameData.Int(level, "pre_id") != 0 && !a.Clearance.Contains((uint)GameData.Int(level, "pre_id"))) resp.result = 612;
+            else if (a.Hp < hp) resp.result = 613;
+            if (resp.result != 0)
+            {
+                c.Send(MessageIDManager.EnterStandAloneGameRespID, resp);
+                return;
+            }
+            if (a.Room != null)
+            {
+                LeaveRoom(a, ActionType.AT_LEAVE);
+            }
+            a.Hp -= hp;
+            UpdateHp uhp = new UpdateHp();
+            uhp.hp = a.Hp;
+            c.Send(MessageIDManager.UpdateHpID, uhp);
+            Room room = new Room();
+            room.Id = _nextRoomId++;
+            room.Model = GameModel.GM_STAND_ALONE;
+            room.Level = (int)req.level_id;
+            room.SceneId = GameData.Str(level, "map");
+            room.InitCash = int.Parse(GameData.Str(start, "init_money").Split(';')[0]);
+            room.Master = a;
+            string[] ids = GameData.Str(start, "accids").Split(';');
+            for (int i = 0; i < ids.Length && i < 4; i++)
+            {
+                Dictionary<string, string> npc = _host.Data.PveNpcs.Find(r => GameData.Str(r, "accid") == ids[i]);
+                Account seat = a;
+                if (npc != null)
+                {
+                    seat = new Account();
+                    seat.Id = (uint)GameData.Int(npc, "accid");
+                    seat.Bot = true;
+                    seat.Created = true;
+                    seat.Name = GameData.Str(npc, "charname");
+                    seat.Signature = GameData.Str(npc, "signature");
+                    seat.Level = GameData.Int(npc, "level");
+                    seat.Gender = (uint)GameData.Int(npc, "gender");
+                    foreach (string id in GameData.Str(npc, "avatar").Split(','))
+                    {
+                        Item look = new Item();
+                        look.uuid = _accounts.NewUuid();
+                        look.id = uint.Parse(id);
+                        look.is_equipon = 1;
+                        seat.Wardrobe.Add(look);
+                    }
+                }
+                room.Seats[i + 1] = seat;
+            }
+            a.Room = room;
+            _rooms.Add(room);
+            StartMatch(room);
+        }
+
+        /// <summary>
+        /// The end of a PVE level: the winner passes it and gets the level's drop — its gold and diamonds
+        /// and one of its items or avatars (the player's gender) at random; the passed levels are pushed.
+        /// </summary>
+        private void LevelResult(Match g, Seat winner, bool byBankrupt)
+        {
+            Dictionary<string, string> level = _host.Data.PveLevels.Find(r => GameData.Int(r, "id") == g.Room.Level);
+            Dictionary<string, string> drop = level == null ? null : _host.Data.PveDrops.Find(r => GameData.Int(r, "id") == GameData.Int(level, "drop_id"));
+            foreach (Account a in g.Humans())
+            {
+                NotifyLevelGameResult r = new NotifyLevelGameResult();
+                r.level_id = g.Room.Level;
+                r.winner = (int)winner.A.Id;
+                r.wintype = (uint)(byBankrupt ? NotifyGameResult.WinType.BANKRUPT : NotifyGameResult.WinType.MORE_TREASURE);
+                r.result = winner.A == a ? 1 : 2;
+                if (r.result == 1 && drop != null)
+                {
+                    r.gold_reward = GameData.Int(drop, "gold");
+                    a.Gold += r.gold_reward;
+                    a.Diamond += GameData.Int(drop, "diamond");
+                    List<DropItemInfo> items = new List<DropItemInfo>();
+                    foreach (string column in new[] { "item", a.Gender == 1 ? "male_avatar" : "female_avatar" })
+                    {
+                        string[] kv = GameData.Str(drop, column).Split(':');
+                        if (kv.Length < 2) continue;
+                        DropItemInfo d = new DropItemInfo();
+                        d.id = uint.Parse(kv[0]);
+                        d.num = uint.Parse(kv[1]);
+                        d.type = column == "item" ? 3u : a.Gender == 1 ? 4u : 5u;
+                        items.Add(d);
+                    }
+                    if (items.Count > 0)
+                    {
+                        r.drop_item = items[_accounts.Rng.Next(items.Count)];
+                        Item got = new Item();
+                        got.uuid = _accounts.NewUuid();
+                        got.id = r.drop_item.id;
+                        (r.drop_item.type == 3 ? a.Cards : a.Wardrobe).Add(got);
+                    }
+                }
+                if (r.result == 1 && !a.Clearance.Contains((uint)g.Room.Level))
+                {
+                    a.Clearance.Add((uint)g.Room.Level);
+                }
+                if (a.Game != null) a.Game.Send(MessageIDManager.NotifyLevelGameResultID, r);
+                a.Match = null;
+                SendMoney(a);
+                SyncClearanceInfo sync = new SyncClearanceInfo();
+                sync.clearance_list.AddRange(a.Clearance);
+                if (a.Plat != null) a.Plat.Send(MessageIDManager.SyncClearanceInfoID, sync);
+            }
         }
 
         /// <summary>The entry terms of the client's EnterGame table for a difficulty; 0 = met.</summary>
