@@ -1,0 +1,138 @@
+using System.Linq;
+using Servers;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>The PVE level select (jobs 108-110, 112) and the tutorial list of the guide (116-117).</summary>
+    [Collection("game")]
+    public class PveTests
+    {
+        const string Pve = "PVEUI/";
+        readonly GameSession game;
+
+        public PveTests(GameSession game) { this.game = game; }
+
+        Account Me { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
+
+        /// <summary>Hall → PVE select (a PVE guide step may show over it).</summary>
+        void EnterPve()
+        {
+            Assert.True(game.Click("HallUI/Friends/Button/EnterPveGame"));
+            game.Run(2);
+            Assert.Equal("PVEChooseLevelState", game.State);
+            Assert.True(game.IsOpen("PVEUI"));
+        }
+
+        /// <summary>Back to the hall with the select's back button.</summary>
+        void BackToHall()
+        {
+            Assert.True(game.Click(Pve + "BackBtn"));
+            game.Run(2);
+            Assert.Equal("HallState", game.State);
+            Assert.False(game.IsOpen("PVEUI"));
+        }
+
+        static GameObject Level(int index)
+        {
+            return Host.Find(GameSession.Panel + Pve + "ChooseDiffculty/Tollgateitem").transform.GetChild(index).gameObject;
+        }
+
+        static string StartButtonSprite()
+        {
+            return Host.Find(GameSession.Panel + Pve + "BeginGameBtn/tweenTarget").GetComponent<UISprite>().spriteName;
+        }
+
+        static bool StartButtonShown()
+        {
+            return Host.Find(GameSession.Panel + "PVEUI").transform.FindChild("BeginGameBtn").gameObject.activeSelf;
+        }
+
+        [Fact]
+        public void TheLevelSelectShowsTheFirstDungeonOfTheTablesAndItsHelpOpensAndCloses()
+        {
+            EnterPve();
+            DungeonData dungeon = Singleton<PVEDataManager>.Instance.GetDefaultDungeon(DungeonTypeEnum.Normal);
+            Assert.Equal(dungeon.name, game.Label(Pve + "ChooseMap/MapTite/MapName"));
+            string[] levels = game.Player.Labels().Where(l => l.Key.EndsWith("Tollgateitem(Clone)/mTollgateName")).Select(l => l.Value).ToArray();
+            Assert.Equal(Singleton<PVEDataManager>.Instance.GetLevelListByDungeonID(dungeon.id).Select(l => l.name), levels);
+
+            Assert.True(game.Click(Pve + "HelpBtn"));
+            game.Run(1);
+            Assert.True(game.IsOpen("PVEHelp"));
+            Assert.True(game.Click("PVEHelp/CloseBtn"));
+            game.Run(1);
+            Assert.False(game.IsOpen("PVEHelp"));
+            BackToHall();
+        }
+
+        [Fact]
+        public void ALevelIsPlayableOnlyWhenItsEarlierLevelIsPassed()
+        {
+            EnterPve();
+            LevelData first = Level(0).GetComponent<PveItem>().Data;
+            LevelData second = Level(1).GetComponent<PveItem>().Data;
+            Assert.Equal(0, first.pre_id);
+            Assert.Equal(first.id, second.pre_id);
+            Assert.DoesNotContain((uint)first.id, Singleton<MainPlayer>.Instance.mClearanceList);
+
+            Level(1).SendMessage("OnClick");
+            game.Run(0.2f);
+            Assert.Equal("buttonlowgrey", StartButtonSprite());
+            Assert.Null(game.Label(Pve + "BeginGameBtn/decHP"));
+
+            Level(0).SendMessage("OnClick");
+            game.Run(0.2f);
+            Assert.Equal("buttonlowgreen", StartButtonSprite());
+            Assert.Equal("-" + first.GetCostByType(CostTypeEnum.HP), game.Label(Pve + "BeginGameBtn/decHP"));
+            BackToHall();
+        }
+
+        [Fact]
+        public void StartingALevelWithoutTheStaminaItCostsShowsTheServersHintAndStaysOnTheSelect()
+        {
+            EnterPve();
+            Level(0).SendMessage("OnClick");
+            game.Run(0.2f);
+            int hp;
+            lock (TestServers.Host.Sync)
+            {
+                hp = Me.Hp;
+                Me.Hp = 0;
+            }
+            try
+            {
+                Assert.True(game.Click(Pve + "BeginGameBtn"));
+                game.Run(1);
+                Assert.Equal("体力不足", MonoSingleton<HintManager>.Instance.GetHintStr());
+                Assert.Equal("PVEChooseLevelState", game.State);
+                Assert.Equal(0, Me.Hp);
+            }
+            finally
+            {
+                lock (TestServers.Host.Sync) Me.Hp = hp;
+            }
+            BackToHall();
+        }
+
+        [Fact]
+        public void TheTutorialListShowsTheFiveTutorialLevelsAndTheNormalModeComesBack()
+        {
+            EnterPve();
+            Assert.True(game.Click(Pve + "ChooseMap/MapMode/NewbieGuideBtn"));
+            game.Run(1);
+            Assert.Equal("新手教学", game.Label(Pve + "ChooseMap/MapTite/MapName"));
+            Transform grid = Host.Find(GameSession.Panel + Pve + "NewbieGuideDiffculty/NewbieGuideitem/UIGrid").transform;
+            Assert.True(grid.gameObject.activeInHierarchy);
+            Assert.Equal(MonoSingleton<Boot>.Instance.LevelGuideConfigData.levelGuideList.Count, grid.childCount);
+            Assert.False(StartButtonShown());
+
+            Assert.True(game.Click(Pve + "ChooseMap/MapMode/EasyModeBtn"));
+            game.Run(1);
+            Assert.Equal(Singleton<PVEDataManager>.Instance.GetDefaultDungeon(DungeonTypeEnum.Normal).name, game.Label(Pve + "ChooseMap/MapTite/MapName"));
+            Assert.True(StartButtonShown());
+            BackToHall();
+        }
+    }
+}
