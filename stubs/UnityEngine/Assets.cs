@@ -23,7 +23,8 @@ namespace UnityEngine
         /// <summary>
         /// A file under the Resources root named path + any extension (case-insensitive) is a TextAsset
         /// (a .png/.jpg is a Texture2D). Otherwise a blank placeholder: a prefab GameObject, or a
-        /// Texture2D / AudioClip when systemTypeInstance asks for one.
+        /// Texture2D / AudioClip when systemTypeInstance asks for one (a Texture2D also for a path under
+        /// the Textures folder or Prefabs_UI/Chancecard, which hold only textures).
         /// </summary>
         public static Object Load(string path, Type systemTypeInstance)
         {
@@ -40,7 +41,8 @@ namespace UnityEngine
             if (file == null)
             {
                 Type t = systemTypeInstance;
-                if (t == null || t == typeof(Object) || t == typeof(GameObject)) kind = typeof(GameObject);
+                if ((t == null || t == typeof(Object)) && (key.StartsWith("textures/", StringComparison.Ordinal) || key.StartsWith("prefabs_ui/chancecard/", StringComparison.Ordinal))) kind = typeof(Texture2D);
+                else if (t == null || t == typeof(Object) || t == typeof(GameObject)) kind = typeof(GameObject);
                 else if (typeof(Texture).IsAssignableFrom(t)) kind = typeof(Texture2D);
                 else if (t == typeof(AudioClip)) kind = typeof(AudioClip);
                 else return null;
