@@ -20,6 +20,7 @@ namespace Servers
             // shop and fashion
             Handlers.On<OtherBuyRequest>(MessageIDManager.OtherBuyRequestID, OnStoreBuy);
             Handlers.On<SLLOrderNumRequest>(MessageIDManager.SLLOrderNumRequestID, OnOrderNum);
+            Handlers.On<PlayerBuyChipsReq>(MessageIDManager.PlayerBuyChipsID, OnBuyChips);
             Handlers.On<GetMallCommodityListRequest>(MessageIDManager.GetMallCommodityListRequestID, OnMallList);
             Handlers.On<BuyCommodityRequest>(MessageIDManager.BuyCommodityRequestID, OnMallBuy);
             Handlers.On<LoadAvatarRequest>(MessageIDManager.LoadAvatarRequestID, OnWear);
@@ -247,6 +248,7 @@ namespace Servers
             {
                 int gold = GameData.Int(row, "item_need_gold");
                 int diamond = GameData.Int(row, "item_need_diamond");
+                int bean = GameData.Int(row, "item_need_bean");
                 if (a.Gold < gold)
                 {
                     resp.result = 803;
@@ -255,7 +257,11 @@ namespace Servers
                 {
                     resp.result = 804;
                 }
-                else if (gold == 0 && diamond == 0)
+                else if (a.Chips < bean)
+                {
+                    resp.result = 814;
+                }
+                else if (gold == 0 && diamond == 0 && bean == 0)
                 {
                     // bought with real money: that goes through the payment SDK, not this request
                     resp.result = 501;
@@ -264,17 +270,59 @@ namespace Servers
                 {
                     a.Gold += GameData.Int(row, "item_add_gold") - gold;
                     a.Diamond += GameData.Int(row, "item_add_diamond") - diamond;
+                    a.Chips -= (uint)bean;
                     a.Hp += GameData.Int(row, "item_add_hp");
+                    // item_items "type:id:number;…": type 3 is an item card
+                    foreach (string entry in GameData.Str(row, "item_items").Split(';'))
+                    {
+                        string[] f = entry.Split(':');
+                        for (int i = 0; f.Length >= 3 && f[0].Trim() == "3" && i < int.Parse(f[2]); i++)
+                        {
+                            Item card = new Item();
+                            card.uuid = _accounts.NewUuid();
+                            card.id = uint.Parse(f[1]);
+                            card.level = 1;
+                            a.Cards.Add(card);
+                        }
+                    }
                 }
             }
             c.Send(MessageIDManager.OtherBuyResponseID, resp);
             if (resp.result == 0)
             {
                 SendMoney(a);
+                UpdateChips chips = new UpdateChips();
+                chips.chips = (int)a.Chips;
+                chips.reason = UpdateChips.UpdateChipsReason.BUY;
+                c.Send(MessageIDManager.UpdateChipsID, chips);
+                SendItemInfo(a);
                 UpdateHp hp = new UpdateHp();
                 hp.hp = a.Hp;
                 c.Send(MessageIDManager.UpdateHpID, hp);
             }
+        }
+
+        /// <summary>Chips bought with diamonds at the store table's rate of 10 chips a diamond.</summary>
+        private void OnBuyChips(Connection c, PlayerBuyChipsReq req)
+        {
+            Account a = Me(c);
+            PlayerBuyChipsResp resp = new PlayerBuyChipsResp();
+            int diamond = (int)(req.chips + 9) / 10;
+            if (a.Diamond < diamond)
+            {
+                resp.result = 804;
+            }
+            else
+            {
+                a.Diamond -= diamond;
+                a.Chips += req.chips;
+                SendMoney(a);
+                UpdateChips chips = new UpdateChips();
+                chips.chips = (int)a.Chips;
+                chips.reason = UpdateChips.UpdateChipsReason.BUY;
+                c.Send(MessageIDManager.UpdateChipsID, chips);
+            }
+            c.Send(MessageIDManager.PlayerBuyChipsRespID, resp);
         }
 
         /// <summary>An order number for a payment through the SDK; the payment itself stays unpaid.</summary>
