@@ -1,0 +1,180 @@
+using System.Collections.Generic;
+using Servers;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    [Collection("game")]
+    public class StoreTests
+    {
+        readonly GameSession game;
+
+        public StoreTests(GameSession game) { this.game = game; }
+
+        Account Me { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
+
+        StoreUIControl Store { get { return Singleton<UISystem>.Instance.StoreUI; } }
+
+        string Hint { get { return MonoSingleton<HintManager>.Instance.GetHintStr(); } }
+
+        /// <summary>Clicks the store cell of this tab's list that shows the named row.</summary>
+        void ClickItem(List<GameObject> cells, string name)
+        {
+            GameObject cell = cells.Find(c => c.GetComponent<StoreItem>().data.ItemName == name);
+            cell.SendMessage("OnClick");
+            game.Run(0.5f);
+        }
+
+        void Close()
+        {
+            game.Click("StoreUI/BackBtn");
+            game.Run(1);
+            Assert.False(game.IsOpen("StoreUI"));
+        }
+
+        [Fact]
+        public void TheStoreOpensOnTheTabOfTheButtonThatOpenedIt()
+        {
+            game.Click("HallUI/Showcase/Button/Store");
+            game.Run(1);
+            Assert.True(game.IsOpen("StoreUI"));
+            Assert.True(Store._ui.DiamondTabUIToggle.value);
+            Assert.Contains(Store.DiamonditemObjList, c => c.GetComponent<StoreItem>().data.ItemName == "月卡");
+            game.Click("StoreUI/Tabs/HPTab");
+            Assert.True(Store._ui.HPTabUIToggle.value);
+            Assert.Equal(new[] { "5点体力", "12点体力" }, Store.HPitemObjList.ConvertAll(c => c.GetComponent<StoreItem>().data.ItemName));
+            Close();
+
+            game.Click("RoleMessageUI/RoleMessageUI/Gold/Add");
+            game.Run(1);
+            Assert.True(Store._ui.GoldTabUIToggle.value);
+            Assert.Equal("10", game.Label("StoreUI/Draggable/GoldUIGrid/StoreItem(Clone)/NeedGold"));
+            Close();
+        }
+
+        [Fact]
+        public void DiamondsBuyGoldHpAndSkillBooksAndBeansExchangeForDiamonds()
+        {
+            Account me = Me;
+            int gold = me.Gold, diamond = me.Diamond, hp = me.Hp, cards = me.Cards.Count;
+            uint chips = me.Chips;
+            game.Click("RoleMessageUI/RoleMessageUI/Gold/Add");
+            game.Run(1);
+
+            ClickItem(Store.GolditemObjList, "1万金币");
+            Assert.Equal("您确定要购买1万金币吗？", game.Label("MessageBoxUI/Info"));
+            game.Click("MessageBoxUI/ConfirmBtn");
+            game.Run(1);
+            Assert.Equal("购买成功", Hint);
+            Assert.Equal(gold + 10000, me.Gold);
+            Assert.Equal(diamond - 10, me.Diamond);
+            Assert.Equal(me.Gold, Singleton<MainPlayer>.Instance.GoldNumber);
+            Assert.Equal(me.Diamond.ToString(), game.Label("RoleMessageUI/RoleMessageUI/Diamond/Diamondnumber"));
+
+            game.Click("StoreUI/Tabs/HPTab");
+            ClickItem(Store.HPitemObjList, "5点体力");
+            game.Click("MessageBoxUI/ConfirmBtn");
+            game.Run(1);
+            Assert.Equal(hp + 5, me.Hp);
+
+            game.Click("StoreUI/Tabs/SkillBookTab");
+            ClickItem(Store.SkillitemObjList, "技能书");
+            game.Click("MessageBoxUI/ConfirmBtn");
+            game.Run(1);
+            Assert.Equal(cards + 1, me.Cards.Count);
+            Assert.Equal(20001u, me.Cards[me.Cards.Count - 1].id);
+            Assert.Equal(diamond - 40, me.Diamond);
+
+            game.Click("StoreUI/Tabs/beanTab");
+            ClickItem(Store.BeanitemObjList, "彩豆换钻石");
+            Assert.Equal("彩豆兑换", game.Label("MessageBoxUI/Title/Titlelb"));
+            game.Click("MessageBoxUI/ConfirmBtn");
+            game.Run(1);
+            Assert.Equal("购买成功", Hint);
+            Assert.Equal(chips - 100, me.Chips);
+            Assert.Equal(diamond - 30, me.Diamond);
+            Assert.Equal((int)me.Chips, Singleton<MainPlayer>.Instance.ChipsNumber);
+            Close();
+        }
+
+        [Fact]
+        public void TheClientRefusesWhatItsBalanceCannotPayAndSendsNothing()
+        {
+            Account me = Me;
+            MainPlayer player = Singleton<MainPlayer>.Instance;
+            int diamond = player.DiamondNumber, chips = player.ChipsNumber, gold = me.Gold;
+            game.Click("RoleMessageUI/RoleMessageUI/Gold/Add");
+            game.Run(1);
+            player.DiamondNumber = 9;
+            ClickItem(Store.GolditemObjList, "1万金币");
+            game.Click("MessageBoxUI/ConfirmBtn");
+            game.Run(1);
+            Assert.Equal("钻石不足！", Hint);
+            Assert.Equal(gold, me.Gold);
+            player.DiamondNumber = diamond;
+
+            game.Click("StoreUI/Tabs/beanTab");
+            player.ChipsNumber = 99;
+            ClickItem(Store.BeanitemObjList, "彩豆换钻石");
+            game.Click("MessageBoxUI/ConfirmBtn");
+            game.Run(1);
+            Assert.Equal("彩豆不足！", Hint);
+            Assert.Equal(diamond, me.Diamond);
+            player.ChipsNumber = chips;
+            Close();
+        }
+
+        [Fact]
+        public void RealMoneyGetsAnOrderAndTheUnpaidBillingGrantsNothing()
+        {
+            Account me = Me;
+            int diamond = me.Diamond;
+            MainPlayer player = Singleton<MainPlayer>.Instance;
+            game.Click("RoleMessageUI/RoleMessageUI/Diamond/Add");
+            game.Run(1);
+            ClickItem(Store.DiamonditemObjList, "60钻石");
+            game.Click("MessageBoxUI/ConfirmBtn");
+            Assert.True(game.IsOpen("WaitUI"));
+            game.Run(2);
+            // the order number came back, the SDK was asked to pay and answered unpaid ("0000")
+            Assert.False(game.IsOpen("WaitUI"));
+            Assert.Equal(8, Store.storeData.ItemID);
+            Assert.Equal(diamond, me.Diamond);
+            Assert.Equal(diamond, player.DiamondNumber);
+
+            // the month card cannot be bought again while three or more days of it remain
+            MonthCardInfomation card = new MonthCardInfomation();
+            card.possess = 1;
+            card.deadline = Boot.mTime + 5 * 24 * 3600;
+            player.UpdateMonthCardInfo(card);
+            ClickItem(Store.DiamonditemObjList, "月卡");
+            Assert.Equal("您已在月卡优惠当中，无需再购买", Hint);
+            Assert.False(game.IsOpen("MessageBoxUI"));
+            player.UpdateMonthCardInfo(new MonthCardInfomation());
+            Close();
+        }
+
+        [Fact]
+        public void APrivilegeCodeMustHaveTwelveCharactersAndTheServerJudgesIt()
+        {
+            game.Click("HallUI/Set");
+            game.Run(1);
+            Assert.True(game.IsOpen("SystemSettingsUI"));
+            game.Click("SystemSettingsUI/PrivilegeCode");
+            game.Type("SystemSettingsUI/PrivilegeCodeInputBox/PrivilegeCodeInput", "SHORT");
+            game.Click("SystemSettingsUI/PrivilegeCodeInputBox/Sure");
+            game.Run(1);
+            Assert.Equal("长度不合法，请重新输入！", Hint);
+
+            game.Type("SystemSettingsUI/PrivilegeCodeInputBox/PrivilegeCodeInput", "ABCDEFGHJKLM");
+            game.Click("SystemSettingsUI/PrivilegeCodeInputBox/Sure");
+            game.Run(1);
+            Assert.Equal("特权码输入错误！请重新输入", Hint);
+            game.Click("SystemSettingsUI/PrivilegeCodeInputBox/Close");
+            game.Click("SystemSettingsUI/Tite/CloseBtn");
+            game.Run(1);
+            Assert.False(game.IsOpen("SystemSettingsUI"));
+        }
+    }
+}
