@@ -26,6 +26,12 @@ namespace Game.Tests
             game.Run(0.5f);
         }
 
+        /// <summary>Runs frames at the phone's pace until the server's answer has come, at most a few seconds.</summary>
+        void RunUntil(System.Func<bool> done)
+        {
+            for (int i = 0; i < 50 && !done(); i++) game.Player.Run(0.1f, true);
+        }
+
         void Close()
         {
             game.Click("StoreUI/BackBtn");
@@ -65,7 +71,7 @@ namespace Game.Tests
             ClickItem(Store.GolditemObjList, "1万金币");
             Assert.Equal("您确定要购买1万金币吗？", game.Label("MessageBoxUI/Info"));
             game.Click("MessageBoxUI/ConfirmBtn");
-            game.Run(1);
+            RunUntil(() => Singleton<MainPlayer>.Instance.GoldNumber == gold + 10000 && Singleton<MainPlayer>.Instance.DiamondNumber == diamond - 10);
             Assert.Equal("购买成功", Hint);
             Assert.Equal(gold + 10000, me.Gold);
             Assert.Equal(diamond - 10, me.Diamond);
@@ -75,13 +81,13 @@ namespace Game.Tests
             game.Click("StoreUI/Tabs/HPTab");
             ClickItem(Store.HPitemObjList, "5点体力");
             game.Click("MessageBoxUI/ConfirmBtn");
-            game.Run(1);
+            RunUntil(() => me.Hp == hp + 5);
             Assert.Equal(hp + 5, me.Hp);
 
             game.Click("StoreUI/Tabs/SkillBookTab");
             ClickItem(Store.SkillitemObjList, "技能书");
             game.Click("MessageBoxUI/ConfirmBtn");
-            game.Run(1);
+            RunUntil(() => Singleton<MainPlayer>.Instance.DiamondNumber == diamond - 40);
             Assert.Equal(cards + 1, me.Cards.Count);
             Assert.Equal(20001u, me.Cards[me.Cards.Count - 1].id);
             Assert.Equal(diamond - 40, me.Diamond);
@@ -90,7 +96,7 @@ namespace Game.Tests
             ClickItem(Store.BeanitemObjList, "彩豆换钻石");
             Assert.Equal("彩豆兑换", game.Label("MessageBoxUI/Title/Titlelb"));
             game.Click("MessageBoxUI/ConfirmBtn");
-            game.Run(1);
+            RunUntil(() => Singleton<MainPlayer>.Instance.ChipsNumber == chips - 100);
             Assert.Equal("购买成功", Hint);
             Assert.Equal(chips - 100, me.Chips);
             Assert.Equal(diamond - 30, me.Diamond);
@@ -136,7 +142,7 @@ namespace Game.Tests
             ClickItem(Store.DiamonditemObjList, "60钻石");
             game.Click("MessageBoxUI/ConfirmBtn");
             Assert.True(game.IsOpen("WaitUI"));
-            game.Run(2);
+            RunUntil(() => !game.IsOpen("WaitUI"));
             // the order number came back, the SDK was asked to pay and answered unpaid ("0000")
             Assert.False(game.IsOpen("WaitUI"));
             Assert.Equal(8, Store.storeData.ItemID);
@@ -169,12 +175,32 @@ namespace Game.Tests
 
             game.Type("SystemSettingsUI/PrivilegeCodeInputBox/PrivilegeCodeInput", "ABCDEFGHJKLM");
             game.Click("SystemSettingsUI/PrivilegeCodeInputBox/Sure");
-            game.Run(1);
+            RunUntil(() => Hint != "长度不合法，请重新输入！");
             Assert.Equal("特权码输入错误！请重新输入", Hint);
             game.Click("SystemSettingsUI/PrivilegeCodeInputBox/Close");
             game.Click("SystemSettingsUI/Tite/CloseBtn");
             game.Run(1);
             Assert.False(game.IsOpen("SystemSettingsUI"));
+        }
+        [Fact]
+        public void TheWardrobeOpensFromTheHallAndTheShopShelfLoadsItsFirstPage()
+        {
+            game.Click("HallUI/Showcase/Button/Fashion");
+            game.Run(1);
+            Assert.True(game.IsOpen("FashionUI"));
+            Assert.False(game.IsOpen("HallUI"));
+            FashionModule fashion = Singleton<FashionModule>.Instance;
+            game.Click("FashionUI/FashionUIPage/Closet/Toggle/Clothing");
+            RunUntil(() => fashion.MyClothingAvatar.Count > 0);
+            Assert.Equal(FashionModule.BuyEnum.Clothing, fashion.Buyenum);
+            // the stand-in's shelf holds fewer than a page of 16, so the page number stays on the first
+            Assert.InRange(fashion.MyClothingAvatar.Count, 1, 15);
+            Assert.Equal(1, fashion.Page1);
+            Assert.All(fashion.MyClothingAvatar, a => Assert.Equal(ShopAvatar.Paystyle.Gold, a.paystyle));
+            game.Click("FashionUI/FashionUIPage/Back");
+            game.Run(1);
+            Assert.False(game.IsOpen("FashionUI"));
+            Assert.True(game.IsOpen("HallUI"));
         }
     }
 }
