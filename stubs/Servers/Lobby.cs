@@ -484,13 +484,13 @@ namespace Servers
             c.Send(MessageIDManager.SearchFriendResponseID, resp);
         }
 
-        /// <summary>The other players online now.</summary>
+        /// <summary>The other players of the platform (the seats the server plays are none of them).</summary>
         private void SendPlayers(Connection c, uint replyId)
         {
             List<BaseInfo> list = new List<BaseInfo>();
             foreach (Account a in _accounts.ById.Values)
             {
-                if (a != Me(c) && a.Created && a.Online)
+                if (a != Me(c) && a.Created && !a.Bot)
                 {
                     list.Add(BaseInfoOf(a));
                 }
