@@ -468,14 +468,20 @@ namespace Servers
             c.Send(MessageIDManager.GetSingleFriendInfoResponseID, resp);
         }
 
+        /// <summary>Type 2 searches my friends, type 1 all players (512: already my friend).</summary>
         private void OnSearchFriend(Connection c, SearchFriendRequest req)
         {
             Account f = _accounts.Get(req.accid);
             SearchFriendResponse resp = new SearchFriendResponse();
             resp.rType = req.type;
-            if (f == null || !f.Created)
+            bool friend = f != null && Me(c).Friends.Contains(f.Id);
+            if (f == null || !f.Created || (req.type == 2 && !friend))
             {
                 resp.result = 1;
+            }
+            else if (req.type == 1 && friend)
+            {
+                resp.result = 512;
             }
             else
             {
