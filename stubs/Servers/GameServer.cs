@@ -426,7 +426,7 @@ namespace Servers
             c.Send(MessageIDManager.ItemInfoNotifyResponseID, resp);
         }
 
-        /// <summary>Ranks every created account by the asked value, ten to a page.</summary>
+        /// <summary>Ranks every created account by the asked value, ten to a page; a row carries the values it is ranked by.</summary>
         private void OnFetchRank(Connection c, ClientFetchRankRequest req)
         {
             List<Account> list = new List<Account>();
@@ -449,6 +449,12 @@ namespace Servers
                 RankCharDetail d = new RankCharDetail();
                 d.currank = (uint)(i + 1);
                 d.baseInfo = BaseInfoOf(list[i]);
+                d.baseInfo.rank_honour = (uint)list[i].Honour;
+                d.baseInfo.rank_charm = (uint)list[i].Charm;
+                if (req.rtype == RankType.RANKWORLD_SCORE)
+                {
+                    d.baseInfo.score = (uint)key(list[i]);
+                }
                 d.native = PropsOf(list[i]);
                 d.b_wardrobe.AddRange(list[i].Wardrobe.FindAll(w => w.is_equipon == 1));
                 d.b_cardset.AddRange(list[i].Cards.FindAll(w => w.is_equipon == 1));
