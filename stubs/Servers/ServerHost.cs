@@ -20,7 +20,7 @@ namespace Servers
         /// <summary>Text of the server notice; empty means the servers are open.</summary>
         public string Notice = string.Empty;
         /// <summary>Seconds between heartbeats on the platform connection; 0 sends none.</summary>
-        public int HeartbeatSeconds = 5;
+        public double HeartbeatSeconds = 5;
 
         private readonly Listener _login;
         private readonly Listener _plat;

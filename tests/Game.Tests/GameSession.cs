@@ -16,6 +16,9 @@ namespace Game.Tests
             XmlDocument list = new XmlDocument();
             list.Load(Path.Combine(AppContext.BaseDirectory, "Assets/Resources/XML/ServerData.xml"));
             ServerHost host = new ServerHost(int.Parse(list.SelectSingleNode("//EndPoint").InnerText), 0, 0, 0);
+            // Run steps game time many times faster than real time, and the client counts a missed
+            // heartbeat for every 8 s of game time: beat often enough that it never misses three.
+            host.HeartbeatSeconds = 0.2;
             host.Start();
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + host.HttpPort);
             return host;
