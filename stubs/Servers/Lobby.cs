@@ -699,14 +699,20 @@ namespace Servers
             c.Send(MessageIDManager.GetSingleFriendInfoResponseID, resp);
         }
 
+        /// <summary>Type 2 searches my friends, type 1 all players (512: already my friend).</summary>
         private void OnSearchFriend(Connection c, SearchFriendRequest req)
         {
             Account f = _accounts.Get(req.accid);
             SearchFriendResponse resp = new SearchFriendResponse();
             resp.rType = req.type;
-            if (f == null || !f.Created)
+            bool friend = f != null && Me(c).Friends.Contains(f.Id);
+            if (f == null || !f.Created || (req.type == 2 && !friend))
             {
                 resp.result = 1;
+            }
+            else if (req.type == 1 && friend)
+            {
+                resp.result = 512;
             }
             else
             {
@@ -715,13 +721,13 @@ namespace Servers
             c.Send(MessageIDManager.SearchFriendResponseID, resp);
         }
 
-        /// <summary>The other players online now.</summary>
+        /// <summary>The other players of the platform (the seats the server plays are none of them).</summary>
         private void SendPlayers(Connection c, uint replyId)
         {
             List<BaseInfo> list = new List<BaseInfo>();
             foreach (Account a in _accounts.ById.Values)
             {
-                if (a != Me(c) && a.Created && a.Online)
+                if (a != Me(c) && a.Created && !a.Bot)
                 {
                     list.Add(BaseInfoOf(a));
                 }
