@@ -15,11 +15,20 @@ namespace Servers
         public string Title = string.Empty;
         public string Body = string.Empty;
         public string Date = string.Empty;
-        public uint Status;
-        public int Gold;
-        public int Diamond;
-        public bool Fetched;
-        public List<string> Chat = new List<string>();
+        /// <summary>1 unread, 0 read (MailInfo.status as the client reads it).</summary>
+        public uint Status = 1;
+        /// <summary>The attachment's count: flowers, HP, gold, diamonds or chips by the type.</summary>
+        public uint Stuff;
+        /// <summary>Flower and reply mail: the conversation, shared by the mails of both sides.</summary>
+        public MailThread Thread;
+    }
+
+    /// <summary>A flower conversation: who sent the flowers, how many, and every message in it.</summary>
+    public sealed class MailThread
+    {
+        public uint FlowerSender;
+        public uint Flowers;
+        public readonly List<ChatRecord> Records = new List<ChatRecord>();
     }
 
     public sealed class Account
@@ -49,6 +58,11 @@ namespace Servers
         public uint Slots = 3;
         public int FeedbackLeft = 3;
         public int FreeDraws = 1;
+        public uint Flowers;
+        /// <summary>Last mail id sent in the current mail listing (paging).</summary>
+        public ulong MailCursor;
+        /// <summary>When HP was last given to each player (unix seconds).</summary>
+        public readonly Dictionary<uint, long> HpSent = new Dictionary<uint, long>();
 
         public readonly List<Item> Wardrobe = new List<Item>();
         public readonly List<Item> Cards = new List<Item>();

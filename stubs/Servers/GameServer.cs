@@ -13,7 +13,6 @@ namespace Servers
         public readonly Dictionary<uint, Action<Connection, byte[]>> Handlers = new Dictionary<uint, Action<Connection, byte[]>>();
         private readonly ServerHost _host;
         private readonly AccountStore _accounts;
-        private ulong _nextMailId = 1;
         private ulong _nextPhraseId = 1;
         private readonly HashSet<Connection> _beating = new HashSet<Connection>();
 
@@ -237,6 +236,7 @@ namespace Servers
             ex.b_phraseset.phrase_num = (uint)a.Phrases.Count;
             ex.item_inroom = new ItemInRoom();
             ex.signature = a.Signature;
+            ex.viable_flower_count = a.Flowers;
             if (a.Created)
             {
                 ex.modify_status = 1;

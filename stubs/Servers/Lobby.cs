@@ -40,8 +40,10 @@ namespace Servers
             Handlers.On<MailListRequest>(MessageIDManager.MailListRequestID, OnMailList);
             Handlers.On<FetchMailAttachmentRequest>(MessageIDManager.FetchMailAttachmentRequestID, OnFetchMail);
             Handlers.On<DeleteMailRequest>(MessageIDManager.DeleteMailRequestID, OnDeleteMail);
-            Handlers.On<MailAllReadRequest>(MessageIDManager.MailAllReadRequestID, (c, m) => { foreach (MailEntry e in Me(c).Mail) e.Status = 1; });
-            Handlers.On<MailClearReq>(MessageIDManager.MailClearReqID, (c, m) => Me(c).Mail.RemoveAll(e => MailKindOf(e.Type) == m.mail_kind));
+            Handlers.On<MailAllReadRequest>(MessageIDManager.MailAllReadRequestID, (c, m) => { foreach (MailEntry e in Me(c).Mail) if (MailKindOf(e.Type) == m.mail_kind) e.Status = 0; SendMailCount(Me(c)); });
+            Handlers.On<MailClearReq>(MessageIDManager.MailClearReqID, (c, m) => { Me(c).Mail.RemoveAll(e => MailKindOf(e.Type) == m.mail_kind); SendMailCount(Me(c)); });
+            Handlers.On<ChatRecordListRequest>(MessageIDManager.ChatRecordListRequestID, OnChatRecordList);
+            Handlers.On<MallFlowerReq>(MessageIDManager.MallFlowerReqID, OnBuyFlowers);
         }
 
         #region item cards
@@ -579,59 +581,179 @@ namespace Servers
         #endregion
 
         #region mail
+        private const int MailPage = 10;
+        private const int MaxMailBody = 52;
+        private const long HpGiveSeconds = 24 * 3600;
+
         private void OnSendMail(Connection c, SendMailRequest req)
         {
             Account a = Me(c);
             Account to = _accounts.Get(req.receiver_id);
+            uint stuff = req.attachment == null ? 0 : req.attachment.stuff_count;
             SendMailResponse resp = new SendMailResponse();
             resp.type = req.type;
+            MailEntry replied = req.type == MailType.Type.REPLY_MAIL ? a.Mail.Find(e => e.Id == req.mail_id) : null;
+            long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            long sent;
             if (to == null || !to.Created)
             {
+                resp.result = 901;
+            }
+            else if (string.IsNullOrEmpty(req.body) && (req.type == MailType.Type.FLOWER_MAIL || req.type == MailType.Type.REPLY_MAIL))
+            {
+                resp.result = 904;
+            }
+            else if (req.body != null && req.body.Length > MaxMailBody)
+            {
+                resp.result = 905;
+            }
+            else if (req.type == MailType.Type.REPLY_MAIL && (replied == null || replied.Thread == null))
+            {
+                resp.result = 902;
+            }
+            else if (req.type == MailType.Type.FLOWER_MAIL && stuff > a.Flowers)
+            {
                 resp.result = 900;
+            }
+            else if (req.type == MailType.Type.HP_MAIL && a.HpSent.TryGetValue(to.Id, out sent) && now - sent < HpGiveSeconds)
+            {
+                resp.result = 915;
+            }
+            if (resp.result != 0)
+            {
                 c.Send(MessageIDManager.SendMailResponseID, resp);
                 return;
             }
-            MailEntry m = new MailEntry();
-            m.Id = req.mail_id != 0 ? req.mail_id : _nextMailId++;
-            m.SenderId = a.Id;
-            m.SenderName = a.Name;
-            m.Type = req.type;
-            m.Title = req.title ?? string.Empty;
-            m.Body = req.body ?? string.Empty;
-            m.Date = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
-            to.Mail.Add(m);
+            MailEntry m = NewMail(a, req.type, req.title, req.body, stuff);
+            if (req.type == MailType.Type.FLOWER_MAIL)
+            {
+                a.Flowers -= stuff;
+                to.Charm += (int)stuff;
+                m.Thread = new MailThread();
+                m.Thread.FlowerSender = a.Id;
+                m.Thread.Flowers = stuff;
+                m.Thread.Records.Add(Record(a, req.body, stuff));
+                UpdateViableFlowerCount f = new UpdateViableFlowerCount();
+                f.viable_flower_count = a.Flowers;
+                c.Send(MessageIDManager.UpdateViableFlowerCountID, f);
+            }
+            else if (req.type == MailType.Type.REPLY_MAIL)
+            {
+                replied.Thread.Records.Add(Record(a, req.body, 0));
+                // the other side's mail of this conversation comes back unread, or a new one is made
+                MailEntry theirs = to.Mail.Find(e => e.Thread == replied.Thread);
+                if (theirs != null)
+                {
+                    theirs.Status = 1;
+                    m = null;
+                }
+                else
+                {
+                    m.Thread = replied.Thread;
+                }
+            }
+            else if (req.type == MailType.Type.HP_MAIL)
+            {
+                a.HpSent[to.Id] = now;
+                UpdateHpTime t = new UpdateHpTime();
+                t.acc_id = to.Id;
+                t.hp_sentdate = now;
+                c.Send(MessageIDManager.UpdateHpTimeID, t);
+            }
+            if (m != null)
+            {
+                to.Mail.Add(m);
+            }
             c.Send(MessageIDManager.SendMailResponseID, resp);
             if (to.Plat != null)
             {
                 to.Plat.SendEmpty(MessageIDManager.RecvMailNoticeID);
-                MailCountNotice n = new MailCountNotice();
-                n.count = (uint)to.Mail.FindAll(e => e.Status == 0).Count;
-                to.Plat.Send(MessageIDManager.MailCountNoticeID, n);
             }
+            SendMailCount(to);
         }
 
+        /// <summary>A new unread mail from this sender (null: the system).</summary>
+        private MailEntry NewMail(Account from, MailType.Type type, string title, string body, uint stuff)
+        {
+            MailEntry m = new MailEntry();
+            m.Id = _accounts.NewUuid();
+            m.SenderId = from == null ? 0 : from.Id;
+            m.SenderName = from == null ? string.Empty : from.Name;
+            m.Type = type;
+            m.Title = title ?? string.Empty;
+            m.Body = body ?? string.Empty;
+            m.Stuff = stuff;
+            m.Date = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+            return m;
+        }
+
+        private static ChatRecord Record(Account from, string text, uint flowers)
+        {
+            ChatRecord r = new ChatRecord();
+            r.acc_id = from.Id;
+            r.charname = from.Name;
+            r.gender = (int)from.Gender;
+            r.icon = from.Icon;
+            r.chat_info = text;
+            r.stuff_count = (int)flowers;
+            r.sentdate = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+            return r;
+        }
+
+        /// <summary>Pushes the number of unread mails to the player.</summary>
+        private void SendMailCount(Account a)
+        {
+            if (a.Plat == null)
+            {
+                return;
+            }
+            MailCountNotice n = new MailCountNotice();
+            n.count = (uint)a.Mail.FindAll(e => e.Status == 1).Count;
+            a.Plat.Send(MessageIDManager.MailCountNoticeID, n);
+        }
+
+        /// <summary>One page of the asked kind: the first page, or the page after the last one sent.</summary>
         private void OnMailList(Connection c, MailListRequest req)
         {
             Account a = Me(c);
+            if (req.ask_count == 1)
+            {
+                a.MailCursor = 0;
+            }
             MailListResponse resp = new MailListResponse();
             foreach (MailEntry m in a.Mail)
             {
-                if (MailKindOf(m.Type) != req.mail_kind)
+                if (MailKindOf(m.Type) != req.mail_kind || m.Id <= a.MailCursor)
                 {
                     continue;
                 }
+                Account from = _accounts.Get(m.SenderId);
                 MailInfo info = new MailInfo();
                 info.mail_id = m.Id;
                 info.sender_info = new MailInfo.SenderInfo();
                 info.sender_info.sender_id = m.SenderId;
                 info.sender_info.charname = m.SenderName;
+                if (from != null)
+                {
+                    info.sender_info.gender = (int)from.Gender;
+                    info.sender_info.icon = from.Icon;
+                }
                 info.sentdate = m.Date;
                 info.status = m.Status;
                 info.title = m.Title;
                 info.type = m.Type;
                 info.body = m.Body;
                 info.attachment = new Attachment();
+                info.attachment.stuff_count = m.Stuff;
                 resp.mail_list.Add(info);
+                if (resp.mail_list.Count == MailPage)
+                {
+                    break;
+                }
+            }
+            if (resp.mail_list.Count > 0)
+            {
+                a.MailCursor = resp.mail_list[resp.mail_list.Count - 1].mail_id;
             }
             resp.mail_count = resp.mail_list.Count;
             c.Send(MessageIDManager.MailListResponseID, resp);
@@ -641,10 +763,11 @@ namespace Servers
         {
             switch (type)
             {
-                case MailType.Type.FRIEND_MAIL:
                 case MailType.Type.REPLY_MAIL:
                 case MailType.Type.FLOWER_MAIL:
                     return MailType.MailKind.CHAT;
+                case MailType.Type.FRIEND_MAIL:
+                    return MailType.MailKind.FRIEND;
                 case MailType.Type.HP_MAIL:
                     return MailType.MailKind.HP;
                 default:
@@ -652,6 +775,7 @@ namespace Servers
             }
         }
 
+        /// <summary>Reading a mail: a conversation is marked read; any other mail gives its attachment and is gone.</summary>
         private void OnFetchMail(Connection c, FetchMailAttachmentRequest req)
         {
             Account a = Me(c);
@@ -660,26 +784,41 @@ namespace Servers
             resp.mail_id = req.mail_id;
             if (m == null)
             {
-                resp.result = 916;
+                resp.result = 910;
+                c.Send(MessageIDManager.FetchMailAttachmentResponseID, resp);
+                return;
             }
-            else if (m.Fetched)
+            resp.type = m.Type;
+            m.Status = 0;
+            if (m.Thread == null)
             {
-                resp.result = 917;
+                a.Mail.Remove(m);
             }
-            else
+            switch (m.Type)
             {
-                m.Fetched = true;
-                m.Status = 1;
-                resp.type = m.Type;
-                if (m.Type == MailType.Type.HP_MAIL)
-                {
-                    a.Hp += 1;
+                case MailType.Type.HP_MAIL:
+                    a.Hp += (int)m.Stuff;
                     UpdateHp hp = new UpdateHp();
                     hp.hp = a.Hp;
                     c.Send(MessageIDManager.UpdateHpID, hp);
-                }
+                    break;
+                case MailType.Type.SYSTEM_GOLD_MAIL:
+                    a.Gold += (int)m.Stuff;
+                    SendMoney(a);
+                    break;
+                case MailType.Type.SYSTEM_DIAMOND_MAIL:
+                    a.Diamond += (int)m.Stuff;
+                    SendMoney(a);
+                    break;
+                case MailType.Type.SYSTEM_CHIP_MAIL:
+                    a.Chips += m.Stuff;
+                    UpdateChips chips = new UpdateChips();
+                    chips.chips = (int)a.Chips;
+                    c.Send(MessageIDManager.UpdateChipsID, chips);
+                    break;
             }
             c.Send(MessageIDManager.FetchMailAttachmentResponseID, resp);
+            SendMailCount(a);
         }
 
         private void OnDeleteMail(Connection c, DeleteMailRequest req)
@@ -693,6 +832,52 @@ namespace Servers
                 }
             }
             c.Send(MessageIDManager.DeleteMailResponseID, resp);
+            SendMailCount(Me(c));
+        }
+
+        private void OnChatRecordList(Connection c, ChatRecordListRequest req)
+        {
+            Account a = Me(c);
+            MailEntry m = a.Mail.Find(e => e.Id == req.mail_id);
+            ChatRecordListResponse resp = new ChatRecordListResponse();
+            if (m == null)
+            {
+                resp.result = 910;
+            }
+            else if (m.Thread == null)
+            {
+                resp.result = 913;
+            }
+            else
+            {
+                resp.reply_name = m.SenderName;
+                resp.flower_sender_info = new ChatRecordListResponse.FlowerSenderInfo();
+                resp.flower_sender_info.acc_id = m.Thread.FlowerSender;
+                resp.flower_sender_info.flowerNum = (int)m.Thread.Flowers;
+                resp.chat_record_list.AddRange(m.Thread.Records);
+            }
+            c.Send(MessageIDManager.ChatRecordListResponseID, resp);
+        }
+
+        /// <summary>Flowers at one diamond each.</summary>
+        private void OnBuyFlowers(Connection c, MallFlowerReq req)
+        {
+            Account a = Me(c);
+            MallFlowerResp resp = new MallFlowerResp();
+            if (a.Diamond < req.flower_num)
+            {
+                resp.result = 804;
+            }
+            else
+            {
+                a.Diamond -= (int)req.flower_num;
+                a.Flowers += req.flower_num;
+                SendMoney(a);
+                UpdateViableFlowerCount f = new UpdateViableFlowerCount();
+                f.viable_flower_count = a.Flowers;
+                c.Send(MessageIDManager.UpdateViableFlowerCountID, f);
+            }
+            c.Send(MessageIDManager.MallFlowerRespID, resp);
         }
         #endregion
     }

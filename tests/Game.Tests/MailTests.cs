@@ -1,0 +1,255 @@
+using System.Collections.Generic;
+using System.Linq;
+using Servers;
+using telnorix.proto.msg;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>The mailbox (NewEmailUI, as GlobalConst.UseNewEmailUI selects) with mail other players sent.</summary>
+    [Collection("game")]
+    public class MailTests
+    {
+        const string Box = "NewEmailUI/TaskAndMail/";
+        readonly GameSession game;
+
+        public MailTests(GameSession game) { this.game = game; }
+
+        Account Me { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
+
+        /// <summary>Another player, made in the servers stand-in's state.</summary>
+        Account Sender(string name)
+        {
+            lock (TestServers.Host.Sync)
+            {
+                Account a = TestServers.Host.Accounts.FindByName(name);
+                if (a == null)
+                {
+                    a = TestServers.Host.Accounts.Create(game.Account + name, "pw");
+                    a.Created = true;
+                    a.Name = name;
+                }
+                return a;
+            }
+        }
+
+        /// <summary>A mail in my server-side mailbox, as the server holds a mail that was sent to me.</summary>
+        MailEntry Receive(Account from, MailType.Type type, uint stuff, string body = "")
+        {
+            lock (TestServers.Host.Sync)
+            {
+                MailEntry m = new MailEntry();
+                m.Id = TestServers.Host.Accounts.NewUuid();
+                m.SenderId = from == null ? 0 : from.Id;
+                m.SenderName = from == null ? "系统" : from.Name;
+                m.Type = type;
+                m.Body = body;
+                m.Stuff = stuff;
+                if (type == MailType.Type.FLOWER_MAIL)
+                {
+                    m.Thread = new MailThread();
+                    m.Thread.FlowerSender = from.Id;
+                    m.Thread.Flowers = stuff;
+                    ChatRecord r = new ChatRecord();
+                    r.acc_id = from.Id;
+                    r.charname = from.Name;
+                    r.chat_info = body;
+                    r.stuff_count = (int)stuff;
+                    m.Thread.Records.Add(r);
+                }
+                Me.Mail.Add(m);
+                return m;
+            }
+        }
+
+        void Clear()
+        {
+            lock (TestServers.Host.Sync) Me.Mail.Clear();
+        }
+
+        static NewEmailUIControl Mailbox { get { return Singleton<UISystem>.Instance.EmailUI; } }
+
+        List<MailInfo> Rows { get { return Mailbox.EmailListObj.Select(o => o.GetComponent<EmailUIItem>().mEmailData).ToList(); } }
+
+        GameObject Row(ulong id) { return Mailbox.EmailListObj.First(o => o.GetComponent<EmailUIItem>().mEmailData.mail_id == id); }
+
+        void Open()
+        {
+            Assert.True(game.Click("HallUI/Friends/MySelf/mGiftBtn"));
+            game.Run(1);
+            Assert.True(game.IsOpen("NewEmailUI"));
+        }
+
+        void Tab(string tab)
+        {
+            game.Click(Box + "Toggle/" + tab);
+            game.Run(1);
+        }
+
+        void Close()
+        {
+            game.Click(Box + "MyEmail/CloseButton");
+            game.Run(0.5f);
+            Assert.False(game.IsOpen("NewEmailUI"));
+            Assert.True(game.IsOpen("HallUI"));
+        }
+
+        static void Tap(GameObject go) { go.SendMessage("OnClick"); }
+
+        [Fact]
+        public void TheMailboxShowsTheMailTheServerSentTabByTabAndLoadsTheNextPageOnDrag()
+        {
+            Clear();
+            Account pal = Sender("Lanmei");
+            MailEntry flower = Receive(pal, MailType.Type.FLOWER_MAIL, 2, "你好");
+            for (int i = 0; i < 12; i++) Receive(null, MailType.Type.SYSTEM_GOLD_MAIL, 10, "奖励" + i);
+
+            // the chat tab opens first; the rows come from the server's reply (registered by TaskAndMailMoudle)
+            Open();
+            Assert.Equal(new[] { flower.Id }, Rows.Select(r => r.mail_id));
+            Assert.Equal("Lanmei", Rows[0].sender_info.charname);
+            Assert.Equal("1", game.Label(Box + "Toggle/Mail/Notice/Amount"));
+
+            // the system tab: a page of 10, then dragging to the end loads the remaining 2
+            Tab("SystemMail");
+            Assert.Equal(10, Rows.Count);
+            Assert.All(Rows, r => Assert.Equal(MailType.Type.SYSTEM_GOLD_MAIL, r.type));
+            Mailbox._ui.EmailItemsUIScrollView.onDragFinishedDown();
+            game.Run(1);
+            Assert.Equal(12, Rows.Count);
+            Assert.Equal(12, Rows.Select(r => r.mail_id).Distinct().Count());
+            Assert.Equal("12", game.Label(Box + "Toggle/SystemMail/Notice/Amount"));
+
+            // an empty tab shows no rows
+            Tab("GetHP");
+            Assert.Empty(Rows);
+            Close();
+        }
+
+        [Fact]
+        public void ReadingASystemMailGivesItsGoldAndAnHpMailItsStamina()
+        {
+            Clear();
+            MailEntry gold = Receive(null, MailType.Type.SYSTEM_GOLD_MAIL, 300, "活动奖励");
+            MailEntry hp = Receive(Sender("Lanmei"), MailType.Type.HP_MAIL, 1);
+            int goldBefore = Me.Gold, hpBefore = Me.Hp;
+            Open();
+
+            Tab("SystemMail");
+            Tap(Row(gold.Id));
+            game.Run(0.5f);
+            Assert.Equal("活动奖励", game.Label(Box + "SystemMailDetails/DescLabel"));
+            game.Click(Box + "SystemMailDetails/GetAwardButton");
+            game.Run(1);
+            Assert.Equal(goldBefore + 300, Me.Gold);
+            Assert.Equal(goldBefore + 300, Singleton<MainPlayer>.Instance.GoldNumber);
+            Assert.Empty(Rows);
+            Assert.DoesNotContain(Me.Mail, m => m.Id == gold.Id);
+            Assert.Equal("获得奖励", game.Label(Box + "GetRewardsPage/TaskDesc"));
+            game.Click(Box + "GetRewardsPage/EnterButton");
+
+            Tab("GetHP");
+            Tap(Row(hp.Id).GetComponent<EmailUIItem>().HPMsg);
+            game.Run(1);
+            Assert.Equal(hpBefore + 1, Me.Hp);
+            Assert.Empty(Rows);
+            game.Click(Box + "GetRewardsPage/EnterButton");
+            Close();
+        }
+
+        [Fact]
+        public void AFlowerMailOpensTheConversationAndAReplyGoesBackToTheSender()
+        {
+            Clear();
+            Account pal = Sender("Lanmei");
+            MailEntry flower = Receive(pal, MailType.Type.FLOWER_MAIL, 5, "送你花");
+            Open();
+
+            Tap(Row(flower.Id));
+            game.Run(1);
+            Assert.Equal("收到鲜花5朵", MonoSingleton<HintManager>.Instance.GetHintStr());
+            Assert.Equal("Lanmei", game.Label(Box + "ReadFlowerMail/MailNameLabel"));
+            Assert.Equal("x5", game.Label(Box + "ReadFlowerMail/ToggleItems/FlowerIcon/Num"));
+            Assert.Equal("收到礼物", game.Label(Box + "ReadFlowerMail/ToggleItems/FlowerIcon/Label"));
+            Assert.Equal(0u, flower.Status);
+
+            // the body must be 1 to 52 characters
+            game.Click(Box + "ReadFlowerMail/SendMsgEnter");
+            Assert.Equal("邮件不能为空！", MonoSingleton<HintManager>.Instance.GetHintStr());
+            game.Type(Box + "ReadFlowerMail/Input", new string('好', 53));
+            game.Click(Box + "ReadFlowerMail/SendMsgEnter");
+            Assert.Equal("邮件字数不得超过50字！！", MonoSingleton<HintManager>.Instance.GetHintStr());
+            game.Run(0.5f);
+            Assert.Single(flower.Thread.Records);
+
+            game.Type(Box + "ReadFlowerMail/Input", "谢谢");
+            game.Click(Box + "ReadFlowerMail/SendMsgEnter");
+            game.Run(1);
+            Assert.Equal("发送成功", MonoSingleton<HintManager>.Instance.GetHintStr());
+            Assert.False(Mailbox._ui.ReadFlowerMailUI.activeSelf);
+            Assert.Equal(new[] { "送你花", "谢谢" }, flower.Thread.Records.Select(r => r.chat_info));
+            MailEntry reply = pal.Mail.Single(m => m.Thread == flower.Thread);
+            Assert.Equal(MailType.Type.REPLY_MAIL, reply.Type);
+            Assert.Equal(Me.Id, reply.SenderId);
+            Close();
+        }
+
+        [Fact]
+        public void AcceptingAFriendRequestMailMakesUsFriendsAndRemovesTheMail()
+        {
+            Clear();
+            Account pal = Sender("Qiuning");
+            MailEntry request = Receive(pal, MailType.Type.FRIEND_MAIL, 0);
+            Open();
+
+            Tab("FriendRequest");
+            Tap(Row(request.Id).GetComponent<EmailUIItem>().FriendMsg);
+            game.Run(1.5f);
+            Assert.Contains(pal.Id, Me.Friends);
+            Assert.Empty(Rows);
+            Assert.Empty(Me.Mail);
+            Close();
+        }
+
+        [Fact]
+        public void DeletingOneMailAllOfATabOrMarkingAllReadReachesTheServer()
+        {
+            Clear();
+            MailEntry a = Receive(null, MailType.Type.SYSTEM_NOTICE_MAIL, 0, "公告一");
+            MailEntry b = Receive(null, MailType.Type.SYSTEM_NOTICE_MAIL, 0, "公告二");
+            MailEntry c = Receive(null, MailType.Type.SYSTEM_NOTICE_MAIL, 0, "公告三");
+            MailEntry hp = Receive(Sender("Lanmei"), MailType.Type.HP_MAIL, 1);
+            Open();
+            Tab("SystemMail");
+
+            // one mail: the row's delete button asks first
+            Tap(Row(a.Id).GetComponent<EmailUIItem>().DeleteButton.gameObject);
+            game.Run(0.5f);
+            Assert.True(game.IsOpen("MessageBoxUI"));
+            game.Click("MessageBoxUI/ConfirmBtn");
+            game.Run(1);
+            Assert.Equal(new[] { b.Id, c.Id }, Rows.Select(r => r.mail_id));
+            Assert.DoesNotContain(a, Me.Mail);
+
+            // mark all read: the rows go, the server keeps the mails as read
+            game.Click(Box + "MyEmail/ClearEmail");
+            game.Run(1);
+            Assert.Empty(Rows);
+            Assert.Equal(0u, b.Status);
+            Assert.Equal(1u, hp.Status);
+            Tab("SystemMail");
+            Assert.Equal(2, Rows.Count);
+
+            // delete all of the tab, after confirming; the HP tab keeps its mail
+            game.Click(Box + "MyEmail/DelEmail");
+            game.Run(0.5f);
+            Assert.True(game.IsOpen("MessageTwochooseUI"));
+            game.Click("MessageTwochooseUI/Confirm");
+            game.Run(1);
+            Assert.Empty(Rows);
+            Assert.Equal(new[] { hp }, Me.Mail);
+            Close();
+        }
+    }
+}
