@@ -16,6 +16,9 @@ namespace Game.Tests
             XmlDocument list = new XmlDocument();
             list.Load(Path.Combine(AppContext.BaseDirectory, "Assets/Resources/XML/ServerData.xml"));
             ServerHost host = new ServerHost(int.Parse(list.SelectSingleNode("//EndPoint").InnerText), 0, 0, 0);
+            // game time runs faster than real time here: the server's real-time heartbeats would come too
+            // seldom for the client's heartbeat check (Boot.CheckHeartBeatMsg), so none are sent
+            host.HeartbeatSeconds = 0;
             host.Start();
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + host.HttpPort);
             return host;

@@ -72,7 +72,12 @@ namespace Game.Tests
 
         List<MailInfo> Rows { get { return Mailbox.EmailListObj.Select(o => o.GetComponent<EmailUIItem>().mEmailData).ToList(); } }
 
-        GameObject Row(ulong id) { return Mailbox.EmailListObj.First(o => o.GetComponent<EmailUIItem>().mEmailData.mail_id == id); }
+        GameObject Row(ulong id)
+        {
+            GameObject row = Mailbox.EmailListObj.FirstOrDefault(o => o.GetComponent<EmailUIItem>().mEmailData.mail_id == id);
+            Assert.True(row != null, "no row for mail " + id + "; rows " + string.Join(",", Rows.Select(r => r.mail_id)) + " kind " + Mailbox.mailKind + " sys " + Singleton<TaskAndMailMoudle>.Instance.SystemMailInfoIdList.Count + " open " + string.Join(" ", Singleton<UISystem>.Instance.OpeningUI) + " box " + string.Join("/", game.Player.Labels().Where(l => l.Key.Contains("MessageBoxUI")).Select(l => l.Value)) + " server " + string.Join(",", Me.Mail.Select(m => m.Id + ":" + m.Type)) + "; " + string.Join("\n", Host.Exceptions));
+            return row;
+        }
 
         void Open()
         {
