@@ -16,6 +16,7 @@ public sealed class GamePlayer
     {
         AndroidSDK.Install();
         GameObject.Find("Boot").AddComponent<Boot>();
+        GameScene.Install();
         Host.Step(FrameTime);
     }
 

@@ -91,7 +91,7 @@ namespace Servers
         {
             Handlers.On<PlayerLoadEnd>(MessageIDManager.PlayerLoadEndID, OnLoadEnd);
             Handlers.On<PlayerChooseOrder>(MessageIDManager.PlayerChooseOrderID, (c, m) => ChooseCard(Me(c).Match, Me(c).Match.SeatOf(Me(c).Id), m.card_id));
-            Handlers.On<PlayerRoll>(MessageIDManager.PlayerRollID, (c, m) => { Match g = Me(c).Match; if (g != null && g.Active == g.SeatOf(Me(c).Id) && g.Waiting == "roll") Roll(g); });
+            Handlers.On<PlayerRoll>(MessageIDManager.PlayerRollID, (c, m) => { Match g = Me(c).Match; if (g != null && g.Active == g.SeatOf(Me(c).Id) && g.Waiting == "roll") Roll(g, m.roll_type == PlayerRoll.PlayerRollType.ROLL_GM ? m.roll_value1 : 0, m.roll_type == PlayerRoll.PlayerRollType.ROLL_GM ? m.roll_value2 : 0); });
             Handlers.On<PlayerMoveToDest>(MessageIDManager.PlayerMoveToDestID, OnMoveToDest);
             Handlers.On<PlayerOperateLand>(MessageIDManager.PlayerOperateLandID, OnOperateLand);
             Handlers.On<PlayerDisplayEnd>(MessageIDManager.PlayerDisplayEndID, OnDisplayEnd);
@@ -369,13 +369,13 @@ namespace Servers
             }
         }
 
-        /// <summary>Two random dice; the seat goes that many cells on, collecting the start cell's money when it passes it.</summary>
-        private void Roll(Match g)
+        /// <summary>Two random dice (or the two values of a debug roll); the seat goes that many cells on, collecting the start cell's money when it passes it.</summary>
+        private void Roll(Match g, int gm1 = 0, int gm2 = 0)
         {
             Seat s = g.Active;
             g.Step++;
-            int d1 = _accounts.Rng.Next(1, 7);
-            int d2 = _accounts.Rng.Next(1, 7);
+            int d1 = gm1 > 0 ? gm1 : _accounts.Rng.Next(1, 7);
+            int d2 = gm2 > 0 ? gm2 : _accounts.Rng.Next(1, 7);
             int index = g.Board.Lands.FindIndex(l => l.Id == s.Pos);
             bool passedStart = false;
             for (int i = 0; i < d1 + d2; i++)
@@ -468,7 +468,7 @@ namespace Servers
                 p.opt = land.Type == 3 ? PromptPlayerOpt.PromptOpt.BUY_PARK : PromptPlayerOpt.PromptOpt.BUY_LAND;
                 p.player_id = s.A.Id;
                 p.land_id = land.Id;
-                p.discount = 100;
+                p.discount = 10000;
                 p.land_lvs.AddRange(levels);
                 ToAll(g, MessageIDManager.PrompPlayerOptID, p);
                 return;
@@ -486,6 +486,7 @@ namespace Servers
                 p.player_id = s.A.Id;
                 p.land_id = land.Id;
                 p.list_cash = tax;
+                p.discount = 10000;
                 ToAll(g, MessageIDManager.PrompPlayerOptID, p);
                 return;
             }

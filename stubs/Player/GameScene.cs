@@ -1,0 +1,31 @@
+// Stand-in for the content of the board scenes (GameScene1/2 and the guide scenes), which are not in
+// the repository: the objects that the code counts instead of finding by name. The engine stand-in
+// makes every other scene object as a blank placeholder when the code looks it up.
+using Assets.Script.Common;
+using UnityEngine;
+
+public static class GameScene
+{
+    /// <summary>Lays out the board when a board scene has loaded, before the game state sets up the match.</summary>
+    public static void Install()
+    {
+        MonoSingleton<SceneManager>.Instance.ChangeOver += name =>
+        {
+            if (name.StartsWith("GameScene") || name.StartsWith("NewGuideGameScene")) Build();
+        };
+    }
+
+    /// <summary>"Ceils": one cell a land of the map (CeilId 1..n); "MoneyPos": Money1..4 (Middle and Higher come as placeholders when looked up).</summary>
+    static void Build()
+    {
+        MapInfo map = Singleton<PVEDataManager>.Instance.LandConfigData.GetMapInfoByID(Singleton<GameModule>.Instance.CurrentMapID);
+        for (int id = 1; map != null && id <= map.mMapInfo.Count; id++)
+        {
+            GameObject.Find("Ceils/" + id).GetComponent<Ceil>().CeilId = id;
+        }
+        foreach (string money in new[] { "Money1", "Money2", "Money3", "Money4" })
+        {
+            GameObject.Find("MoneyPos/" + money);
+        }
+    }
+}
