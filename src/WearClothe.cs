@@ -80,11 +80,6 @@ public class WearClothe
             // A repeated id under the same part key makes Add throw.
             data[ss[0] + ss[1]].Add(ss[2], smr.transform);
         }
-        // A prefab without this part's mesh (no art in it) has nothing to put on.
-        if (!data.ContainsKey(name) || !data[name].ContainsKey(item))
-        {
-            return;
-        }
 
         if (character.gameObject.GetComponentsInChildren<Transform>() != null)
         {
