@@ -352,11 +352,8 @@ public class TNetWork
 
             MemoryStream ms = new MemoryStream(bytes);
             ms.Seek(0, SeekOrigin.Begin);
-            // The handler runs inside the update tick, before bAlreadyReadHeader is reset, so a
-            // handler that throws leaves the reader waiting on the same body.
-            Singleton<NetWorkModule>.Instance.Dispatcher[msgHeader.MessageID](msgHeader.Type, ms, msgHeader.AccountID, msgHeader.Length);
-
             bAlreadyReadHeader = false;
+            Singleton<NetWorkModule>.Instance.Dispatcher[msgHeader.MessageID](msgHeader.Type, ms, msgHeader.AccountID, msgHeader.Length);
         }
     }
 
