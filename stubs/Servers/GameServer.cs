@@ -13,6 +13,7 @@ namespace Servers
         public readonly Dictionary<uint, Action<Connection, byte[]>> Handlers = new Dictionary<uint, Action<Connection, byte[]>>();
         private readonly ServerHost _host;
         private readonly AccountStore _accounts;
+        private const int RenamePrice = 100;
         private ulong _nextMailId = 1;
         private ulong _nextPhraseId = 1;
         private readonly HashSet<Connection> _beating = new HashSet<Connection>();
@@ -351,23 +352,43 @@ namespace Servers
             c.Send(MessageIDManager.PrivilegeCodeResponseID, resp);
         }
 
+        /// <summary>An empty name or signature leaves that field as it is; a new name costs 100 diamonds.</summary>
         private void OnChargeCharInfo(Connection c, ChargeCharInfoDataReq req)
         {
             Account a = Me(c);
             ChargeCharInfoDataResp resp = new ChargeCharInfoDataResp();
             string name = (req.char_name ?? string.Empty).Trim();
+            string signature = req.signature ?? string.Empty;
             Account other = _accounts.FindByName(name);
-            if (name.Length == 0 || name.Length > 16 || (other != null && other != a))
+            if (name.Length > 16 || (other != null && other != a))
             {
                 resp.result = 150;
             }
+            else if (name.Length > 0 && a.Diamond < RenamePrice)
+            {
+                resp.result = 804;
+            }
             else
             {
-                a.Name = name;
-                a.Signature = req.signature ?? string.Empty;
+                if (name.Length > 0)
+                {
+                    a.Diamond -= RenamePrice;
+                    a.Name = name;
+                    resp.char_name = name;
+                    UpdateCharname n = new UpdateCharname();
+                    n.charname = name;
+                    c.Send(MessageIDManager.UpdateCharnameID, n);
+                    SendMoney(a);
+                }
+                if (signature.Length > 0)
+                {
+                    a.Signature = signature;
+                    resp.signature = signature;
+                    UpdateSignature s = new UpdateSignature();
+                    s.signature = signature;
+                    c.Send(MessageIDManager.UpdateSignatureID, s);
+                }
             }
-            resp.char_name = a.Name;
-            resp.signature = a.Signature;
             c.Send(MessageIDManager.ChargeCharInfoDataRespID, resp);
         }
 
