@@ -16,6 +16,9 @@ namespace Game.Tests
             XmlDocument list = new XmlDocument();
             list.Load(Path.Combine(AppContext.BaseDirectory, "Assets/Resources/XML/ServerData.xml"));
             ServerHost host = new ServerHost(int.Parse(list.SelectSingleNode("//EndPoint").InnerText), 0, 0, 0);
+            // game time runs faster than real time here: the server's real-time heartbeats would come too
+            // seldom for the client's heartbeat check (Boot.CheckHeartBeatMsg), so none are sent
+            host.HeartbeatSeconds = 0;
             host.Start();
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + host.HttpPort);
             return host;
@@ -46,11 +49,24 @@ namespace Game.Tests
             Player.Start();
             FirstState = Boot.Instance.StateMachine.CurrentState().GetType().Name;
             HealthyOpenAtStart = Singleton<UISystem>.Instance.UIIsOpen("HealthyUI");
-            Run(6);
+            RunUntil(() => State == "LogoState", 60);
+            Run(2);
             Click("LogoUI/EnterBox");
-            Run(5);
+            RunUntil(() => IsOpen("LoginUI"), 30);
+            Run(1);
             Click("LoginUI/ChooseModelUI/EnterGame");
-            Run(5);
+            RunUntil(() => IsOpen("HallUI"), 30);
+            Run(3);
+        }
+
+        /// <summary>Steps frames until the condition holds, at most this much game time (replies also take real time).</summary>
+        public bool RunUntil(Func<bool> done, float seconds)
+        {
+            for (float t = 0; t < seconds && !done(); t += 0.1f)
+            {
+                Run(0.1f);
+            }
+            return done();
         }
 
         public void Run(float seconds) { Player.Run(seconds); }
