@@ -349,5 +349,28 @@ namespace Game.Tests
             Assert.Equal(Me.Gold, player.GoldNumber);
             Assert.Equal(Me.Diamond, player.DiamondNumber);
         }
+        [Fact]
+        public void LoggingOutFromTheSettingsGoesBackToTheLogoScreenAndSigningInAgainReturnsToTheHall()
+        {
+            string name = Me.Name;
+            OpenSettings();
+            game.Click("SystemSettingsUI/ChangeAccount");
+            game.Run(0.5f);
+            Assert.Equal("确认注销此次登陆？", game.Label("MessageBoxUI/Info"));
+            game.Click("MessageBoxUI/ConfirmBtn");
+            Assert.True(RunUntil(() => game.State == "LogoState"));
+            Assert.True(game.IsOpen("LogoUI"));
+            Assert.False(game.IsOpen("HallUI"));
+            Assert.False(Me.Online);
+
+            game.Run(2);
+            game.Click("LogoUI/EnterBox");
+            Assert.True(RunUntil(() => game.IsOpen("HallUI"), 30));
+            game.Run(1);
+            Assert.Equal("HallState", game.State);
+            Assert.False(game.IsOpen("LoginUI"));
+            Assert.True(Me.Online);
+            Assert.Equal(name, game.Label("HallUI/Showcase/InfoPage/message/Name"));
+        }
     }
 }
