@@ -58,13 +58,13 @@ namespace Game.Tests
             RunUntil(() => State == "HallState");
         }
 
-        /// <summary>Runs frames until done holds, for at most a minute of real time (replies take real time).</summary>
-        public bool RunUntil(Func<bool> done)
+        /// <summary>Runs frames until done holds, for at most this much real time (replies take real time).</summary>
+        public bool RunUntil(Func<bool> done, float seconds = 60)
         {
             Stopwatch clock = Stopwatch.StartNew();
             while (!done())
             {
-                if (clock.Elapsed.TotalSeconds > 60) return false;
+                if (clock.Elapsed.TotalSeconds > seconds) return false;
                 Run(0.1f);
             }
             return true;
