@@ -211,6 +211,15 @@ namespace Servers
             resp.difficulty = req.difficulty;
             resp.type = req.type;
             resp.result = EntryCheck(a, req.difficulty);
+            if (resp.result == 814)
+            {
+                // too few chips for the channel: the client is offered the missing chips for diamonds
+                PromptPlayerBuyChips prompt = new PromptPlayerBuyChips();
+                prompt.chips = (uint)GameData.Int(_host.Data.EnterGame.Find(r => GameData.Int(r, "difficulty") == (int)req.difficulty), "need_chips") - a.Chips;
+                prompt.diamond = (int)(prompt.chips + 9) / 10;
+                c.Send(MessageIDManager.PromptPlayerBuyChipsID, prompt);
+                return;
+            }
             if (resp.result != 0)
             {
                 c.Send(MessageIDManager.GameMatchRespID, resp);

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Servers;
+using telnorix.proto.msg;
 using UnityEngine;
 using Xunit;
 
@@ -201,6 +202,49 @@ namespace Game.Tests
             game.Run(1);
             Assert.False(game.IsOpen("FashionUI"));
             Assert.True(game.IsOpen("HallUI"));
+        }
+
+        [Fact]
+        public void TooFewChipsForAChipsChannelOffersTheMissingChipsForDiamondsAndThenEntersTheRoom()
+        {
+            Account me = Me;
+            MainPlayer player = Singleton<MainPlayer>.Instance;
+            int level = player.RoleLevel, serverLevel;
+            lock (TestServers.Host.Sync)
+            {
+                serverLevel = me.Level;
+                me.Level = 3;
+                me.Chips = 40;
+            }
+            player.RoleLevel = 3;
+            player.ChipsNumber = 40;
+            int diamond = me.Diamond;
+            game.Click("HallUI/Friends/Button/Enter");
+            game.RunUntil(() => game.State == "ChooseGameTypeState", 15);
+            // the channel of each card is set in the screen's prefab: the second card is the primary chips channel
+            Singleton<UISystem>.Instance.ChooseGameTypeUI._ui.PvpGameModelItems[1].gameDifficulty = GameDifficulty.GD_CHIPS_PRIMARY;
+            game.Click("ChooseGameTypeUI/GameDiffculty/LevelPanel/Hard");
+            game.Run(0.5f);
+            game.Click("ChooseGameTypeUI/GameDiffculty/LevelPanel/ChooseGametype/IndividualGame");
+            RunUntil(() => game.IsOpen("MessageTwochooseUI"));
+            Assert.Equal("[FF0000]今日免费赠送次数已用完[-]\n\n您还需要60彩豆才能在该频道游戏，是否花费6钻石购买？", game.Label("MessageTwochooseUI/Info"));
+            Assert.Equal("ChooseGameTypeState", game.State);
+
+            game.Click("MessageTwochooseUI/Confirm");
+            game.RunUntil(() => game.State == "RoomState" && game.IsOpen("RoomUI"), 15);
+            Assert.Equal(100u, me.Chips);
+            Assert.Equal(diamond - 6, me.Diamond);
+            Assert.Equal(100, player.ChipsNumber);
+            Assert.Equal(GameDifficulty.GD_CHIPS_PRIMARY, me.Room.Difficulty);
+
+            game.Click("RoomUI/Back");
+            game.RunUntil(() => game.State == "ChooseGameTypeState", 15);
+            Singleton<UISystem>.Instance.ChooseGameTypeUI._ui.PvpGameModelItems[1].gameDifficulty = GameDifficulty.GD_GOLD;
+            game.Click("ChooseGameTypeUI/Back1");
+            game.RunUntil(() => game.State == "HallState", 15);
+            Assert.True(game.IsOpen("HallUI"));
+            lock (TestServers.Host.Sync) me.Level = serverLevel;
+            player.RoleLevel = level;
         }
     }
 }
