@@ -246,5 +246,87 @@ namespace Game.Tests
             lock (TestServers.Host.Sync) me.Level = serverLevel;
             player.RoleLevel = level;
         }
+
+        /// <summary>A shop cell of the first row: the FashionUI prefab holds the cells with their ClothingBagItem and its Line and Row.</summary>
+        GameObject ShopCell(int row)
+        {
+            Transform t = Singleton<UISystem>.Instance.FashionUI._ui.FashionClothingItemsGril.transform.FindChild("items1/item" + row);
+            ClothingBagItem cell = t.gameObject.GetComponent<ClothingBagItem>() ?? t.gameObject.AddComponent<ClothingBagItem>();
+            cell.Line = 1;
+            cell.Row = row;
+            game.Run(0.1f);
+            return t.gameObject;
+        }
+
+        /// <summary>Wardrobe cell number index (0-based): the cells and their MyChestBagItemUI are in the FashionUI prefab.</summary>
+        GameObject ChestCell(int index)
+        {
+            Transform t = Singleton<UISystem>.Instance.FashionUI._ui.FashionMyChestItemsGril.transform.FindChild("items" + (index / 4 + 1) + "/item" + (index % 4 + 1));
+            MyChestBagItemUI cell = t.gameObject.GetComponent<MyChestBagItemUI>() ?? t.gameObject.AddComponent<MyChestBagItemUI>();
+            cell.Line = index / 4 + 1;
+            cell.Row = index % 4 + 1;
+            game.Run(0.1f);
+            return t.gameObject;
+        }
+
+        [Fact]
+        public void ShopItemsAreTriedOnOneAPartTotalledBoughtThenWornAndSaved()
+        {
+            UnityEngine.Host.Exceptions.Clear();
+            Account me = Me;
+            FashionModule fashion = Singleton<FashionModule>.Instance;
+            MyChestModule chest = Singleton<MyChestModule>.Instance;
+            game.Click("HallUI/Showcase/Button/Fashion");
+            game.Run(1);
+            game.Click("FashionUI/FashionUIPage/Closet/Toggle/Clothing");
+            RunUntil(() => fashion.MyClothingAvatar.Count > 1);
+            List<ShopAvatar> shelf = fashion.MyClothingAvatar;
+            int other = shelf.FindIndex(1, a => a.Part == shelf[0].Part);
+            Assert.True(other > 0);
+
+            // trying on a second item of the same part replaces the first in the list and the totals
+            ShopCell(1).SendMessage("OnClick");
+            Assert.Equal(new[] { shelf[0] }, fashion.NeedBuyAvatar.ToArray());
+            ShopCell(other + 1).SendMessage("OnClick");
+            Assert.Equal(new[] { shelf[other] }, fashion.NeedBuyAvatar.ToArray());
+            Assert.False(shelf[0].IsChoose);
+            Assert.Equal(shelf[other].PayNO, fashion.NeedGoldNumber);
+            Assert.Equal(shelf[other].PayNO.ToString(), game.Label("FashionUI/FashionUIPage/Closet/NeedPay/Gold/Number"));
+
+            // the shopping list, then buying it
+            int gold = me.Gold;
+            game.Click("FashionUI/FashionUIPage/Closet/Button/Buy");
+            Assert.Equal("1件", game.Label("FashionUI/BuyAvatar/Total"));
+            Assert.Equal(shelf[other].PayNO.ToString(), game.Label("FashionUI/BuyAvatar/form/Goldpay"));
+            uint bought = (uint)shelf[other].AvatarID;
+            game.Click("FashionUI/BuyAvatar/Button/Buy");
+            RunUntil(() => chest.ChestAvatarsList.Exists(a => a.AvatarID == bought));
+            Assert.Equal(gold - shelf[other].PayNO, me.Gold);
+            Assert.Contains(me.Wardrobe, i => i.id == bought);
+            Assert.Equal(me.Gold, Singleton<MainPlayer>.Instance.GoldNumber);
+            Assert.True(Singleton<UISystem>.Instance.FashionUI._ui.BuySucceed.activeSelf);
+
+            // to the wardrobe: wear the new item and save
+            game.Click("FashionUI/BuySucceed/Button/ReturnChest");
+            game.Run(0.5f);
+            int index = chest.ChestAvatarsList.FindIndex(a => a.AvatarID == bought);
+            ChestCell(index).SendMessage("OnClick");
+            game.Click("FashionUI/FashionUIPage/Closet/Button/Pay");
+            RunUntil(() => Hint == "保存成功！");
+            Assert.Equal("保存成功！", Hint);
+            Item worn = me.Wardrobe.Find(i => i.id == bought);
+            Assert.Equal(1, worn.is_equipon);
+
+            // tidying sorts the wardrobe by part, then by remaining time
+            game.Click("FashionUI/FashionUIPage/Closet/Button/Neaten");
+            List<MyChestAvatar> sorted = chest.ChestAvatarsList;
+            for (int i = 1; i < sorted.Count; i++) Assert.True(sorted[i - 1].Part <= sorted[i].Part);
+            Assert.Empty(UnityEngine.Host.Exceptions);
+
+            game.Click("FashionUI/FashionUIPage/Back");
+            game.Run(1);
+            Assert.False(game.IsOpen("FashionUI"));
+            Assert.True(game.IsOpen("HallUI"));
+        }
     }
 }
