@@ -191,5 +191,159 @@ namespace Game.Tests
                 lock (TestServers.Host.Sync) Me.Friends.AddRange(friends);
             }
         }
+
+        /// <summary>The game's room, joined by a second player who answers as if invited (the servers stand-in seats whoever answers for an open room).</summary>
+        RawClient GuestJoins()
+        {
+            RawClient guest = RawClient.SignIn(RawClient.NewAccount(game.Account));
+            AnswerInvitation answer = new AnswerInvitation();
+            answer.result = 1;
+            answer.acc_id = Me.Id;
+            answer.room_id = Server(a => a.Room.Id);
+            guest.Send(MessageIDManager.AnswerInvitationID, answer);
+            Assert.Equal(0, guest.Wait<AnswerInvitationResp>(MessageIDManager.AnswerInvitationRespID).result);
+            Assert.True(Until(() => game.Label(Seats + "2/Rolename") == guest.Account.Name));
+            return guest;
+        }
+
+        [Fact]
+        public void TheMasterCanStartOnlyWhenTheGuestIsReadyAndSeesTheGuestsProfileAddsAFriendAndKicksTheGuest()
+        {
+            EnterRoomAndWait();
+            using (RawClient guest = GuestJoins())
+            {
+                Room room = Server(a => a.Room);
+                // the guest is not ready: the master's start sends nothing, the room stays
+                Assert.False(Singleton<RoomModule>.Instance.Canstar);
+                game.Click("RoomUI/Button/Begin");
+                game.Run(1.5f);
+                Assert.Equal("RoomState", game.State);
+                Assert.Null(Server(a => a.Match));
+
+                RoomAction ready = new RoomAction();
+                ready.type = ActionType.AT_READY;
+                ready.pos = 2;
+                guest.Send(MessageIDManager.RoomActionID, ready);
+                Assert.True(Until(() => Singleton<RoomModule>.Instance.Canstar));
+                Assert.True(Server(a => a.Room.Ready[2]));
+                Assert.Equal(1u, Singleton<RoomModule>.Instance.GetMessage(2).is_room_ready);
+
+                RoomAction cancel = new RoomAction();
+                cancel.type = ActionType.AT_CANCEL;
+                cancel.pos = 2;
+                guest.Send(MessageIDManager.RoomActionID, cancel);
+                Assert.True(Until(() => !Singleton<RoomModule>.Instance.Canstar));
+                Assert.Equal(0u, Singleton<RoomModule>.Instance.GetMessage(2).is_room_ready);
+
+                // the guest's seat shows the guest's profile; add as friend asks, then the server makes them friends
+                game.Click(Seats + "2/background1");
+                game.Run(0.5f);
+                Assert.True(UnityEngine.Host.Find(GameSession.Panel + "RoomUI/SeeInformation", true).activeSelf);
+                game.Click("RoomUI/SeeInformation/Showcase11/PlayerMessage/Button");
+                game.Run(0.5f);
+                Assert.True(game.IsOpen("MessageTwochooseUI"));
+                game.Click("MessageTwochooseUI/Confirm");
+                Assert.True(Until(() => Server(a => a.Friends.Contains(guest.Account.Id))));
+                Assert.Contains(Singleton<MainPlayer>.Instance.MyFriends, f => f.accid == guest.Account.Id);
+                game.Click("RoomUI/SeeInformation/background1");
+                game.Run(0.5f);
+                Assert.False(UnityEngine.Host.Find(GameSession.Panel + "RoomUI/SeeInformation", true).activeSelf);
+
+                // the master kicks the guest: the guest is told and the seat empties on both sides
+                game.Click(Seats + "2/Close");
+                ActionNotify kicked = guest.Wait<ActionNotify>(MessageIDManager.ActionNotifyID, n => n.type == ActionType.AT_KICK);
+                Assert.Equal(guest.Account.Id, kicked.acc_id);
+                Assert.True(Until(() => game.Label(Seats + "2/Rolename") == null));
+                Assert.Null(TestServers.Host.Accounts.Get(guest.Account.Id).Room);
+                Assert.Single(room.Humans());
+            }
+            LeaveToHall();
+        }
+
+        const string Invite = "InviteedTips/inviteedTips/";
+
+        /// <summary>Another player opens a friend room and invites the game's player; the popup shows in the hall.</summary>
+        RawClient InvitingMaster()
+        {
+            RawClient master = RawClient.SignIn(RawClient.NewAccount(game.Account));
+            GameMatchReq match = new GameMatchReq();
+            match.model = GameModel.GM_MULTIPLAYER;
+            match.difficulty = GameDifficulty.GD_GOLD;
+            match.type = GameType.GT_FRIEND_SINGLE;
+            master.Send(MessageIDManager.GameMatchReqID, match);
+            Assert.Equal(0, master.Wait<GameMatchResp>(MessageIDManager.GameMatchRespID).result);
+            InviteFriends invite = new InviteFriends();
+            invite.friend_id = Me.Id;
+            master.Send(MessageIDManager.InviteFriendsID, invite);
+            Assert.True(Until(() => game.Label(Invite + "RoleName") == master.Account.Name));
+            return master;
+        }
+
+        [Fact]
+        public void AnInvitationIsRefusedOrAcceptedAndTheGuestGetsReadyCancelsAndIsKicked()
+        {
+            Assert.True(Until(() => game.State == "HallState"));
+            using (RawClient master = InvitingMaster())
+            {
+                // refused: the popup closes and the player stays in the hall
+                game.Click(Invite + "Refuse");
+                game.Run(0.5f);
+                Assert.Null(UnityEngine.Host.Find(GameSession.Panel + "InviteedTips"));
+                Assert.Equal("HallState", game.State);
+                Assert.Null(Server(a => a.Room));
+
+                // invited again and accepted: the player sits in the master's room as a guest
+                InviteFriends again = new InviteFriends();
+                again.friend_id = Me.Id;
+                master.Send(MessageIDManager.InviteFriendsID, again);
+                Assert.True(Until(() => game.Label(Invite + "RoleName") == master.Account.Name));
+                game.Click(Invite + "Comfirm");
+                Assert.True(Until(() => game.State == "RoomState" && game.Label(Seats + "2/Rolename") != null));
+                Assert.Same(TestServers.Host.Accounts.Get(master.Account.Id).Room, Server(a => a.Room));
+                Assert.Equal(2, Server(a => a.Room.PosOf(a)));
+                Assert.False(Singleton<MainPlayer>.Instance.IsRoomMaster);
+                Assert.Equal(master.Account.Name, game.Label(Seats + "1/Rolename"));
+                Assert.Equal(Server(a => a.Name), game.Label(Seats + "2/Rolename"));
+
+                // the guest's button readies and cancels; the master is told whether it may start
+                game.Click("RoomUI/Button/Begin");
+                Assert.True(Until(() => Singleton<MainPlayer>.Instance.is_ready));
+                Assert.True(Server(a => a.Room.Ready[2]));
+                Assert.Equal(1u, master.Wait<ActionNotify>(MessageIDManager.ActionNotifyID, n => n.type == ActionType.AT_READY).can_start);
+                // a ready guest can't leave
+                game.Click("RoomUI/Back");
+                game.Run(1);
+                Assert.Equal("RoomState", game.State);
+                game.Run(1);
+                game.Click("RoomUI/Button/Begin");
+                Assert.True(Until(() => !Singleton<MainPlayer>.Instance.is_ready));
+                Assert.False(Server(a => a.Room.Ready[2]));
+                Assert.Equal(0u, master.Wait<ActionNotify>(MessageIDManager.ActionNotifyID, n => n.type == ActionType.AT_CANCEL && n.acc_id == Me.Id).can_start);
+
+                // the master kicks the guest: back to the mode select
+                RoomAction kick = new RoomAction();
+                kick.type = ActionType.AT_KICK;
+                kick.pos = 2;
+                master.Send(MessageIDManager.RoomActionID, kick);
+                Assert.True(Until(() => game.State == "ChooseGameTypeState"));
+                Assert.Null(Server(a => a.Room));
+                Assert.False(game.IsOpen("RoomUI"));
+                game.Click("ChooseGameTypeUI/Back1");
+                Assert.True(Until(() => game.State == "HallState"));
+                Assert.True(game.IsOpen("HallUI"));
+
+                // an invitation to a room that is gone meanwhile: the server's 304 shows as the code's hint
+                master.Send(MessageIDManager.InviteFriendsID, again);
+                Assert.True(Until(() => game.Label(Invite + "RoleName") == master.Account.Name));
+                RoomAction leave = new RoomAction();
+                leave.type = ActionType.AT_LEAVE;
+                leave.pos = 1;
+                master.Send(MessageIDManager.RoomActionID, leave);
+                Assert.True(Until(() => TestServers.Host.Accounts.Get(master.Account.Id).Room == null));
+                game.Click(Invite + "Comfirm");
+                Assert.True(Until(() => MonoSingleton<HintManager>.Instance.GetHintStr() == "未被邀请"));
+                Assert.Equal("HallState", game.State);
+            }
+        }
     }
 }
