@@ -320,15 +320,17 @@ namespace Game.Tests
                 Assert.False(Server(a => a.Room.Ready[2]));
                 Assert.Equal(0u, master.Wait<ActionNotify>(MessageIDManager.ActionNotifyID, n => n.type == ActionType.AT_CANCEL && n.acc_id == Me.Id).can_start);
 
-                // the master kicks the guest: back to the mode select
+                // the master kicks the guest: back to the select of the last mode played (an
+                // invitation doesn't change it; after a PVE level it is the PVE select)
+                bool pve = Singleton<ChooseGameTypeModule>.Instance.MainGameModel == GameModel.GM_STAND_ALONE;
                 RoomAction kick = new RoomAction();
                 kick.type = ActionType.AT_KICK;
                 kick.pos = 2;
                 master.Send(MessageIDManager.RoomActionID, kick);
-                Assert.True(Until(() => game.State == "ChooseGameTypeState"));
+                Assert.True(Until(() => game.State == (pve ? "PVEChooseLevelState" : "ChooseGameTypeState")));
                 Assert.Null(Server(a => a.Room));
                 Assert.False(game.IsOpen("RoomUI"));
-                game.Click("ChooseGameTypeUI/Back1");
+                game.Click(pve ? "PVEUI/BackBtn" : "ChooseGameTypeUI/Back1");
                 Assert.True(Until(() => game.State == "HallState"));
                 Assert.True(game.IsOpen("HallUI"));
 

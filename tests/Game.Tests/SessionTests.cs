@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using ProtoBuf;
 using Servers;
@@ -32,7 +33,9 @@ namespace Game.Tests
             ServerHost host = TestServers.Host;
             lock (host.Sync)
             {
-                Account a = host.Accounts.Create(key + "-" + Guid.NewGuid().ToString("N").Substring(0, 6), string.Empty);
+                string name = key + "-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+                // the platform login sends the cdkey as account and password
+                Account a = host.Accounts.Create(name, name);
                 a.Created = true;
                 a.Name = host.Accounts.RandomName();
                 a.Gender = 1;
@@ -153,6 +156,270 @@ namespace Game.Tests
         public void Dispose()
         {
             _plat.Close();
+        }
+    }
+
+    /// <summary>The Player program run as a subprocess, fed commands while it runs; what it prints is kept.</summary>
+    public sealed class PlayerProcess : IDisposable
+    {
+        public const string P = "UIsystem/Camera/Anchor/Panel/";
+        readonly Process _process;
+        readonly StringBuilder _out = new StringBuilder();
+        readonly StringBuilder _err = new StringBuilder();
+
+        public PlayerProcess(string account, int httpPort)
+        {
+            string dataDir = Directory.CreateTempSubdirectory("player").FullName;
+            ProcessStartInfo info = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Player.dll"))
+            {
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                WorkingDirectory = dataDir,
+            };
+            info.Environment["GAME_ACCOUNT"] = account;
+            info.Environment["UNITY_PERSISTENT_DATA_PATH"] = dataDir;
+            info.Environment["UNITY_LOG"] = "1";
+            info.Environment["http_proxy"] = "http://127.0.0.1:" + httpPort;
+            _process = Process.Start(info);
+            _process.OutputDataReceived += (s, e) => { lock (_out) _out.AppendLine(e.Data); };
+            _process.ErrorDataReceived += (s, e) => { lock (_err) _err.AppendLine(e.Data); };
+            _process.BeginOutputReadLine();
+            _process.BeginErrorReadLine();
+        }
+
+        public void Do(string commands)
+        {
+            _process.StandardInput.Write(commands.Replace("P/", P));
+            _process.StandardInput.Flush();
+        }
+
+        /// <summary>Asks for the screen until it holds this text (at most 40 s); returns the last screen printed.</summary>
+        public string ScreenWith(string text)
+        {
+            Stopwatch clock = Stopwatch.StartNew();
+            string screen = string.Empty;
+            while (clock.Elapsed.TotalSeconds < 40 && !_process.HasExited)
+            {
+                int start;
+                lock (_out) start = _out.Length;
+                Do("screen\n");
+                Thread.Sleep(500);
+                lock (_out) screen = _out.ToString(start, _out.Length - start);
+                if (screen.Contains(text)) return screen;
+            }
+            return screen;
+        }
+
+        public bool Exited(int ms) { return _process.WaitForExit(ms); }
+
+        public string Log { get { lock (_err) return _err.ToString(); } }
+
+        public void Dispose()
+        {
+            if (!_process.HasExited)
+            {
+                try { Do("quit\n"); _process.StandardInput.Close(); } catch (IOException) { }
+                if (!_process.WaitForExit(20000)) _process.Kill();
+            }
+            _process.Dispose();
+        }
+    }
+
+    /// <summary>Session jobs: a second sign-in of an account online, recovery after a drop or a long pause, quitting, the update check.</summary>
+    [Collection("game")]
+    public class SessionTests
+    {
+        readonly GameSession game;
+
+        public SessionTests(GameSession game) { this.game = game; }
+
+        Account Me { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
+
+        /// <summary>The off-net box's retry replays the sign-in and brings the game back to the hall.</summary>
+        void RetryToHall()
+        {
+            Assert.True(game.IsOpen("MessageBoxUI"));
+            Assert.Equal("建议确认网络\n正常后重试", game.Label("MessageBoxUI/Info"));
+            Connection before = Me.Plat;
+            game.Click("MessageBoxUI/ConfirmBtn");
+            Assert.True(game.RunUntil(() => game.State == "HallState" && game.IsOpen("HallUI") && Me.Online && Me.Plat != before, 30));
+            Assert.False(game.IsOpen("MessageBoxUI"));
+            game.Run(1);
+        }
+
+        [Fact]
+        public void ALongBackgroundPauseOpensTheOffNetBoxAndRetrySignsInAgain()
+        {
+            Assert.True(game.RunUntil(() => game.State == "HallState", 15));
+            // a short pause is nothing
+            UnityEngine.Host.Pause(true);
+            UnityEngine.Host.Pause(false);
+            game.Run(0.5f);
+            Assert.False(game.IsOpen("MessageBoxUI"));
+
+            // 30 s in the background (the clock the code reads is the wall clock: the pause began that long ago)
+            UnityEngine.Host.Pause(true);
+            TNetWork.LoseFocuseStartTime = DateTime.Now.AddSeconds(-30);
+            UnityEngine.Host.Pause(false);
+            game.Run(0.5f);
+            RetryToHall();
+        }
+
+        [Fact]
+        public void TheServerClosingTheConnectionEndsInTheOffNetBoxAfterThreeMissedHeartbeatsAndRetrySignsInAgain()
+        {
+            Assert.True(game.RunUntil(() => game.State == "HallState", 15));
+            lock (TestServers.Host.Sync) Me.Plat.Close();
+            Assert.False(Me.Online);
+            // heartbeats stop: three 8 s windows of game time
+            game.Run(20);
+            Assert.False(game.IsOpen("MessageBoxUI"));
+            Assert.True(game.RunUntil(() => game.IsOpen("MessageBoxUI"), 15));
+            RetryToHall();
+        }
+
+        [Fact]
+        public void TheBackKeyAsksBeforeQuittingAndCancelStaysInTheHall()
+        {
+            Assert.True(game.RunUntil(() => game.State == "HallState", 15));
+            game.Player.Key("Escape");
+            game.Run(0.5f);
+            Assert.True(game.IsOpen("MessageTwochooseUI"));
+            Assert.Equal("确定要退出游戏吗？", game.Label("MessageTwochooseUI/Info"));
+            game.Click("MessageTwochooseUI/Cancel");
+            game.Run(0.5f);
+            Assert.False(game.IsOpen("MessageTwochooseUI"));
+            Assert.Equal("HallState", game.State);
+            Assert.True(game.IsOpen("HallUI"));
+            Assert.True(Me.Online);
+        }
+    }
+
+    /// <summary>The same jobs in the Player program, where confirming may end the process.</summary>
+    public class SessionPlayerTests
+    {
+        [Fact]
+        public void QuitConfirmedEndsThePlayerAndItsConnection()
+        {
+            Account a = RawClient.NewAccount("quit");
+            using (PlayerProcess player = new PlayerProcess(a.Key, TestServers.Host.HttpPort))
+            {
+                player.Do("wait 7\nclick P/LogoUI/EnterBox\n");
+                Assert.Contains("state: HallState", player.ScreenWith("state: HallState"));
+                player.Do("key Escape\nwait 1\n");
+                Assert.Contains("MessageTwochooseUI/Info: 确定要退出游戏吗？", player.ScreenWith("确定要退出游戏吗"));
+                player.Do("click P/MessageTwochooseUI/Confirm\n");
+                Assert.True(player.Exited(20000));
+                Stopwatch clock = Stopwatch.StartNew();
+                while (a.Online && clock.Elapsed.TotalSeconds < 10) Thread.Sleep(50);
+                Assert.False(a.Online);
+            }
+        }
+
+        [Fact]
+        public void ASecondSignInOfAnAccountOnlineAsksToForceItCancelGoesBackAndForceTakesOver()
+        {
+            Account a = RawClient.NewAccount("twice");
+            using (RawClient first = RawClient.SignIn(a))
+            using (PlayerProcess player = new PlayerProcess(a.Key, TestServers.Host.HttpPort))
+            {
+                Assert.Equal(0, first.Entered.result);
+                player.Do("wait 7\nclick P/LogoUI/EnterBox\n");
+                Assert.Contains("MessageTwochooseUI/Info: 用户已在线，是否强制登录？", player.ScreenWith("用户已在线"));
+
+                player.Do("click P/MessageTwochooseUI/Cancel\nwait 2\n");
+                string back = player.ScreenWith("state: LogoState");
+                Assert.Contains("state: LogoState", back);
+                Assert.DoesNotContain("MessageTwochooseUI", back);
+                Assert.False(first.Closed);
+
+                player.Do("click P/LogoUI/EnterBox\n");
+                Assert.Contains("用户已在线", player.ScreenWith("用户已在线"));
+                player.Do("click P/MessageTwochooseUI/Confirm\n");
+                string hall = player.ScreenWith("state: HallState");
+                Assert.Contains("state: HallState", hall);
+                Assert.Contains("HallUI/Showcase/InfoPage/message/Name: " + a.Name, hall);
+                Stopwatch clock = Stopwatch.StartNew();
+                while (!first.Closed && clock.Elapsed.TotalSeconds < 10) Thread.Sleep(50);
+                Assert.True(first.Closed);
+                Assert.True(a.Online);
+            }
+        }
+
+        /// <summary>A second servers stand-in whose asset folder is a copy of the shipped one, changed by the test.</summary>
+        static ServerHost UpdateServer(out string updateDir)
+        {
+            string root = Directory.CreateTempSubdirectory("assets").FullName;
+            updateDir = Path.Combine(root, "Update");
+            CopyDir(TestServers.Host.UpdateDir, updateDir);
+            CopyDir(TestServers.Host.ResourcesDir, Path.Combine(root, "Resources"));
+            return new ServerHost(0, 0, 0, 0, updateDir);
+        }
+
+        static void CopyDir(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string f in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(to, Path.GetRelativePath(from, f));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(f, target);
+            }
+        }
+
+        static string AssetList(string updateDir)
+        {
+            return Directory.GetFiles(updateDir, "Android_360AssetsList.xml", SearchOption.AllDirectories)[0];
+        }
+
+        [Fact]
+        public void ANewerVersionOnTheServerAsksToDownloadItAndTheButtonOpensTheLinkAndQuits()
+        {
+            string updateDir;
+            using (ServerHost host = UpdateServer(out updateDir))
+            {
+                string list = AssetList(updateDir);
+                File.WriteAllText(list, File.ReadAllText(list).Replace("Version=\"5\"", "Version=\"6\""));
+                host.Start();
+                using (PlayerProcess player = new PlayerProcess("update" + Guid.NewGuid().ToString("N").Substring(0, 8), host.HttpPort))
+                {
+                    string box = player.ScreenWith("请下载新版本");
+                    Assert.Contains("state: CheckUpdateState", box);
+                    Assert.Contains("MessageBoxUI/Info: 为了您更好的体验游戏,请下载最新版本!", box);
+                    player.Do("click P/MessageBoxUI/ConfirmBtn\n");
+                    Assert.True(player.Exited(20000));
+                    Assert.Contains("OpenURL ", player.Log);
+                }
+            }
+        }
+
+        [Fact]
+        public void AFailedUpdateCheckOffersARetryThatChecksAgain()
+        {
+            string updateDir;
+            using (ServerHost host = UpdateServer(out updateDir))
+            {
+                string list = AssetList(updateDir);
+                string kept = list + ".kept";
+                File.Move(list, kept);
+                host.Start();
+                using (PlayerProcess player = new PlayerProcess("retry" + Guid.NewGuid().ToString("N").Substring(0, 8), host.HttpPort))
+                {
+                    string box = player.ScreenWith("更新检测失败");
+                    Assert.Contains("state: CheckUpdateState", box);
+                    Assert.Contains("MessageBoxUI/Info: 更新检测失败，请检测网络重新连接!", box);
+                    // still failing: the box comes again
+                    player.Do("click P/MessageBoxUI/ConfirmBtn\nwait 2\n");
+                    Assert.Contains("更新检测失败", player.ScreenWith("更新检测失败"));
+                    // the list is back: the retry goes on to the splash screen
+                    File.Move(kept, list);
+                    player.Do("click P/MessageBoxUI/ConfirmBtn\n");
+                    string logo = player.ScreenWith("state: LogoState");
+                    Assert.Contains("state: LogoState", logo);
+                    Assert.DoesNotContain("更新检测失败", logo);
+                }
+            }
         }
     }
 }
