@@ -14,6 +14,8 @@ namespace Servers
     {
         public Account A;
         public int SeatNo;
+        /// <summary>The seat in the room the match was started from.</summary>
+        public int RoomPos;
         public int Team;
         public int Cash;
         public int Pos;
@@ -150,6 +152,7 @@ namespace Servers
                 Seat s = new Seat();
                 s.A = a;
                 s.SeatNo = g.Seats.Count + 1;
+                s.RoomPos = pos;
                 s.Team = room.Team ? (pos % 2 == 1 ? 1 : 2) : s.SeatNo;
                 s.Cash = g.InitCash;
                 s.Pos = start;
@@ -487,6 +490,7 @@ namespace Servers
                 p.player_id = s.A.Id;
                 p.land_id = land.Id;
                 p.list_cash = tax;
+                p.strike_cash = tax;
                 p.discount = 10000;
                 ToAll(g, MessageIDManager.PrompPlayerOptID, p);
                 return;
@@ -647,6 +651,9 @@ namespace Servers
                 NotifyGameResult.MemberResult r = new NotifyGameResult.MemberResult();
                 r.accid = s.A.Id;
                 r.rank = i + 1;
+                // the rewards as they are: multipliers of 100 percent
+                r.gold_coeff = 100;
+                r.honour_coeff = 100;
                 if (s.Team == winTeam)
                 {
                     r.res = NotifyGameResult.MemberResult.GameResult.WIN;
@@ -660,10 +667,19 @@ namespace Servers
                 result.result.Add(r);
             }
             ToAll(g, MessageIDManager.NotifyGameResultID, result);
-            foreach (Account a in g.Humans())
+            foreach (Seat s in g.Seats)
             {
-                a.Match = null;
-                SendMoney(a);
+                if (s.A.Bot) continue;
+                s.A.Match = null;
+                SendMoney(s.A);
+                if (s.Left || s.A.Plat == null) continue;
+                // the room was given up when the match started: each player is told it has left it
+                // (the client keeps this notice during the match and acts on it back in the hall)
+                ActionNotify n = new ActionNotify();
+                n.acc_id = s.A.Id;
+                n.type = ActionType.AT_EXIT;
+                n.pos = (uint)s.RoomPos;
+                s.A.Plat.Send(MessageIDManager.ActionNotifyID, n);
             }
         }
         #endregion
