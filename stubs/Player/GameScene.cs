@@ -11,14 +11,16 @@ public static class GameScene
     {
         MonoSingleton<SceneManager>.Instance.ChangeOver += name =>
         {
-            if (name.StartsWith("GameScene") || name.StartsWith("NewGuideGameScene")) Build();
+            // the guide scenes are all built on map 1 (map_1_1), which the game state only names after the load
+            if (name.StartsWith("GameScene")) Build(Singleton<GameModule>.Instance.CurrentMapID);
+            if (name.StartsWith("NewGuideGameScene")) Build(1);
         };
     }
 
     /// <summary>"Ceils": one cell a land of the map (CeilId 1..n); "MoneyPos": Money1..4 (Middle and Higher come as placeholders when looked up).</summary>
-    static void Build()
+    static void Build(int mapId)
     {
-        MapInfo map = Singleton<PVEDataManager>.Instance.LandConfigData.GetMapInfoByID(Singleton<GameModule>.Instance.CurrentMapID);
+        MapInfo map = Singleton<PVEDataManager>.Instance.LandConfigData.GetMapInfoByID(mapId);
         for (int id = 1; map != null && id <= map.mMapInfo.Count; id++)
         {
             GameObject.Find("Ceils/" + id).GetComponent<Ceil>().CeilId = id;

@@ -40,6 +40,11 @@ namespace Servers
             Handlers.On<LevelGuideListRequest>(MessageIDManager.LevelGuideListRequestID, OnLevelGuideList);
             Handlers.On<DoNormalGuideRequest>(MessageIDManager.DoNormalGuideRequestID, OnNormalGuide);
             Handlers.On<DoLevelGuideRequest>(MessageIDManager.DoLevelGuideRequestID, OnLevelGuide);
+            // the guided item steps do what the plain request does, then the guide goes on
+            Handlers.On<DoExtractItemRequest>(MessageIDManager.DoExtractItemRequestID, (c, m) => { ExtractItemRequest r = new ExtractItemRequest(); r.extracttype = m.extracttype; OnExtract(c, r); GuideStep(c, GuideType.GT_ITEM, m.scene_schedule); });
+            Handlers.On<DoInstallItemGuideRequest>(MessageIDManager.DoInstallItemGuideRequestID, (c, m) => { OnEquipCard(c, m.uuid, 1); GuideStep(c, GuideType.GT_ITEM, m.scene_schedule); });
+            Handlers.On<DoIntensifyItemGuideRequest>(MessageIDManager.DoIntensifyItemGuideRequestID, (c, m) => { IntensifyItemRequest r = new IntensifyItemRequest(); r.intensify_uuid = m.intensify_uuid; r.consume_uuid_list.AddRange(m.consume_uuid_list); OnIntensify(c, r); GuideStep(c, GuideType.GT_ITEM, m.scene_schedule); });
+            Handlers.On<DoIntensifyItemSkillGuideRequest>(MessageIDManager.DoIntensifyItemSkillGuideRequestID, (c, m) => { IntensifyItemSkillRequest r = new IntensifyItemSkillRequest(); r.item_uuid = m.item_uuid; r.skill_id = m.skill_id; OnIntensifySkill(c, r); GuideStep(c, GuideType.GT_SKILL_INTENSIVE, m.scene_schedule); });
             Handlers.On<ItemInfoNotifyRequest>(MessageIDManager.ItemInfoNotifyRequestID, OnItemInfoNotify);
             Handlers.On<ClientFetchRankRequest>(MessageIDManager.ClientFetchRankRequestID, OnFetchRank);
             Handlers.On<GetRankSingleRoleInfoRequest>(MessageIDManager.GetRankSingleRoleInfoRequestID, (c, m) => SendRoleInfo(c, m.accid, MessageIDManager.GetRankSingleRoleInfoResponseID));
@@ -418,18 +423,22 @@ namespace Servers
             c.Send(MessageIDManager.LevelGuideListRespID, resp);
         }
 
-        /// <summary>Records the step the client reached and names the next one.</summary>
+        /// <summary>Names the step after the one the client reached and records it as the client does (a guide is done once its last step is recorded).</summary>
         private void OnNormalGuide(Connection c, DoNormalGuideRequest req)
         {
+            GuideStep(c, req.type, req.restart == 1 ? 0 : req.scene_schedule);
+        }
+
+        private void GuideStep(Connection c, GuideType type, uint step)
+        {
             Account a = Me(c);
-            int slot = (int)req.type;
-            uint step = req.restart == 1 ? 0 : req.scene_schedule;
+            int slot = (int)type;
             if (slot >= 0 && slot < a.GuideSchedule.Count)
             {
-                a.GuideSchedule[slot] = step;
+                a.GuideSchedule[slot] = step + 1;
             }
             DoGuideResponse resp = new DoGuideResponse();
-            resp.type = req.type;
+            resp.type = type;
             resp.next_schedule = (int)step + 1;
             c.Send(MessageIDManager.DoGuideResponseID, resp);
         }

@@ -1,0 +1,129 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Servers;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>The feature guides (job 117) and the basic tutorial replayed from the settings (jobs 115-116).</summary>
+    [Collection("game")]
+    public class GuideTests
+    {
+        const int Welcome = (int)telnorix.proto.msg.GuideType.GT_WELCOME;
+        readonly GameSession game;
+
+        public GuideTests(GameSession game) { this.game = game; }
+
+        Account Me { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
+
+        void OpenSettings()
+        {
+            Assert.True(game.Click("HallUI/Set"));
+            game.RunUntil(() => Me.GuideSchedule[Welcome] == Singleton<MainPlayer>.Instance.Guide_schedule[Welcome], 5);
+            game.Run(0.5f);
+            Assert.True(game.IsOpen("SystemSettingsUI"));
+        }
+
+        void CloseSettings()
+        {
+            Assert.True(game.Click("SystemSettingsUI/Tite/CloseBtn"));
+            game.Run(0.5f);
+            Assert.False(game.IsOpen("SystemSettingsUI"));
+        }
+
+        static ShadeUI Shade { get { return Singleton<UISystem>.Instance.ShadeUI._ui; } }
+
+        /// <summary>
+        /// A player who has not seen the welcome guide: each visit to the settings sends the step reached,
+        /// the server names the next, and the shade shows it — the greeting, the settings button, then the
+        /// tutorial button; after the third step the settings open without a guide request.
+        /// </summary>
+        [Fact]
+        public void TheWelcomeGuideGoesOneStepAtEachVisitToTheSettingsAndEndsAtTheTutorialButton()
+        {
+            uint server, client = Singleton<MainPlayer>.Instance.Guide_schedule[Welcome];
+            lock (TestServers.Host.Sync)
+            {
+                server = Me.GuideSchedule[Welcome];
+                Me.GuideSchedule[Welcome] = 0;
+            }
+            Singleton<MainPlayer>.Instance.Guide_schedule[Welcome] = 0;
+            try
+            {
+                OpenSettings();
+                Assert.Equal(1u, Me.GuideSchedule[Welcome]);
+                Assert.Equal(1u, Singleton<MainPlayer>.Instance.Guide_schedule[Welcome]);
+                Assert.True(game.IsOpen("ShadeUI"));
+                Assert.StartsWith("尊敬的主人，欢迎来到大富翁的世界", game.Label("ShadeUI/Tips/Label"));
+                CloseSettings();
+
+                OpenSettings();
+                Assert.Equal(2u, Me.GuideSchedule[Welcome]);
+                Assert.True(Shade.SetShade.activeSelf);
+                CloseSettings();
+
+                OpenSettings();
+                Assert.Equal(3u, Me.GuideSchedule[Welcome]);
+                Assert.Equal(3u, Singleton<MainPlayer>.Instance.Guide_schedule[Welcome]);
+                Assert.False(Shade.SetShade.activeSelf);
+                Assert.True(Shade.Newgameguid.activeSelf);
+                CloseSettings();
+
+                OpenSettings();
+                Assert.Equal(3u, Me.GuideSchedule[Welcome]);
+                CloseSettings();
+            }
+            finally
+            {
+                lock (TestServers.Host.Sync) Me.GuideSchedule[Welcome] = server;
+                Singleton<MainPlayer>.Instance.Guide_schedule[Welcome] = client;
+            }
+        }
+    }
+
+    /// <summary>The tutorial board can only be left at its end, so it runs in a Player of its own.</summary>
+    public class TutorialTests
+    {
+        const string P = "UIsystem/Camera/Anchor/Panel/";
+
+        [Fact]
+        public void TheBasicTutorialFromTheSettingsOpensTheScriptedBoardAtItsFirstStep()
+        {
+            ServerHost host = TestServers.Host;
+            string account = "tutor" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string dataDir = Directory.CreateTempSubdirectory("player").FullName;
+            ProcessStartInfo info = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Player.dll"))
+            {
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                WorkingDirectory = dataDir,
+            };
+            info.Environment["GAME_ACCOUNT"] = account;
+            info.Environment["UNITY_PERSISTENT_DATA_PATH"] = dataDir;
+            info.Environment["http_proxy"] = "http://127.0.0.1:" + host.HttpPort;
+            string script = "wait 7\nclick P/LogoUI/EnterBox\nwait 5\nclick P/LoginUI/ChooseModelUI/EnterGame\nwait 5\n" +
+                "click P/HallUI/Set\nwait 1\nclick P/SystemSettingsUI/NewbieGuide\nwait 4\nscreen\nquit\n";
+            string output;
+            using (Process player = Process.Start(info))
+            {
+                player.ErrorDataReceived += (s, e) => { };
+                player.BeginErrorReadLine();
+                player.StandardInput.Write(script.Replace("P/", P));
+                player.StandardInput.Close();
+                output = player.StandardOutput.ReadToEnd();
+                Assert.True(player.WaitForExit(120000));
+            }
+            string screen = output.Substring(output.LastIndexOf("state: "));
+            Assert.StartsWith("state: GameState", screen);
+            // The client's scripted cash (2,000,000 against the rival's 100,000) on the tutorial's fixed map ...
+            Assert.Contains("GameUI/PlayerMsg/PlayerMsg1/Msg/Cash: 200万", screen);
+            Assert.Contains("GameUI/PlayerMsg/PlayerMsg3/Playername: AFU", screen);
+            Assert.Contains("GameUI/PlayerMsg/PlayerMsg3/Msg/Cash: 10万", screen);
+            // ... and the first step, which the server named in answer to the level guide request.
+            Assert.Contains("GameUI/NewGuide/NewGuideTips1/Content: [ff0000]自己[-]的信息永远显示在[ff0000]右下角[-]。", screen);
+        }
+    }
+}
