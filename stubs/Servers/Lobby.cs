@@ -457,16 +457,20 @@ namespace Servers
                     a.Diamond += GameData.Int(row, "item_add_diamond") - diamond;
                     a.Chips -= (uint)bean;
                     a.Hp += GameData.Int(row, "item_add_hp");
-                    // item_items "type:id:number;…": type 3 is an item card
+                    // item_items "type:id:number;…": type 3 is an item; one without skills (a skill book) is a special item
                     foreach (string entry in GameData.Str(row, "item_items").Split(';'))
                     {
                         string[] f = entry.Split(':');
                         for (int i = 0; f.Length >= 3 && f[0].Trim() == "3" && i < int.Parse(f[2]); i++)
                         {
-                            Item card = new Item();
-                            card.uuid = _accounts.NewUuid();
-                            card.id = uint.Parse(f[1]);
-                            card.level = 1;
+                            Item card = NewCard(uint.Parse(f[1]));
+                            if (card.skill_list.Count == 0)
+                            {
+                                int held;
+                                a.Specials.TryGetValue(card.id, out held);
+                                a.Specials[card.id] = held + 1;
+                                continue;
+                            }
                             a.Cards.Add(card);
                         }
                     }

@@ -63,7 +63,8 @@ namespace Game.Tests
         public void DiamondsBuyGoldHpAndSkillBooksAndBeansExchangeForDiamonds()
         {
             Account me = Me;
-            int gold = me.Gold, diamond = me.Diamond, hp = me.Hp, cards = me.Cards.Count;
+            int gold = me.Gold, diamond = me.Diamond, hp = me.Hp, cards = me.Cards.Count, books;
+            me.Specials.TryGetValue(20001, out books);
             uint chips = me.Chips;
             game.Click("RoleMessageUI/RoleMessageUI/Gold/Add");
             game.Run(1);
@@ -87,9 +88,12 @@ namespace Game.Tests
             game.Click("StoreUI/Tabs/SkillBookTab");
             ClickItem(Store.SkillitemObjList, "技能书");
             game.Click("MessageBoxUI/ConfirmBtn");
-            RunUntil(() => Singleton<MainPlayer>.Instance.DiamondNumber == diamond - 40);
-            Assert.Equal(cards + 1, me.Cards.Count);
-            Assert.Equal(20001u, me.Cards[me.Cards.Count - 1].id);
+            RunUntil(() => Singleton<MainPlayer>.Instance.DiamondNumber == diamond - 40 && Singleton<MainPlayer>.Instance.MySpecialProp.ContainsKey(20001)
+                && Singleton<MainPlayer>.Instance.MySpecialProp[20001].num == books + 1);
+            // a skill book is a special item, not a card in the bag
+            Assert.Equal(cards, me.Cards.Count);
+            Assert.Equal(books + 1, me.Specials[20001]);
+            Assert.Equal(books + 1, (int)Singleton<MainPlayer>.Instance.MySpecialProp[20001].num);
             Assert.Equal(diamond - 40, me.Diamond);
 
             game.Click("StoreUI/Tabs/beanTab");
