@@ -56,6 +56,14 @@ namespace Game.Tests
             RunUntil(() => !string.IsNullOrEmpty(Label("LoginUI/ChooseModelUI/Inputname/label")));
             Click("LoginUI/ChooseModelUI/EnterGame");
             RunUntil(() => State == "HallState");
+            // The hall's first visit shows the system notice once the guide list has come, over the
+            // picture notice opened at start (its close button shows 2 s after the picture): a user
+            // closes both before anything else, so the tests start from the bare hall.
+            RunUntil(() => IsOpen("NoticeUI"), 10);
+            Click("NoticeUI/CloseButton");
+            RunUntil(() => !IsOpen("PictureNoticeUI") || UnityEngine.Host.Find(Panel + "PictureNoticeUI/Close").activeSelf, 10);
+            Click("PictureNoticeUI/Close");
+            Run(0.5f);
         }
 
         /// <summary>Runs frames until done holds, for at most this much real time (replies take real time).</summary>

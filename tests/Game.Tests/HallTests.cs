@@ -46,6 +46,10 @@ namespace Game.Tests
 
         void OpenSettings()
         {
+            // The player has been through the welcome guide that the settings button steps through,
+            // as the server and the client both record, so the screen opens without its shade.
+            Me.GuideSchedule[6] = GlobalConst.WELCOMESTEP;
+            Singleton<MainPlayer>.Instance.Guide_schedule[6] = GlobalConst.WELCOMESTEP;
             game.Click("HallUI/Set");
             game.Run(1);
             Assert.True(game.IsOpen("SystemSettingsUI"));

@@ -168,6 +168,9 @@ namespace Game.Tests
         [Fact]
         public void APrivilegeCodeMustHaveTwelveCharactersAndTheServerJudgesIt()
         {
+            // past the welcome guide that the settings button steps through (server and client record it)
+            Me.GuideSchedule[6] = GlobalConst.WELCOMESTEP;
+            Singleton<MainPlayer>.Instance.Guide_schedule[6] = GlobalConst.WELCOMESTEP;
             game.Click("HallUI/Set");
             game.Run(1);
             Assert.True(game.IsOpen("SystemSettingsUI"));
