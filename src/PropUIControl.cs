@@ -237,6 +237,9 @@ public class PropUIControl : UIBase
         Singleton<PropModule>.Instance.showCardTpye = PropModule.ShowCardTpye.NormalCard;
         _ui.ItemcardTog.value = true;
         _ui.ShowStrengthMainCard.SetActive(false);
+        // 进入时回到属性页签（上次可能停在技能页签）
+        _ui.strengthenproptog.value = true;
+        _ui.StrengthProp.SetActive(true);
         _ui.StrengthSkill.SetActive(false);
         _ui.Gold_Cost.text = 0.ToString();
         _ui.Dianmond_Cost.text = 0.ToString();
