@@ -105,8 +105,11 @@ namespace Game.Tests
         {
             EnterRoomAndWait();
             uint first = Server(a => a.Room.Id);
+            CharInfoForOthers shown = Singleton<RoomModule>.Instance.RoomAllRoleMessage.Find(r => r.acc_id == Server(a => a.Id));
             game.Click("RoomUI/Button/ChangeRoom");
-            Assert.True(Until(() => Server(a => a.Room != null && a.Room.Id != first) && game.Label(Seats + "1/Rolename") != null));
+            // the server seats us at once; the client has followed when it shows the new room's seats
+            Assert.True(Until(() => Server(a => a.Room != null && a.Room.Id != first) && !Singleton<RoomModule>.Instance.RoomAllRoleMessage.Contains(shown)
+                && game.Label(Seats + "1/Rolename") != null));
             Assert.Equal("RoomState", game.State);
             Assert.Equal(Server(a => a.Name), game.Label(Seats + "1/Rolename"));
             LeaveToHall();
