@@ -77,7 +77,16 @@ namespace Servers
         public readonly List<uint> GuideSchedule = new List<uint>(new uint[10]);
         /// <summary>Pass flags of the five level guides; the basic rules count as known.</summary>
         public readonly int[] LevelGuides = new int[] { 1, 0, 0, 0, 0 };
+        /// <summary>Main tasks awarded; daily tasks awarded today.</summary>
         public readonly List<uint> TasksDone = new List<uint>();
+        public readonly List<uint> DailyTasksDone = new List<uint>();
+        /// <summary>What the account did that the tasks count, by the condition a task row names (e.g. "game_round"): ever, and on Today.</summary>
+        public readonly Dictionary<string, int> Counts = new Dictionary<string, int>();
+        public readonly Dictionary<string, int> CountsToday = new Dictionary<string, int>();
+        public DateTime Today;
+        /// <summary>Monthly sign-in: the days signed this month and the last day signed.</summary>
+        public uint SignTimes;
+        public DateTime SignedOn;
         /// <summary>The PVE levels passed.</summary>
         public readonly List<uint> Clearance = new List<uint>();
 

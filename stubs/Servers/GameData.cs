@@ -104,19 +104,11 @@ namespace Servers
             }
         }
 
-        /// <summary>Task ids of the client's task table for a task type (2 main, 3 daily, 4 sign-in).</summary>
-        public List<uint> Tasks(uint type)
+        /// <summary>Rows of the client's task table for a task type (2 main_task, 3 daily_task, 4 sign_task); a task row names its condition (cond, cond_need).</summary>
+        public List<Dictionary<string, string>> Tasks(uint type)
         {
             string table = type == 2 ? "main_task" : type == 3 ? "daily_task" : type == 4 ? "sign_task" : null;
-            List<uint> ids = new List<uint>();
-            if (table != null)
-            {
-                foreach (Dictionary<string, string> row in Rows(Path.Combine(_resourcesDir, "XML", table + ".xml")))
-                {
-                    ids.Add((uint)Int(row, type == 4 ? "sign_times" : "id"));
-                }
-            }
-            return ids;
+            return table == null ? new List<Dictionary<string, string>>() : Rows(Path.Combine(_resourcesDir, "XML", table + ".xml"));
         }
 
         /// <summary>The file the asset list names for an asset, as the client's GetFilePath finds it.</summary>

@@ -135,6 +135,7 @@ namespace Servers
             if (a.Created)
             {
                 SendItemInfo(a);
+                SendUnclaimed(a);
                 StartHeartbeat(c);
             }
         }
@@ -416,6 +417,7 @@ namespace Servers
             LevelGuideListResp resp = new LevelGuideListResp();
             resp.info.AddRange(Me(c).LevelGuides);
             c.Send(MessageIDManager.LevelGuideListRespID, resp);
+            SendSignIn(c, Me(c));
         }
 
         /// <summary>Records the step the client reached and names the next one.</summary>
@@ -504,45 +506,245 @@ namespace Servers
             c.Send(replyId, resp);
         }
 
-        /// <summary>The task list of the asked type: the rows of the client's task table, done when awarded.</summary>
+        private const uint TaskInProgress = 2;
+        private const uint TaskFinished = 3;
+
+        /// <summary>Counts something the account did for the tasks whose row names it as condition, and tells it the tasks left to claim.</summary>
+        internal void CountForTasks(Account a, string cond)
+        {
+            NewDay(a);
+            int n;
+            a.Counts.TryGetValue(cond, out n);
+            a.Counts[cond] = n + 1;
+            a.CountsToday.TryGetValue(cond, out n);
+            a.CountsToday[cond] = n + 1;
+            SendUnclaimed(a);
+        }
+
+        /// <summary>Daily counts and daily awards start again each day.</summary>
+        private static void NewDay(Account a)
+        {
+            if (a.Today != DateTime.Today)
+            {
+                a.Today = DateTime.Today;
+                a.CountsToday.Clear();
+                a.DailyTasksDone.Clear();
+            }
+        }
+
+        /// <summary>A task as the account stands on it: the count of its condition against the need; null once awarded.</summary>
+        private static TaskData TaskOf(Account a, uint type, Dictionary<string, string> row)
+        {
+            TaskData t = new TaskData();
+            t.id = (uint)GameData.Int(row, "id");
+            t.ttype = type;
+            if ((type == 2 ? a.TasksDone : a.DailyTasksDone).Contains(t.id))
+            {
+                return null;
+            }
+            string cond;
+            row.TryGetValue("cond", out cond);
+            int curt;
+            if (cond == "level_reach")
+            {
+                curt = a.Level;
+            }
+            else
+            {
+                (type == 2 ? a.Counts : a.CountsToday).TryGetValue(cond ?? string.Empty, out curt);
+            }
+            t.cond_need = (uint)GameData.Int(row, "cond_need");
+            t.cond_curt = (uint)Math.Min(curt, (int)t.cond_need);
+            t.state = t.cond_curt >= t.cond_need ? TaskFinished : TaskInProgress;
+            return t;
+        }
+
+        private List<TaskData> TasksOf(Account a, uint type)
+        {
+            NewDay(a);
+            List<TaskData> tasks = new List<TaskData>();
+            foreach (Dictionary<string, string> row in _host.Data.Tasks(type))
+            {
+                TaskData t = TaskOf(a, type, row);
+                if (t != null)
+                {
+                    tasks.Add(t);
+                }
+            }
+            return tasks;
+        }
+
+        private uint Unclaimed(Account a, uint type)
+        {
+            return (uint)TasksOf(a, type).FindAll(t => t.state == TaskFinished).Count;
+        }
+
+        private void SendUnclaimed(Account a)
+        {
+            if (a.Plat == null)
+            {
+                return;
+            }
+            UnclaimedTaskNumNotify n = new UnclaimedTaskNumNotify();
+            n.acc_id = a.Id;
+            n.num = Unclaimed(a, 2) + Unclaimed(a, 3);
+            a.Plat.Send(MessageIDManager.UnclaimedTaskNumNotifyID, n);
+        }
+
+        /// <summary>The task list of the asked type (2 main, 3 daily; awarded tasks are left out) and the tasks left to claim by type.</summary>
         private void OnTaskInfo(Connection c, TaskInfoReq req)
         {
             Account a = Me(c);
             TaskInfoResp resp = new TaskInfoResp();
             resp.acc_id = a.Id;
             resp.type = req.type;
-            foreach (uint id in _host.Data.Tasks(req.type))
+            if (req.type == 2 || req.type == 3)
             {
-                TaskData t = new TaskData();
-                t.id = id;
-                t.ttype = req.type;
-                t.cond_need = 1;
-                if (a.TasksDone.Contains(id))
-                {
-                    t.state = 1;
-                    t.awarded = 1;
-                    t.cond_curt = 1;
-                }
-                resp.task_list.Add(t);
+                resp.task_list.AddRange(TasksOf(a, req.type));
+            }
+            foreach (uint type in new uint[] { 2, 3 })
+            {
+                UnclaimedInfo u = new UnclaimedInfo();
+                u.type = type;
+                u.num = Unclaimed(a, type);
+                resp.unclaimed_list.Add(u);
             }
             c.Send(MessageIDManager.TaskInfoRespID, resp);
         }
 
+        /// <summary>A finished task's award, once: the award ids of its row with their counts.</summary>
         private void OnTaskAward(Connection c, GetTaskAward req)
         {
             Account a = Me(c);
             GetTaskAwardResult resp = new GetTaskAwardResult();
             resp.acc_id = a.Id;
             resp.id = req.id;
-            if (a.TasksDone.Contains(req.id))
+            resp.result = 1;
+            foreach (uint type in new uint[] { 2, 3 })
             {
-                resp.result = 1;
-            }
-            else
-            {
-                a.TasksDone.Add(req.id);
+                Dictionary<string, string> row = _host.Data.Tasks(type).Find(r => GameData.Int(r, "id") == (int)req.id);
+                TaskData t = row == null ? null : TaskOf(a, type, row);
+                if (t != null && t.state == TaskFinished)
+                {
+                    (type == 2 ? a.TasksDone : a.DailyTasksDone).Add(req.id);
+                    resp.result = 0;
+                    resp.type = type;
+                    Award(a, row, "1");
+                    Award(a, row, "2");
+                }
             }
             c.Send(MessageIDManager.GetTaskAwardResultID, resp);
+            SendUnclaimed(a);
+        }
+
+        /// <summary>One award slot of a task row (award_id: 1 exp, 2 gold, 3 diamonds, 4 HP, 5 flowers, 6/11 a card, 7 an avatar by gender, 10 chips).</summary>
+        private void Award(Account a, Dictionary<string, string> row, string slot)
+        {
+            int num = GameData.Int(row, "award_goods_num" + slot);
+            uint goods = (uint)GameData.Int(row, (a.Gender == 0 ? "award_female_goods_id" : "award_male_goods_id") + slot);
+            Connection c = a.Plat;
+            switch (GameData.Int(row, "award_id" + slot))
+            {
+                case 1:
+                    a.Exp += num;
+                    UpdateExpLevel exp = new UpdateExpLevel();
+                    exp.exp = a.Exp;
+                    exp.level = a.Level;
+                    c.Send(MessageIDManager.UpdateExpLevelID, exp);
+                    break;
+                case 2:
+                    a.Gold += num;
+                    SendMoney(a);
+                    break;
+                case 3:
+                    a.Diamond += num;
+                    SendMoney(a);
+                    break;
+                case 4:
+                    a.Hp += num;
+                    UpdateHp hp = new UpdateHp();
+                    hp.hp = a.Hp;
+                    c.Send(MessageIDManager.UpdateHpID, hp);
+                    break;
+                case 5:
+                    a.Flowers += (uint)num;
+                    UpdateViableFlowerCount f = new UpdateViableFlowerCount();
+                    f.viable_flower_count = a.Flowers;
+                    c.Send(MessageIDManager.UpdateViableFlowerCountID, f);
+                    break;
+                case 6:
+                case 11:
+                    AddItem cards = new AddItem();
+                    for (int i = 0; i < num; i++)
+                    {
+                        Item card = NewCard(goods);
+                        a.Cards.Add(card);
+                        AddItem.NewItem e = new AddItem.NewItem();
+                        e.uuid = card.uuid;
+                        e.item_id = card.id;
+                        cards.itemlist.Add(e);
+                    }
+                    c.Send(MessageIDManager.AddItemID, cards);
+                    break;
+                case 7:
+                    AddAvatar avatar = new AddAvatar();
+                    Item item = new Item();
+                    item.uuid = _accounts.NewUuid();
+                    item.id = goods;
+                    a.Wardrobe.Add(item);
+                    avatar.itemlist.Add(item);
+                    c.Send(MessageIDManager.AddAvatarID, avatar);
+                    break;
+                case 10:
+                    a.Chips += (uint)num;
+                    UpdateChips chips = new UpdateChips();
+                    chips.chips = (int)a.Chips;
+                    c.Send(MessageIDManager.UpdateChipsID, chips);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The monthly sign-in, told as the player comes to the hall: the first time on a day signs
+        /// that day (first_sign 1) and gives the day's award of the sign table (nor_award_type1:
+        /// 1 gold, 2 chips, 3 diamonds).
+        /// </summary>
+        private void SendSignIn(Connection c, Account a)
+        {
+            TaskSignNotify n = new TaskSignNotify();
+            n.acc_id = a.Id;
+            DateTime today = DateTime.Today;
+            if (a.SignedOn != today)
+            {
+                if (a.SignedOn.Year != today.Year || a.SignedOn.Month != today.Month)
+                {
+                    a.SignTimes = 0;
+                }
+                a.SignedOn = today;
+                a.SignTimes++;
+                n.first_sign = 1;
+                Dictionary<string, string> row = _host.Data.Tasks(4).Find(r => GameData.Int(r, "sign_times") == (int)a.SignTimes);
+                int num = row == null ? 0 : GameData.Int(row, "nor_award_goods_num1");
+                switch (row == null ? 0 : GameData.Int(row, "nor_award_type1"))
+                {
+                    case 1:
+                        a.Gold += num;
+                        SendMoney(a);
+                        break;
+                    case 2:
+                        a.Chips += (uint)num;
+                        UpdateChips chips = new UpdateChips();
+                        chips.chips = (int)a.Chips;
+                        c.Send(MessageIDManager.UpdateChipsID, chips);
+                        break;
+                    case 3:
+                        a.Diamond += num;
+                        SendMoney(a);
+                        break;
+                }
+            }
+            n.sign_times = a.SignTimes;
+            c.Send(MessageIDManager.TaskSignNotifyID, n);
         }
         #endregion
 

@@ -201,6 +201,7 @@ namespace Servers
                 r.exp = (uint)card.exp;
                 r.multiple = 1;
                 SendMoney(a);
+                CountForTasks(a, "item_upgrade_reach");
             }
             c.Send(MessageIDManager.IntensifyItemResponseID, r);
         }
@@ -589,6 +590,7 @@ namespace Servers
                     item.id = (uint)e.commodity_id;
                     a.Wardrobe.Add(item);
                     resp.result_list.Add(item);
+                    CountForTasks(a, "avatar_buy");
                 }
                 SendMoney(a);
             }
@@ -873,6 +875,7 @@ namespace Servers
                 UpdateViableFlowerCount f = new UpdateViableFlowerCount();
                 f.viable_flower_count = a.Flowers;
                 c.Send(MessageIDManager.UpdateViableFlowerCountID, f);
+                CountForTasks(a, "sendout_flower_reach");
             }
             else if (req.type == MailType.Type.REPLY_MAIL)
             {

@@ -664,6 +664,7 @@ namespace Servers
             {
                 a.Match = null;
                 SendMoney(a);
+                CountForTasks(a, "game_round");
             }
         }
         #endregion
