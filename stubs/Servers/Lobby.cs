@@ -897,7 +897,7 @@ namespace Servers
                 a.HpSent[to.Id] = now;
                 UpdateHpTime t = new UpdateHpTime();
                 t.acc_id = to.Id;
-                t.hp_sentdate = now;
+                t.hp_sentdate = now + HpGiveSeconds;
                 c.Send(MessageIDManager.UpdateHpTimeID, t);
             }
             if (m != null)

@@ -256,5 +256,124 @@ namespace Game.Tests
             Assert.Equal(new[] { hp }, Me.Mail);
             Close();
         }
+        string Hint { get { return MonoSingleton<HintManager>.Instance.GetHintStr(); } }
+
+        /// <summary>The row (path under the panel) of a list whose name label reads this name.</summary>
+        string RowOf(string grid, string name, string nameLabel)
+        {
+            string suffix = "/" + nameLabel;
+            return game.Player.Labels().Where(l => l.Key.StartsWith(GameSession.Panel + grid + "/") && l.Key.EndsWith(suffix) && l.Value == name)
+                .Select(l => l.Key.Substring(GameSession.Panel.Length, l.Key.Length - GameSession.Panel.Length - suffix.Length)).Single();
+        }
+
+        /// <summary>A new player, made my friend with the friend screen's add button (the screen stays open).</summary>
+        Account AddFriend()
+        {
+            Account pal;
+            lock (TestServers.Host.Sync) pal = Sender(TestServers.Host.Accounts.RandomName());
+            Assert.True(game.Click("HallUI/Showcase/Button/Friend"));
+            game.Run(1);
+            game.Click("FriendUI/FriendUI/Toggle/AddFriend");
+            game.Run(1);
+            game.Click(RowOf("FriendUI/FriendUI/Items/AddFriendItem/Stretch/Girl", pal.Name, "FriendName") + "/Addfriend");
+            game.Run(1);
+            Assert.Contains(pal.Id, Me.Friends);
+            return pal;
+        }
+
+        /// <summary>A player's row of a hall board (the rows all carry one name, so it is found by its data).</summary>
+        RankItem BoardRow(string board, Account player)
+        {
+            Transform grid = Host.Find(GameSession.Panel + board).transform;
+            return Enumerable.Range(0, grid.childCount).Select(i => grid.GetChild(i).GetComponent<RankItem>())
+                .Single(r => r.gameObject.activeSelf && r.mPlayerData != null && r.mPlayerData.accid == player.Id);
+        }
+
+        void FriendsBackToHall()
+        {
+            game.Click("FriendUI/FriendUI/Back");
+            game.Run(1);
+            Assert.False(game.IsOpen("FriendUI"));
+            Assert.True(game.IsOpen("HallUI"));
+        }
+
+        [Fact]
+        public void FlowersBoughtWithDiamondsGoToAFriendWithTheMessage()
+        {
+            // the send-flower guide counts as done
+            lock (TestServers.Host.Sync) Me.GuideSchedule[4] = GlobalConst.SENDFLOWERSTEP;
+            Singleton<MainPlayer>.Instance.Guide_schedule[4] = GlobalConst.SENDFLOWERSTEP;
+            Account pal = AddFriend();
+            game.Click("FriendUI/FriendUI/Toggle/MyFriend");
+            game.Run(1);
+            game.Click(RowOf("FriendUI/FriendUI/Items/FriendItem/Stretch/Girl", pal.Name, "FriendName") + "/Email");
+            game.Run(1);
+            Assert.True(game.IsOpen("NewEmailUI"));
+            const string page = "NewEmailUI/NewSendMailPage/";
+            int diamonds = Me.Diamond;
+            uint flowers = Me.Flowers;
+            Assert.Equal("剩余数量：" + flowers, game.Label(page + "SendPage/FlowerNum"));
+            Assert.False(string.IsNullOrEmpty(game.Label(page + "SendPage/Input/label")));
+
+            // one diamond a flower, checked before asking
+            game.Click(page + "SendPage/BtnOpenBuyPage");
+            game.Type(page + "BuyPage/NumInputItem/Input", (diamonds + 1).ToString());
+            game.Click(page + "BuyPage/BtnBuy");
+            game.Run(1);
+            Assert.Equal("钻石不足！", Hint);
+            Assert.Equal(diamonds, Me.Diamond);
+            game.Type(page + "BuyPage/NumInputItem/Input", "0");
+            for (int i = 0; i < 3; i++) game.Click(page + "BuyPage/NumInputItem/BtnAdd");
+            Assert.Equal("3", game.Label(page + "BuyPage/DiamondNum"));
+            game.Click(page + "BuyPage/BtnBuy");
+            game.Run(1);
+            Assert.Equal("购买成功", Hint);
+            Assert.Equal(diamonds - 3, Me.Diamond);
+            Assert.Equal(flowers + 3, Me.Flowers);
+            Assert.Equal("剩余数量：" + (flowers + 3), game.Label(page + "SendPage/FlowerNum"));
+
+            // two of them with my message
+            game.Click(page + "SendPage/NumInputItem/BtnAdd");
+            game.Click(page + "SendPage/NumInputItem/BtnAdd");
+            game.Type(page + "SendPage/Input", "送你两朵花");
+            game.Click(page + "SendPage/SendMsgEnter");
+            game.Run(1);
+            Assert.Equal("发送成功", Hint);
+            Assert.False(game.IsOpen("NewEmailUI"));
+            Assert.Equal(flowers + 1, Me.Flowers);
+            MailEntry sent = pal.Mail.Single();
+            Assert.Equal(MailType.Type.FLOWER_MAIL, sent.Type);
+            Assert.Equal(2u, sent.Stuff);
+            Assert.Equal("送你两朵花", sent.Body);
+            Assert.Equal(Me.Id, sent.SenderId);
+            FriendsBackToHall();
+        }
+
+        [Fact]
+        public void StaminaGivenFromTheHallFriendBoardReachesTheFriendAndWaitsForTheNextTime()
+        {
+            Account pal = AddFriend();
+            FriendsBackToHall();
+            game.Click("HallUI/Friends/Toggle/World");
+            game.Run(0.5f);
+            game.Click("HallUI/Friends/Toggle/Friend");
+            game.Run(1);
+            const string board = "HallUI/Items/FriendItems/Stretch/Girl";
+            Tap(BoardRow(board, pal).mGiveawayHPOBJ);
+            game.Run(1);
+            MailEntry sent = pal.Mail.Single();
+            Assert.Equal(MailType.Type.HP_MAIL, sent.Type);
+            Assert.Equal(1u, sent.Stuff);
+            Assert.True(Me.HpSent.ContainsKey(pal.Id));
+            // the friend's entry learns when stamina can be given again
+            Assert.Equal(Me.HpSent[pal.Id] + 24 * 3600, (long)Singleton<MainPlayer>.Instance.MyFriends.Single(f => f.accid == pal.Id).hp_sentdate);
+
+            // rebuilt, the board shows the countdown in place of the gift button
+            game.Click("HallUI/Friends/Toggle/World");
+            game.Run(0.5f);
+            game.Click("HallUI/Friends/Toggle/Friend");
+            game.Run(1);
+            Assert.False(BoardRow(board, pal).mGiveawayHPOBJ.activeSelf);
+        }
     }
 }
