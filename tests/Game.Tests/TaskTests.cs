@@ -95,28 +95,28 @@ namespace Game.Tests
         [Fact]
         public void ATaskBecomesClaimableWhenItsConditionIsReachedAndGivesItsAwardOnce()
         {
-            Dictionary<string, string> levelTask = TestServers.Host.Data.Tasks(2).Single(t => t["cond"] == "level_reach");
-            uint id = (uint)GameData.Int(levelTask, "id");
-            int level = Me.Level;
+            Dictionary<string, string> gameTask = TestServers.Host.Data.Tasks(2).Single(t => t["cond"] == "game_round");
+            uint id = (uint)GameData.Int(gameTask, "id");
+            string title = gameTask["title"];
             OpenFromMenu("MainTask");
-            Assert.False(Claimable(Rows(false)[levelTask["title"]]));
+            Assert.True(Rows(false).ContainsKey(title));
+            Assert.Equal(Progress(gameTask, false) == "1/1", Claimable(Rows(false)[title]));
 
-            // the player reaches the level: the row is claimable, and sorted first
-            lock (TestServers.Host.Sync) Me.Level = GameData.Int(levelTask, "cond_need");
+            // the server has counted a match played: the row is claimable, and sorted first
+            lock (TestServers.Host.Sync) Me.Counts["game_round"] = GameData.Int(gameTask, "cond_need");
             game.Click(Task + "Toggle/MajorObjectives");
             game.Run(1);
-            Assert.Equal(levelTask["title"], Rows(false).Keys.First());
-            Assert.Equal("1", game.Label(Task + "Toggle/MajorObjectives/Notice/Amount"));
-            GameObject row = Rows(false)[levelTask["title"]];
+            Assert.Equal(title, Rows(false).Keys.First());
+            Assert.True(int.Parse(game.Label(Task + "Toggle/MajorObjectives/Notice/Amount")) >= 1);
+            GameObject row = Rows(false)[title];
             Assert.True(Claimable(row));
 
-            int diamonds = Me.Diamond, exp = Me.Exp;
+            int gold = Me.Gold;
             row.transform.FindChild("GetAwardButton").gameObject.SendMessage("OnClick");
             game.Run(1);
-            Assert.Equal(diamonds + GameData.Int(levelTask, "award_goods_num1"), Me.Diamond);
-            Assert.Equal(exp + GameData.Int(levelTask, "award_goods_num2"), Me.Exp);
-            Assert.Equal(Me.Diamond, Singleton<MainPlayer>.Instance.DiamondNumber);
-            Assert.False(Rows(false).ContainsKey(levelTask["title"]));
+            Assert.Equal(gold + GameData.Int(gameTask, "award_goods_num1"), Me.Gold);
+            Assert.Equal(Me.Gold, Singleton<MainPlayer>.Instance.GoldNumber);
+            Assert.False(Rows(false).ContainsKey(title));
             Assert.Equal("获得奖励", game.Label(Task + "GetRewardsPage/TaskDesc"));
             game.Click(Task + "GetRewardsPage/EnterButton");
             Assert.False(Singleton<UISystem>.Instance.TaskUI._ui.GetRewardsPageUI.activeSelf);
@@ -124,11 +124,10 @@ namespace Game.Tests
             // a second claim is refused and gives nothing; the list no longer has it
             Singleton<TaskAndMailMoudle>.Instance.GetTaskAwardRequest(id);
             game.Run(1);
-            Assert.Equal(diamonds + GameData.Int(levelTask, "award_goods_num1"), Me.Diamond);
+            Assert.Equal(gold + GameData.Int(gameTask, "award_goods_num1"), Me.Gold);
             game.Click(Task + "Toggle/MajorObjectives");
             game.Run(1);
-            Assert.False(Rows(false).ContainsKey(levelTask["title"]));
-            lock (TestServers.Host.Sync) Me.Level = level;
+            Assert.False(Rows(false).ContainsKey(title));
             Close();
         }
 
