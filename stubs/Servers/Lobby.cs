@@ -201,6 +201,7 @@ namespace Servers
                 r.exp = (uint)card.exp;
                 r.multiple = 1;
                 SendMoney(a);
+                CountForTasks(a, "item_upgrade_reach");
             }
             c.Send(MessageIDManager.IntensifyItemResponseID, r);
         }
@@ -593,6 +594,7 @@ namespace Servers
                     item.id = (uint)e.commodity_id;
                     a.Wardrobe.Add(item);
                     resp.result_list.Add(item);
+                    CountForTasks(a, "avatar_buy");
                 }
                 SendMoney(a);
             }
@@ -877,6 +879,7 @@ namespace Servers
                 UpdateViableFlowerCount f = new UpdateViableFlowerCount();
                 f.viable_flower_count = a.Flowers;
                 c.Send(MessageIDManager.UpdateViableFlowerCountID, f);
+                CountForTasks(a, "sendout_flower_reach");
             }
             else if (req.type == MailType.Type.REPLY_MAIL)
             {
@@ -898,7 +901,7 @@ namespace Servers
                 a.HpSent[to.Id] = now;
                 UpdateHpTime t = new UpdateHpTime();
                 t.acc_id = to.Id;
-                t.hp_sentdate = now;
+                t.hp_sentdate = now + HpGiveSeconds;
                 c.Send(MessageIDManager.UpdateHpTimeID, t);
             }
             if (m != null)

@@ -672,6 +672,7 @@ namespace Servers
                 if (s.A.Bot) continue;
                 s.A.Match = null;
                 SendMoney(s.A);
+                CountForTasks(s.A, "game_round");
                 if (s.Left || s.A.Plat == null) continue;
                 // the room was given up when the match started: each player is told it has left it
                 // (the client keeps this notice during the match and acts on it back in the hall)
