@@ -78,7 +78,19 @@ namespace Game.Tests
             return true;
         }
 
-        public void Run(float seconds) { Player.Run(seconds); }
+        /// <summary>
+        /// Runs frames for this much game time as the Player does, but with a pause of a few
+        /// milliseconds after each frame: the servers answer from their own threads, which a loaded
+        /// machine may not schedule within the 1 ms the Player waits.
+        /// </summary>
+        public void Run(float seconds)
+        {
+            for (float t = 0; t < seconds; t += GamePlayer.FrameTime)
+            {
+                UnityEngine.Host.Step(GamePlayer.FrameTime);
+                System.Threading.Thread.Sleep(3);
+            }
+        }
 
         public bool Click(string path) { return Player.Click(Panel + path); }
 

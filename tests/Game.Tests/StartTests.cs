@@ -43,9 +43,9 @@ namespace Game.Tests
             string account = "start" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string dataDir = Directory.CreateTempSubdirectory("player").FullName;
             string[] screens = RunPlayer(account, dataDir,
-                "screen\nwait 7\nscreen\nclick P/LogoUI/EnterBox\nwait 5\nscreen\n" +
+                "screen\nwait 7\nscreen\nclick P/LogoUI/EnterBox\nwait 7\nscreen\n" +
                 "type P/LoginUI/ChooseModelUI/Inputname\nclick P/LoginUI/ChooseModelUI/EnterGame\nwait 1\nscreen\n" +
-                "type P/LoginUI/ChooseModelUI/Inputname Alice\nclick P/LoginUI/ChooseModelUI/EnterGame\nwait 5\nscreen\nquit\n");
+                "type P/LoginUI/ChooseModelUI/Inputname Alice\nclick P/LoginUI/ChooseModelUI/EnterGame\nwait 7\nscreen\nquit\n");
 
             Assert.Equal(5, screens.Length);
             // The play-time reminder first, then the update check has fetched the listed files.
@@ -64,7 +64,7 @@ namespace Game.Tests
             Assert.Contains("Goldnumber: " + created.Gold.ToString("N0"), screens[4]);
             Assert.Contains("Diamondnumber: " + created.Diamond, screens[4]);
 
-            string[] again = RunPlayer(account, dataDir, "wait 7\nclick P/LogoUI/EnterBox\nwait 5\nscreen\nquit\n");
+            string[] again = RunPlayer(account, dataDir, "wait 7\nclick P/LogoUI/EnterBox\nwait 7\nscreen\nquit\n");
             Assert.StartsWith("HallState", again[0]);
             Assert.DoesNotContain("LoginUI", again[0]);
             Assert.Contains("Name: Alice", again[0]);
