@@ -213,7 +213,7 @@ namespace Game.Tests
         {
             OnScreen(() =>
             {
-                while (Singleton<MainPlayer>.Instance.propsInBag.Count(p => !p.GetIsEquiped()) < 2) Draw();
+                for (int i = 0; i < 4 && Singleton<MainPlayer>.Instance.propsInBag.Count(p => !p.GetIsEquiped()) < 2; i++) Draw();
                 game.Click(Root + "SwitchPanel/Strengthen");
                 game.Run(1);
                 List<Prop> bag = Singleton<MainPlayer>.Instance.propsInBag;
