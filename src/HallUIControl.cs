@@ -493,6 +493,7 @@ public class HallUIControl : UIBase
             SeeRolepropNum = SeeRole.f_item.Count - 1;
         }
         ShowEquipPropmessage(getprop.GetCardprop((int)SeeRole.f_item[SeeRolepropNum].id, SeeRole.f_item[SeeRolepropNum].exp, SeeRole.f_item[SeeRolepropNum].level, SeeRole.f_item[SeeRolepropNum].skill_list));
+        CheckShowpropertySkillNo();
         ShowSpropertyprop(_BtnLast);
     }
     /// <summary>
@@ -511,6 +512,7 @@ public class HallUIControl : UIBase
             SeeRolepropNum = 0;
         }
         ShowEquipPropmessage(getprop.GetCardprop((int)SeeRole.f_item[SeeRolepropNum].id, SeeRole.f_item[SeeRolepropNum].exp, SeeRole.f_item[SeeRolepropNum].level, SeeRole.f_item[SeeRolepropNum].skill_list));
+        CheckShowpropertySkillNo();
         ShowSpropertyprop(_BtnLast);
     }
 

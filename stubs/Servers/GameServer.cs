@@ -131,10 +131,14 @@ namespace Servers
                 resp.game_port = (uint)_host.GamePort;
             }
             FillPlayer(a, resp);
-            c.Send(MessageIDManager.EnterPlatResponseID, resp);
+            // the cards come first: the hall the enter response opens shows the equipped ones
             if (a.Created)
             {
                 SendItemInfo(a);
+            }
+            c.Send(MessageIDManager.EnterPlatResponseID, resp);
+            if (a.Created)
+            {
                 StartHeartbeat(c);
             }
         }

@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Servers;
+using telnorix.proto.msg;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// My item cards and another player's profile seen from the hall, the head photo, and what the
+    /// server tells a player at sign-in: a match still running, fashion items run out.
+    /// </summary>
+    [Collection("game")]
+    public class ProfileTests
+    {
+        readonly GameSession game;
+
+        public ProfileTests(GameSession game) { this.game = game; }
+
+        Account Me { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
+
+        MainPlayer Player { get { return Singleton<MainPlayer>.Instance; } }
+
+        bool RunUntil(Func<bool> done, float seconds = 10)
+        {
+            return game.RunUntil(done, seconds);
+        }
+
+        /// <summary>Logs out from the settings and signs in again, as a user does, back to the hall.</summary>
+        void SignInAgain()
+        {
+            game.Click("HallUI/Set");
+            game.Run(1);
+            game.Click("SystemSettingsUI/ChangeAccount");
+            game.Run(0.5f);
+            game.Click("MessageBoxUI/ConfirmBtn");
+            Assert.True(RunUntil(() => game.State == "LogoState"));
+            game.Run(2);
+            game.Click("LogoUI/EnterBox");
+        }
+
+        void BackInTheHall()
+        {
+            Assert.True(RunUntil(() => game.IsOpen("HallUI") && game.State == "HallState", 30));
+            game.Run(1);
+        }
+
+        /// <summary>A card the server holds for me, equipped, with its item row's skills.</summary>
+        Item Card(uint id, int level)
+        {
+            Item card = new Item();
+            card.uuid = TestServers.Host.Accounts.NewUuid();
+            card.id = id;
+            card.level = level;
+            card.is_equipon = 1;
+            uint[] skills = TestServers.Host.Data.Items[(int)id].Where(c => c.Key.StartsWith("skill") && c.Key.EndsWith("_id") && c.Value != "0")
+                .OrderBy(c => c.Key).Select(c => uint.Parse(c.Value)).ToArray();
+            for (int i = 0; i < skills.Length; i++)
+            {
+                ItemSkill s = new ItemSkill();
+                s.id = skills[i];
+                s.level = 1;
+                s.state = 1;
+                card.skill_list.Add(s);
+            }
+            return card;
+        }
+
+        [Fact]
+        public void MyEquippedCardsOpenInTheHallWithTheirSkillsAndBrowseRound()
+        {
+            Item three = Card(10004, 2), one = Card(10001, 1);
+            lock (TestServers.Host.Sync)
+            {
+                foreach (Item c in Me.Cards) c.is_equipon = 0;
+                Me.Cards.Add(three);
+                Me.Cards.Add(one);
+            }
+            // They stay equipped: the client and the server agree, and two of the three slots leave room.
+            SignInAgain();
+            BackInTheHall();
+            Assert.Equal(2, Player.propsEquiped.Count);
+            Assert.Equal("Lv.2", game.Label("HallUI/Showcase/InfoPage/Prop/item1/propicon/Lv"));
+
+            game.Click("HallUI/Showcase/InfoPage/Prop/item1");
+            game.Run(0.5f);
+            Assert.Equal("逃脱大师", game.Label("HallUI/ShowToEquip/name"));
+            Assert.Equal("Lv.2", game.Label("HallUI/ShowToEquip/LV"));
+            Assert.True(Host.Find(GameSession.Panel + "HallUI/ShowToEquip/property") != null);
+            Assert.True(Host.Find(GameSession.Panel + "HallUI/ShowToEquip/Toggle/skillthree") != null);
+            game.Click("HallUI/ShowToEquip/Toggle/skillone");
+            Assert.Equal("Lv.1", game.Label("HallUI/ShowToEquip/StrengthSkill/Showskilldescribed/currentlvtonextlv/currentlv"));
+            Assert.Equal("过路费减免2%", game.Label("HallUI/ShowToEquip/StrengthSkill/Showskilldescribed/currentlvtonextlv/currentlvproperty"));
+            Assert.Null(Host.Find(GameSession.Panel + "HallUI/ShowToEquip/property"));
+            game.Click("HallUI/ShowToEquip/Toggle/skillthree");
+            Assert.Equal("好牌概率提升2%", game.Label("HallUI/ShowToEquip/StrengthSkill/Showskilldescribed/currentlvtonextlv/currentlvproperty"));
+
+            // Right from the last wraps to the first; left from the first to the last, back on the property page.
+            game.Click("HallUI/ShowToEquip/Right");
+            Assert.Equal("Lv.1", game.Label("HallUI/ShowToEquip/LV"));
+            Assert.True(Host.Find(GameSession.Panel + "HallUI/ShowToEquip/property") != null);
+            Assert.Null(Host.Find(GameSession.Panel + "HallUI/ShowToEquip/Toggle/skilltwo"));
+            game.Click("HallUI/ShowToEquip/Right");
+            Assert.Equal("逃脱大师", game.Label("HallUI/ShowToEquip/name"));
+            game.Click("HallUI/ShowToEquip/Left");
+            Assert.Equal("Lv.1", game.Label("HallUI/ShowToEquip/LV"));
+
+            game.Click("HallUI/ShowToEquip/Close");
+            game.Run(0.5f);
+            Assert.Null(Host.Find(GameSession.Panel + "HallUI/ShowToEquip"));
+            Assert.True(Host.Find(GameSession.Panel + "HallUI/Items") != null);
+        }
+    }
+}
