@@ -70,6 +70,8 @@ namespace Servers
         public readonly Dictionary<uint, long> HpSent = new Dictionary<uint, long>();
 
         public readonly List<Item> Wardrobe = new List<Item>();
+        /// <summary>Rented wardrobe items: uuid → when it runs out (unix seconds). Items not listed are kept for good.</summary>
+        public readonly Dictionary<ulong, long> Deadlines = new Dictionary<ulong, long>();
         public readonly List<Item> Cards = new List<Item>();
         public readonly List<Phrase> Phrases = new List<Phrase>();
         public readonly List<uint> Friends = new List<uint>();

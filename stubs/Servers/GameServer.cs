@@ -130,6 +130,7 @@ namespace Servers
                 resp.game_ip = ServerHost.Address;
                 resp.game_port = (uint)_host.GamePort;
             }
+            List<Item> expired = RunOut(a);
             FillPlayer(a, resp);
             // the cards come first: the hall the enter response opens shows the equipped ones
             if (a.Created)
@@ -140,6 +141,10 @@ namespace Servers
             if (a.Created)
             {
                 StartHeartbeat(c);
+                if (expired.Count > 0)
+                {
+                    SendEquipDue(a, expired);
+                }
             }
         }
 

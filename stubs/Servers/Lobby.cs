@@ -25,6 +25,7 @@ namespace Servers
             Handlers.On<GetMallCommodityListRequest>(MessageIDManager.GetMallCommodityListRequestID, OnMallList);
             Handlers.On<BuyCommodityRequest>(MessageIDManager.BuyCommodityRequestID, OnMallBuy);
             Handlers.On<LoadAvatarRequest>(MessageIDManager.LoadAvatarRequestID, OnWear);
+            Handlers.On<AvatarRenewReq>(MessageIDManager.AvatarRenewReqID, OnRenew);
             // friends
             Handlers.On<GetFriendListRequest>(MessageIDManager.GetFriendListRequestID, OnFriendList);
             Handlers.On<AddFriendRequest>(MessageIDManager.AddFriendRequestID, OnAddFriend);
@@ -557,6 +558,7 @@ namespace Servers
                 e.price = MallPrice(shelf[i]);
                 e.price_type = 1;
                 e.discount = 100;
+                e.deadline = MallDays;
                 resp.c_list.Add(e);
             }
             c.Send(MessageIDManager.GetMallCommodityListResponseID, resp);
@@ -584,15 +586,122 @@ namespace Servers
                 a.Gold -= total;
                 foreach (BuyMallCommodityList e in req.c_list)
                 {
-                    Item item = new Item();
-                    item.uuid = _accounts.NewUuid();
-                    item.id = (uint)e.commodity_id;
-                    a.Wardrobe.Add(item);
-                    resp.result_list.Add(item);
+                    resp.result_list.Add(Rent(a, (uint)e.commodity_id));
                 }
                 SendMoney(a);
             }
             c.Send(MessageIDManager.BuyCommodityResponseID, resp);
+        }
+
+        /// <summary>Mall items are rented for a stand-in length of 30 days (the shelf's deadline, in days).</summary>
+        private const int MallDays = 30;
+
+        /// <summary>A new wardrobe item of this avatar, rented for MallDays from now.</summary>
+        private Item Rent(Account a, uint avatarId)
+        {
+            Item item = new Item();
+            item.uuid = _accounts.NewUuid();
+            item.id = avatarId;
+            item.dur_time = MallDays * 24 * 3600;
+            item.remain_time = (int)item.dur_time;
+            a.Wardrobe.Add(item);
+            a.Deadlines[item.uuid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + item.dur_time;
+            return item;
+        }
+
+        /// <summary>Sets each rented item's remaining seconds from its deadline; returns the ones run out.</summary>
+        private List<Item> RunOut(Account a)
+        {
+            long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            List<Item> expired = new List<Item>();
+            foreach (Item item in a.Wardrobe)
+            {
+                long deadline;
+                if (a.Deadlines.TryGetValue(item.uuid, out deadline))
+                {
+                    item.remain_time = (int)Math.Max(0, deadline - now);
+                    if (item.remain_time == 0)
+                    {
+                        expired.Add(item);
+                    }
+                }
+            }
+            return expired;
+        }
+
+        /// <summary>Tells a player signing in which items have run out, with the price to rent each again.</summary>
+        private void SendEquipDue(Account a, List<Item> expired)
+        {
+            EquipDueNotice n = new EquipDueNotice();
+            n.due_count = (uint)expired.Count;
+            n.first_send = 1;
+            foreach (Item item in expired)
+            {
+                AvatarInfo info = new AvatarInfo();
+                info.ava_uuid = item.uuid;
+                info.ava_id = item.id;
+                info.ava_price = new avatarPriceInfo();
+                info.ava_price.type = 1;
+                info.ava_price.money = (uint)MallPrice((int)item.id);
+                info.ava_price.discount = 100;
+                n.avatar_list.Add(info);
+            }
+            a.Plat.Send(MessageIDManager.EquipDueNoticeID, n);
+        }
+
+        /// <summary>
+        /// Renews run-out items at the mall price: each becomes a new item (pushed as AddAvatar) rented
+        /// for MallDays; the reply names the old one, and lists the new one to wear if the old was worn.
+        /// </summary>
+        private void OnRenew(Connection c, AvatarRenewReq req)
+        {
+            Account a = Me(c);
+            RunOut(a);
+            AvatarRenewResp resp = new AvatarRenewResp();
+            List<Item> old = new List<Item>();
+            int total = 0;
+            foreach (AvatarInfo info in req.avatar_list)
+            {
+                Item item = a.Wardrobe.Find(i => i.uuid == info.ava_uuid);
+                if (item == null || !a.Deadlines.ContainsKey(item.uuid) || item.remain_time > 0)
+                {
+                    resp.result = 1;
+                }
+                else
+                {
+                    old.Add(item);
+                    total += MallPrice((int)item.id);
+                }
+            }
+            if (resp.result == 0 && a.Gold < total)
+            {
+                resp.result = 803;
+            }
+            if (resp.result != 0)
+            {
+                c.Send(MessageIDManager.AvatarRenewRespID, resp);
+                return;
+            }
+            a.Gold -= total;
+            AddAvatar added = new AddAvatar();
+            foreach (Item item in old)
+            {
+                a.Wardrobe.Remove(item);
+                a.Deadlines.Remove(item.uuid);
+                Item renewed = Rent(a, item.id);
+                added.itemlist.Add(renewed);
+                AvatarInfo info = new AvatarInfo();
+                info.ava_uuid = item.uuid;
+                info.ava_id = item.id;
+                resp.avatar_list.Add(info);
+                if (item.is_equipon == 1)
+                {
+                    resp.load_list.Add(renewed);
+                }
+            }
+            SendMoney(a);
+            c.Send(MessageIDManager.AddAvatarID, added);
+            c.Send(MessageIDManager.AvatarRenewRespID, resp);
         }
 
         /// <summary>Wears the listed wardrobe items; each takes off what was worn on the same part.</summary>

@@ -112,5 +112,97 @@ namespace Game.Tests
             Assert.Null(Host.Find(GameSession.Panel + "HallUI/ShowToEquip"));
             Assert.True(Host.Find(GameSession.Panel + "HallUI/Items") != null);
         }
+
+        string Hint { get { return MonoSingleton<HintManager>.Instance.GetHintStr(); } }
+
+        /// <summary>The wardrobe cell showing this entry of the chest list (the prefab's cell carries MyChestBagItemUI).</summary>
+        GameObject ChestCell(int index)
+        {
+            Transform t = Singleton<UISystem>.Instance.FashionUI._ui.FashionMyChestItemsGril.transform.FindChild("items" + (index / 4 + 1) + "/item" + (index % 4 + 1));
+            MyChestBagItemUI cell = t.gameObject.GetComponent<MyChestBagItemUI>() ?? t.gameObject.AddComponent<MyChestBagItemUI>();
+            cell.Line = index / 4 + 1;
+            cell.Row = index % 4 + 1;
+            game.Run(0.1f);
+            return t.gameObject;
+        }
+
+        void PushGold(int gold)
+        {
+            UpdateGold g = new UpdateGold();
+            g.gold = gold;
+            lock (TestServers.Host.Sync)
+            {
+                Me.Plat.Send(MessageIDManager.UpdateGoldID, g);
+            }
+            Assert.True(RunUntil(() => Player.GoldNumber == gold));
+        }
+
+        [Fact]
+        public void AnItemRunOutIsToldAtSignInAndRenewedFromTheWardrobeForItsMallPrice()
+        {
+            // A rented mall item of my gender that ran out a minute ago, not worn.
+            Item rented = new Item();
+            lock (TestServers.Host.Sync)
+            {
+                KeyValuePair<int, Dictionary<string, string>> row = TestServers.Host.Data.AvatarRows
+                    .First(r => r.Value["Gender"] == Me.Gender.ToString() && r.Value["Part"] == "4" && !Me.Wardrobe.Exists(w => w.id == r.Key));
+                rented.uuid = TestServers.Host.Accounts.NewUuid();
+                rented.id = (uint)row.Key;
+                rented.dur_time = 30 * 24 * 3600;
+                Me.Wardrobe.Add(rented);
+                Me.Deadlines[rented.uuid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 60;
+            }
+            SignInAgain();
+            BackInTheHall();
+            Assert.True(RunUntil(() => game.IsOpen("EquipDueUI")));
+            Assert.Equal("您有1件装扮已过期！", game.Label("EquipDueUI/InfoText"));
+            Assert.Equal(0, Player.MyAvtar.Find(i => i.uuid == rented.uuid).remain_time);
+            Assert.Equal(1, Singleton<FashionModule>.Instance.OutDateCount);
+            avatarPriceInfo told = Singleton<FashionModule>.Instance.OutDataAvatarPrices[rented.id];
+            Assert.Equal(1u, told.type);
+            int price = (int)(told.money * told.discount / 100);
+
+            // "去商店": the wardrobe, where the run-out item asks to be renewed.
+            game.Click("EquipDueUI/GotoStoreBtn");
+            game.Run(1);
+            Assert.False(game.IsOpen("EquipDueUI"));
+            Assert.False(game.IsOpen("HallUI"));
+            Assert.True(game.IsOpen("FashionUI"));
+            MyChestModule chest = Singleton<MyChestModule>.Instance;
+            GameObject cell = ChestCell(chest.ChestAvatarsList.FindIndex(a => a.Uuid == rented.uuid));
+            cell.SendMessage("OnClick");
+            game.Run(0.5f);
+            string ask = string.Format("是否花费{0}金币续费时装？", price);
+            Assert.Equal(ask, game.Label("MessageTwochooseUI/Info"));
+
+            // Too little gold: the client refuses and asks nothing of the server.
+            int gold = Me.Gold;
+            PushGold(price - 1);
+            game.Click("MessageTwochooseUI/Confirm");
+            game.Run(1);
+            Assert.Equal("金币不足！", Hint);
+            Assert.Contains(Me.Wardrobe, i => i.uuid == rented.uuid);
+            PushGold(gold);
+
+            // Renewed: a new item of the same avatar, rented for 30 days, for the mall price.
+            cell.SendMessage("OnClick");
+            game.Run(0.5f);
+            game.Click("MessageTwochooseUI/Confirm");
+            Assert.True(RunUntil(() => Hint == "续费成功"));
+            Assert.DoesNotContain(Me.Wardrobe, i => i.uuid == rented.uuid);
+            Item renewed = Me.Wardrobe.Single(i => i.id == rented.id);
+            Assert.InRange(Me.Deadlines[renewed.uuid] - DateTimeOffset.UtcNow.ToUnixTimeSeconds(), 30 * 24 * 3600 - 60, 30 * 24 * 3600);
+            Assert.Equal(gold - price, Me.Gold);
+            Assert.True(RunUntil(() => Player.GoldNumber == Me.Gold));
+            MyChestAvatar shown = chest.ChestAvatarsList.Single(a => a.AvatarID == rented.id);
+            Assert.Equal(renewed.uuid, shown.Uuid);
+            Assert.Equal(30 * 24, shown.SurplusTime);
+            Assert.Equal(0, Singleton<FashionModule>.Instance.OutDateCount);
+
+            game.Click("FashionUI/FashionUIPage/Back");
+            game.Run(1);
+            Assert.False(game.IsOpen("FashionUI"));
+            Assert.True(game.IsOpen("HallUI"));
+        }
     }
 }
