@@ -204,5 +204,72 @@ namespace Game.Tests
             Assert.False(game.IsOpen("FashionUI"));
             Assert.True(game.IsOpen("HallUI"));
         }
+
+        /// <summary>The rows (paths under the panel) of a board whose name label reads this name.</summary>
+        List<string> Rows(string board, string name)
+        {
+            return game.Player.Labels()
+                .Where(l => l.Key.StartsWith(GameSession.Panel + board + "/") && l.Key.EndsWith("/mNameLB") && l.Value == name)
+                .Select(l => l.Key.Substring(GameSession.Panel.Length, l.Key.Length - GameSession.Panel.Length - "/mNameLB".Length))
+                .ToList();
+        }
+
+        [Fact]
+        public void ARowOfTheWorldBoardOpensThatPlayersProfileAndTheirPhotoEnlarged()
+        {
+            Account other;
+            lock (TestServers.Host.Sync)
+            {
+                other = TestServers.Host.Accounts.Create(game.Account + "-" + Guid.NewGuid().ToString("N").Substring(0, 6), "pw");
+                other.Created = true;
+                other.Name = TestServers.Host.Accounts.RandomName();
+                other.Gender = 0;
+                other.Level = 7;
+                other.Signature = "hello " + other.Name;
+                other.Cards.Add(Card(10003, 3));
+                // first on the world board by honour or by charm
+                other.Honour = other.Charm = TestServers.Host.Accounts.ById.Values.Max(a => Math.Max(a.Honour, a.Charm)) + 1000;
+            }
+            // The sign-in notice, when still open, drops the profile reply: closed by its own background.
+            game.Run(1);
+            if (game.IsOpen("NoticeUI"))
+            {
+                game.Click("NoticeUI/BackGroundBox");
+                game.Run(0.5f);
+            }
+            // The world board afresh (a rank tab does nothing when its board is already shown).
+            game.Click("HallUI/Friends/Toggle/Friend");
+            game.Run(0.5f);
+            game.Click("HallUI/Friends/Toggle/World");
+            Assert.True(RunUntil(() => Rows("HallUI/Items/WorldItems", other.Name).Count == 1));
+            string row = Rows("HallUI/Items/WorldItems", other.Name).Single();
+
+            game.Click(row);
+            string details = "HallUI/HallFriendDetailsUI(Clone)/HallFriendDetails/";
+            bool shown = RunUntil(() => game.Label(details + "InfoPage/message/Name") == other.Name);
+            Assert.True(shown);
+            Assert.Equal(other.Id.ToString(), game.Label(details + "InfoPage/ID/ID"));
+            Assert.Equal("Lv.7", game.Label(details + "InfoPage/message/Level/Lv"));
+            Assert.Equal(other.Signature, game.Label(details + "InfoPage/state"));
+            Assert.Equal("Lv.3", game.Label(details + "InfoPage/Prop/item1/propicon/Lv"));
+            Assert.Null(Host.Find(GameSession.Panel + "HallUI/Showcase/InfoPage"));
+
+            // The row's photo (the default picture of her gender: she has none), enlarged; its background closes it.
+            game.Click(row + "/mHeadTexBG");
+            game.Run(0.5f);
+            Assert.True(game.IsOpen("HeadPortraitsUI"));
+            Assert.Same(MonoSingleton<UpLoadFileManager>.Instance.mWomanPic, Singleton<UISystem>.Instance.HeadPortraitsUI._ui.HeadTexUITexture.mainTexture);
+            game.Click("HeadPortraitsUI/BG");
+            game.Run(0.5f);
+            Assert.False(game.IsOpen("HeadPortraitsUI"));
+
+            // On the friend board, my own row closes the profile: my info page is back.
+            game.Click("HallUI/Friends/Toggle/Friend");
+            game.Run(0.5f);
+            Assert.True(game.Click("HallUI/Friends/MySelf"));
+            game.Run(0.5f);
+            Assert.Null(game.Label(details + "InfoPage/message/Name"));
+            Assert.Equal(Me.Name, game.Label("HallUI/Showcase/InfoPage/message/Name"));
+        }
     }
 }
