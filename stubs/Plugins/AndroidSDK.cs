@@ -6,6 +6,10 @@
 //                           the managers pass this string on as the authorization code;
 //   startPay(...)        -> payCallback("0000"), not paid; only a test that sets Paid gets "9999" (paid);
 //   anything else        -> nothing.
+// It also stands in for the picture cropper (com.u3dplugin.piccut.PluginPicCut, the phone's gallery and crop):
+//   getInstance(objectName, ...) -> the cropper, answering that object;
+//   startPicCut()                -> AfterPictureCut(base64 of the picture) when a picture was chosen
+//                                   (Picture: a file a test names), else nothing (the user went back).
 using System;
 using System.Reflection;
 using UnityEngine;
@@ -17,7 +21,11 @@ public static class AndroidSDK
     /// </summary>
     public static bool Paid;
 
+    /// <summary>The picture file the user picks in the gallery (only a test sets it); null: none is picked.</summary>
+    public static string Picture;
+
     static string s_ObjectName;
+    static string s_PicCutObject;
 
     /// <summary>
     /// Connects this stand-in to the engine's Java bridge (the host and the tests call it at start).
@@ -44,6 +52,15 @@ public static class AndroidSDK
                 break;
             case "startPay":
                 Answer("payCallback", Paid ? "9999" : "0000");
+                break;
+            case "getInstance":
+                s_PicCutObject = args.Length > 0 ? Convert.ToString(args[0]) : null;
+                return new AndroidJavaObject(javaClass);
+            case "startPicCut":
+                if (s_PicCutObject != null && Picture != null)
+                {
+                    AndroidJavaObject.UnitySendMessage(s_PicCutObject, "AfterPictureCut", Convert.ToBase64String(System.IO.File.ReadAllBytes(Picture)));
+                }
                 break;
         }
         return null;

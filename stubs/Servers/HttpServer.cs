@@ -178,18 +178,28 @@ namespace Servers
                 string head = Encoding.UTF8.GetString(body, headStart, headEnd - headStart);
                 int next = IndexOf(body, Encoding.ASCII.GetBytes("\r\n" + boundary), headEnd + 4);
                 if (next < 0) return null;
-                if (head.Contains("name=\"" + field + "\""))
+                if (Param(head, "name") == field)
                 {
-                    int f = head.IndexOf("filename=\"", StringComparison.Ordinal);
-                    if (f >= 0)
-                    {
-                        fileName = head.Substring(f + 10, head.IndexOf('"', f + 10) - f - 10);
-                    }
+                    fileName = Param(head, "filename");
                     byte[] data = new byte[next - headEnd - 4];
                     Array.Copy(body, headEnd + 4, data, 0, data.Length);
                     return data;
                 }
                 pos = next + 2;
+            }
+            return null;
+        }
+
+        /// <summary>A parameter of a part's Content-Disposition, quoted or a bare token (both are allowed).</summary>
+        private static string Param(string head, string key)
+        {
+            foreach (string p in head.Split(';'))
+            {
+                string t = p.Trim();
+                if (t.StartsWith(key + "=", StringComparison.OrdinalIgnoreCase))
+                {
+                    return t.Substring(key.Length + 1).Trim('"');
+                }
             }
             return null;
         }

@@ -271,5 +271,50 @@ namespace Game.Tests
             Assert.Null(game.Label(details + "InfoPage/message/Name"));
             Assert.Equal(Me.Name, game.Label("HallUI/Showcase/InfoPage/message/Name"));
         }
+
+        [Fact]
+        public void APictureCutInTheGalleryIsUploadedAndBecomesMyHeadPhoto()
+        {
+            // A 12x9 PNG picked in the gallery and cropped.
+            byte[] png = { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A, 0, 0, 0, 13, 0x49, 0x48, 0x44, 0x52, 0, 0, 0, 12, 0, 0, 0, 9, 8, 6, 0, 0, 0, 0x3A, 0x99, 0x7C, 0x2B };
+            string picture = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pick-" + Guid.NewGuid().ToString("N") + ".png");
+            System.IO.File.WriteAllBytes(picture, png);
+            // the client names the photo by the MD5 of the file it saved, as CommonFunction.GetFileMD5 writes it
+            string md5 = BitConverter.ToString(System.Security.Cryptography.MD5.HashData(png));
+            AndroidSDK.Picture = picture;
+            try
+            {
+                game.Click("HallUI/Set");
+                game.Run(1);
+                game.Click("SystemSettingsUI/PersonalInfo");
+                game.Run(0.5f);
+                Assert.True(game.IsOpen("PersonalInfoSettingUI"));
+                game.Click("PersonalInfoSettingUI/Icon/IconTex");
+                Assert.True(RunUntil(() => Me.Icon == md5));
+                Assert.Equal(md5, Player.Icon);
+                Texture shown = Host.Find(GameSession.Panel + "PersonalInfoSettingUI/Icon/IconTex").GetComponent<UITexture>().mainTexture;
+                Assert.Equal(12, shown.width);
+                Assert.Equal(9, shown.height);
+                Assert.Equal(12, Singleton<UISystem>.Instance.HallUI._ui.IconUITexture.mainTexture.width);
+
+                // The servers keep the upload where other players' clients download it.
+                using (System.Net.Http.HttpClient http = new System.Net.Http.HttpClient())
+                {
+                    byte[] kept = http.GetByteArrayAsync(string.Format("http://127.0.0.1:{0}/uploadFile/upload/{1}/{2}.png", TestServers.Host.HttpPort, Me.Id % 1000 + 1, Me.Id)).Result;
+                    Assert.Equal(png, kept);
+                }
+
+                game.Click("PersonalInfoSettingUI/Tite/CloseBtn");
+                game.Run(0.5f);
+                game.Click("SystemSettingsUI/Tite/CloseBtn");
+                game.Run(0.5f);
+                Assert.False(game.IsOpen("SystemSettingsUI"));
+            }
+            finally
+            {
+                AndroidSDK.Picture = null;
+                System.IO.File.Delete(picture);
+            }
+        }
     }
 }
