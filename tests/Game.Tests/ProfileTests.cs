@@ -72,45 +72,61 @@ namespace Game.Tests
         public void MyEquippedCardsOpenInTheHallWithTheirSkillsAndBrowseRound()
         {
             Item three = Card(10004, 2), one = Card(10001, 1);
+            List<Item> worn;
             lock (TestServers.Host.Sync)
             {
-                foreach (Item c in Me.Cards) c.is_equipon = 0;
+                worn = Me.Cards.FindAll(c => c.is_equipon == 1);
+                foreach (Item c in worn) c.is_equipon = 0;
                 Me.Cards.Add(three);
                 Me.Cards.Add(one);
             }
-            // They stay equipped: the client and the server agree, and two of the three slots leave room.
-            SignInAgain();
-            BackInTheHall();
-            Assert.Equal(2, Player.propsEquiped.Count);
-            Assert.Equal("Lv.2", game.Label("HallUI/Showcase/InfoPage/Prop/item1/propicon/Lv"));
+            try
+            {
+                SignInAgain();
+                BackInTheHall();
+                Assert.Equal(2, Player.propsEquiped.Count);
+                Assert.Equal("Lv.2", game.Label("HallUI/Showcase/InfoPage/Prop/item1/propicon/Lv"));
 
-            game.Click("HallUI/Showcase/InfoPage/Prop/item1");
-            game.Run(0.5f);
-            Assert.Equal("逃脱大师", game.Label("HallUI/ShowToEquip/name"));
-            Assert.Equal("Lv.2", game.Label("HallUI/ShowToEquip/LV"));
-            Assert.True(Host.Find(GameSession.Panel + "HallUI/ShowToEquip/property") != null);
-            Assert.True(Host.Find(GameSession.Panel + "HallUI/ShowToEquip/Toggle/skillthree") != null);
-            game.Click("HallUI/ShowToEquip/Toggle/skillone");
-            Assert.Equal("Lv.1", game.Label("HallUI/ShowToEquip/StrengthSkill/Showskilldescribed/currentlvtonextlv/currentlv"));
-            Assert.Equal("过路费减免2%", game.Label("HallUI/ShowToEquip/StrengthSkill/Showskilldescribed/currentlvtonextlv/currentlvproperty"));
-            Assert.Null(Host.Find(GameSession.Panel + "HallUI/ShowToEquip/property"));
-            game.Click("HallUI/ShowToEquip/Toggle/skillthree");
-            Assert.Equal("好牌概率提升2%", game.Label("HallUI/ShowToEquip/StrengthSkill/Showskilldescribed/currentlvtonextlv/currentlvproperty"));
+                game.Click("HallUI/Showcase/InfoPage/Prop/item1");
+                game.Run(0.5f);
+                Assert.Equal("逃脱大师", game.Label("HallUI/ShowToEquip/name"));
+                Assert.Equal("Lv.2", game.Label("HallUI/ShowToEquip/LV"));
+                Assert.True(Host.Find(GameSession.Panel + "HallUI/ShowToEquip/property") != null);
+                Assert.True(Host.Find(GameSession.Panel + "HallUI/ShowToEquip/Toggle/skillthree") != null);
+                game.Click("HallUI/ShowToEquip/Toggle/skillone");
+                Assert.Equal("Lv.1", game.Label("HallUI/ShowToEquip/StrengthSkill/Showskilldescribed/currentlvtonextlv/currentlv"));
+                Assert.Equal("过路费减免2%", game.Label("HallUI/ShowToEquip/StrengthSkill/Showskilldescribed/currentlvtonextlv/currentlvproperty"));
+                Assert.Null(Host.Find(GameSession.Panel + "HallUI/ShowToEquip/property"));
+                game.Click("HallUI/ShowToEquip/Toggle/skillthree");
+                Assert.Equal("好牌概率提升2%", game.Label("HallUI/ShowToEquip/StrengthSkill/Showskilldescribed/currentlvtonextlv/currentlvproperty"));
 
-            // Right from the last wraps to the first; left from the first to the last, back on the property page.
-            game.Click("HallUI/ShowToEquip/Right");
-            Assert.Equal("Lv.1", game.Label("HallUI/ShowToEquip/LV"));
-            Assert.True(Host.Find(GameSession.Panel + "HallUI/ShowToEquip/property") != null);
-            Assert.Null(Host.Find(GameSession.Panel + "HallUI/ShowToEquip/Toggle/skilltwo"));
-            game.Click("HallUI/ShowToEquip/Right");
-            Assert.Equal("逃脱大师", game.Label("HallUI/ShowToEquip/name"));
-            game.Click("HallUI/ShowToEquip/Left");
-            Assert.Equal("Lv.1", game.Label("HallUI/ShowToEquip/LV"));
+                // Right from the last wraps to the first; left from the first to the last, back on the property page.
+                game.Click("HallUI/ShowToEquip/Right");
+                Assert.Equal("Lv.1", game.Label("HallUI/ShowToEquip/LV"));
+                Assert.True(Host.Find(GameSession.Panel + "HallUI/ShowToEquip/property") != null);
+                Assert.Null(Host.Find(GameSession.Panel + "HallUI/ShowToEquip/Toggle/skilltwo"));
+                game.Click("HallUI/ShowToEquip/Right");
+                Assert.Equal("逃脱大师", game.Label("HallUI/ShowToEquip/name"));
+                game.Click("HallUI/ShowToEquip/Left");
+                Assert.Equal("Lv.1", game.Label("HallUI/ShowToEquip/LV"));
 
-            game.Click("HallUI/ShowToEquip/Close");
-            game.Run(0.5f);
-            Assert.Null(Host.Find(GameSession.Panel + "HallUI/ShowToEquip"));
-            Assert.True(Host.Find(GameSession.Panel + "HallUI/Items") != null);
+                game.Click("HallUI/ShowToEquip/Close");
+                game.Run(0.5f);
+                Assert.Null(Host.Find(GameSession.Panel + "HallUI/ShowToEquip"));
+                Assert.True(Host.Find(GameSession.Panel + "HallUI/Items") != null);
+            }
+            finally
+            {
+                // The cards as they were, on the server and, signed in again, on the client.
+                lock (TestServers.Host.Sync)
+                {
+                    Me.Cards.Remove(three);
+                    Me.Cards.Remove(one);
+                    foreach (Item c in worn) c.is_equipon = 1;
+                }
+                SignInAgain();
+                BackInTheHall();
+            }
         }
 
         string Hint { get { return MonoSingleton<HintManager>.Instance.GetHintStr(); } }
