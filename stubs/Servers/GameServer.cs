@@ -135,13 +135,22 @@ namespace Servers
                 resp.game_ip = ServerHost.Address;
                 resp.game_port = (uint)_host.GamePort;
             }
+            List<Item> expired = RunOut(a);
             FillPlayer(a, resp);
-            c.Send(MessageIDManager.EnterPlatResponseID, resp);
+            // the cards come first: the hall the enter response opens shows the equipped ones
             if (a.Created)
             {
                 SendItemInfo(a);
+            }
+            c.Send(MessageIDManager.EnterPlatResponseID, resp);
+            if (a.Created)
+            {
                 SendUnclaimed(a);
                 StartHeartbeat(c);
+                if (expired.Count > 0)
+                {
+                    SendEquipDue(a, expired);
+                }
             }
         }
 
