@@ -7,7 +7,7 @@ namespace Game.Tests
     {
         readonly GameSession game;
 
-        public BootTests(GameSession game) { this.game = game; }
+        public BootTests(GameSession game) { this.game = game; game.BackToHall(); }
 
         [Fact]
         public void BootGoesFromThePlatformStateToThePlayTimeReminderAndOnToTheHall()

@@ -41,6 +41,8 @@ namespace Game.Tests
         /// <summary>What the first frame showed: the state and whether HealthyUI was open.</summary>
         public readonly string FirstState;
         public readonly bool HealthyOpenAtStart;
+        /// <summary>The screens open in the bare hall (the hall, the top bar and the hall's model).</summary>
+        readonly string[] _hallScreens;
 
         public GameSession()
         {
@@ -60,10 +62,71 @@ namespace Game.Tests
             // picture notice opened at start (its close button shows 2 s after the picture): a user
             // closes both before anything else, so the tests start from the bare hall.
             RunUntil(() => IsOpen("NoticeUI"), 10);
-            Click("NoticeUI/CloseButton");
-            RunUntil(() => !IsOpen("PictureNoticeUI") || UnityEngine.Host.Find(Panel + "PictureNoticeUI/Close").activeSelf, 10);
-            Click("PictureNoticeUI/Close");
+            CloseNotices();
+            _hallScreens = Singleton<UISystem>.Instance.OpeningUI.ToArray();
+        }
+
+        /// <summary>
+        /// Closes the notices the hall shows on entry, as a user does: the system notice, the box that
+        /// tells the day's sign-in award (shown when the notice closes on the day's first entry), and the
+        /// picture notice of the start.
+        /// </summary>
+        void CloseNotices()
+        {
+            if (IsOpen("NoticeUI"))
+            {
+                Click("NoticeUI/CloseButton");
+                Run(0.5f);
+                if (IsOpen("MessageBoxUI")) Click("MessageBoxUI/ConfirmBtn");
+            }
+            if (IsOpen("PictureNoticeUI"))
+            {
+                RunUntil(() => UnityEngine.Host.Find(Panel + "PictureNoticeUI/Close").activeSelf, 10);
+                Click("PictureNoticeUI/Close");
+            }
             Run(0.5f);
+        }
+
+        /// <summary>Whether the game shows the bare hall: the hall state with only the hall's own screens open.</summary>
+        public bool InHall
+        {
+            get
+            {
+                return State == "HallState" && Singleton<UISystem>.Instance.OpeningUI.Count == _hallScreens.Length
+                    && _hallScreens.All(IsOpen);
+            }
+        }
+
+        /// <summary>
+        /// Brings the game back to the bare hall when an earlier test left it elsewhere (a test that fails
+        /// midway leaves its screen open), as a user would: the settings' log-out, confirmed, and signing in
+        /// again from the logo screen; a dropped connection is first brought back by the off-net box's retry.
+        /// Does nothing when the game is already in the bare hall. Each test class's constructor calls it.
+        /// </summary>
+        public void BackToHall()
+        {
+            if (InHall) return;
+            if (IsOpen("MessageBoxUI") && Label("MessageBoxUI/Info") == "建议确认网络\n正常后重试")
+            {
+                Click("MessageBoxUI/ConfirmBtn");
+                RunUntil(() => State == "HallState" && IsOpen("HallUI") && !IsOpen("MessageBoxUI"), 30);
+                Run(1);
+                if (InHall) return;
+            }
+            // the settings as the hall's button opens them, over whatever screen is open
+            if (!IsOpen("SystemSettingsUI") && !Click("HallUI/Set")) Singleton<UISystem>.Instance.ShowGameUI("SystemSettingsUI");
+            Run(0.5f);
+            Click("SystemSettingsUI/ChangeAccount");
+            Run(0.5f);
+            Click("MessageBoxUI/ConfirmBtn");
+            if (!RunUntil(() => State == "LogoState" && IsOpen("LogoUI"), 15))
+                throw new InvalidOperationException("log-out did not reach the logo screen:\n" + Player.Screen());
+            RunUntil(() => UnityEngine.Host.Find(Panel + "LogoUI/Label") != null, 10);
+            Click("LogoUI/EnterBox");
+            RunUntil(() => State == "HallState" && IsOpen("HallUI"), 30);
+            Run(1);
+            CloseNotices();
+            if (!InHall) throw new InvalidOperationException("signing in again did not reach the bare hall:\n" + Player.Screen());
         }
 
         /// <summary>Runs frames until done holds, for at most this much real time (replies take real time).</summary>

@@ -14,7 +14,7 @@ namespace Game.Tests
         const int Welcome = (int)telnorix.proto.msg.GuideType.GT_WELCOME;
         readonly GameSession game;
 
-        public GuideTests(GameSession game) { this.game = game; }
+        public GuideTests(GameSession game) { this.game = game; game.BackToHall(); }
 
         Account Me { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
 

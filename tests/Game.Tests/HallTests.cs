@@ -15,7 +15,7 @@ namespace Game.Tests
         const string Hint = "HintUI/GameHint/HintObjItem(Clone)/mText";
         readonly GameSession game;
 
-        public HallTests(GameSession game) { this.game = game; }
+        public HallTests(GameSession game) { this.game = game; game.BackToHall(); }
 
         Account Me { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
 

@@ -14,7 +14,7 @@ namespace Game.Tests
         const string Box = "NewEmailUI/TaskAndMail/";
         readonly GameSession game;
 
-        public MailTests(GameSession game) { this.game = game; }
+        public MailTests(GameSession game) { this.game = game; game.BackToHall(); }
 
         Account Me { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
 

@@ -12,7 +12,7 @@ namespace Game.Tests
     {
         readonly GameSession game;
 
-        public NetworkTests(GameSession game) { this.game = game; }
+        public NetworkTests(GameSession game) { this.game = game; game.BackToHall(); }
 
         [Fact]
         public void AMessageSplitOverSeveralReadsArrivesWholeAtItsRegisteredHandler()

@@ -14,7 +14,7 @@ namespace Game.Tests
         const string Bag = Root + "AllItems/UIStrech/Girl/";
         readonly GameSession game;
 
-        public PropTests(GameSession game) { this.game = game; }
+        public PropTests(GameSession game) { this.game = game; game.BackToHall(); }
 
         Account Server { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
 

@@ -12,7 +12,7 @@ namespace Game.Tests
         const string Pve = "PVEUI/";
         readonly GameSession game;
 
-        public PveTests(GameSession game) { this.game = game; }
+        public PveTests(GameSession game) { this.game = game; game.BackToHall(); }
 
         Account Me { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
 

@@ -11,7 +11,7 @@ namespace Game.Tests
         const string Seats = "RoomUI/Roles/Role";
         readonly GameSession game;
 
-        public RoomTests(GameSession game) { this.game = game; }
+        public RoomTests(GameSession game) { this.game = game; game.BackToHall(); }
 
         Account Me { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
 

@@ -232,7 +232,7 @@ namespace Game.Tests
     {
         readonly GameSession game;
 
-        public SessionTests(GameSession game) { this.game = game; }
+        public SessionTests(GameSession game) { this.game = game; game.BackToHall(); }
 
         Account Me { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
 

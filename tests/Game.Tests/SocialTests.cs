@@ -16,7 +16,7 @@ namespace Game.Tests
         const string MyGrid = Friends + "Items/FriendItem/Stretch/Girl";
         readonly GameSession game;
 
-        public SocialTests(GameSession game) { this.game = game; }
+        public SocialTests(GameSession game) { this.game = game; game.BackToHall(); }
 
         static ServerHost Host { get { return TestServers.Host; } }
 

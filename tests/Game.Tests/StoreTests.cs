@@ -11,7 +11,7 @@ namespace Game.Tests
     {
         readonly GameSession game;
 
-        public StoreTests(GameSession game) { this.game = game; }
+        public StoreTests(GameSession game) { this.game = game; game.BackToHall(); }
 
         Account Me { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
 
@@ -288,7 +288,8 @@ namespace Game.Tests
             game.Click("FashionUI/FashionUIPage/Closet/Toggle/Clothing");
             RunUntil(() => fashion.MyClothingAvatar.Count > 1);
             List<ShopAvatar> shelf = fashion.MyClothingAvatar;
-            int other = shelf.FindIndex(1, a => a.Part == shelf[0].Part);
+            // the shelf also sells what the character was made with: the item bought is one not yet held
+            int other = shelf.FindIndex(1, a => a.Part == shelf[0].Part && !me.Wardrobe.Exists(i => i.id == a.AvatarID));
             Assert.True(other > 0);
 
             // trying on a second item of the same part replaces the first in the list and the totals

@@ -15,7 +15,7 @@ namespace Game.Tests
         const string Quick = "HallUI/Showcase/Button/TaskQuick/";
         readonly GameSession game;
 
-        public TaskTests(GameSession game) { this.game = game; }
+        public TaskTests(GameSession game) { this.game = game; game.BackToHall(); }
 
         Account Me { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
 
@@ -160,13 +160,10 @@ namespace Game.Tests
         [Fact]
         public void TheSystemNoticeShowsTheNoticeEntriesAndClosingItTellsTheSignInAward()
         {
-            // shown once after the hall's first entry (the servers answer the guide list, then tell the sign-in)
-            game.RunUntil(() => game.IsOpen("NoticeUI"), 5);
-            game.Run(1);
-            if (!game.IsOpen("NoticeUI"))
-            {
-                Singleton<TaskAndMailMoudle>.Instance.ShowSystemNotice();
-            }
+            // shown once after the hall's first entry (the servers answer the guide list, then tell the sign-in);
+            // the session closed that one, so it is shown again as the hall shows it
+            Singleton<TaskAndMailMoudle>.Instance.ShowSystemNotice();
+            game.Run(0.5f);
             UpdateNoticeFileData notice = MonoSingleton<UpLoadNoticeFileManager>.Instance.ClintFileList.Values.First(n => n.Type == 1);
             Assert.Equal(notice.Tittle, game.Label("NoticeUI/TittleLabel"));
             Assert.Equal(notice.Description.Replace("@", "\n"), game.Label("NoticeUI/NoticeView/ContentText"));
