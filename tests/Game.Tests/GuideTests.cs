@@ -79,6 +79,9 @@ namespace Game.Tests
             {
                 lock (TestServers.Host.Sync) Me.GuideSchedule[Welcome] = server;
                 Singleton<MainPlayer>.Instance.Guide_schedule[Welcome] = client;
+                // the last step's shade stays over the hall until the tutorial is played (which ends only
+                // at the tutorial's end): log out and sign in again to the bare hall
+                game.BackToHall();
             }
         }
     }
