@@ -24,6 +24,9 @@ namespace Servers
         public bool Loaded;
         public bool Bankrupt;
         public bool Left;
+        /// <summary>Auto-play on: the server plays the seat as it plays an empty one.</summary>
+        public bool Auto;
+        public bool Jailed;
     }
 
     public sealed class LandOwner
@@ -50,6 +53,11 @@ namespace Servers
         public string Waiting = string.Empty;
         /// <summary>Bumped at every step so that a timer of an earlier step does nothing.</summary>
         public int Step;
+        /// <summary>A payment the active seat is short of cash for: to whom, how much, why, and what follows it.</summary>
+        public Seat DueTo;
+        public int Due;
+        public NotifyPlayerMoneyChange.ChangeReason DueReason;
+        public Action DueThen;
 
         public List<Account> Humans()
         {
@@ -100,6 +108,9 @@ namespace Servers
             Handlers.On<PlayerFinishTurn>(MessageIDManager.PlayerFinishTurnID, (c, m) => { Match g = Me(c).Match; if (g != null && g.Active == g.SeatOf(Me(c).Id) && g.Waiting == "act") EndTurn(g); });
             Handlers.On<PlayerSetAuto>(MessageIDManager.PlayerSetAutoID, OnSetAuto);
             Handlers.On<PlayerLeaveGame>(MessageIDManager.PlayerLeaveGameID, OnLeaveGame);
+            Handlers.On<PlayerJailBreakOpt>(MessageIDManager.PlayerJailBreakOptID, OnJailBreakOpt);
+            Handlers.On<PlayerStepsToCashStrapped>(MessageIDManager.PlayerStepsToCashStrappedID, OnCashStrapped);
+            Handlers.On<PlayerSellLands>(MessageIDManager.PlayerSellLandsID, OnSellLands);
             Handlers.On<PlayerLeaveGameDeductReq>(MessageIDManager.PlayerLeaveGameDeductReqID, (c, m) => c.Send(MessageIDManager.PlayerLeaveGameDeductRespID, new PlayerLeaveGameDeductResp()));
         }
 
@@ -118,7 +129,7 @@ namespace Servers
         private void After(Match g, double seconds, Action action)
         {
             int step = g.Step;
-            _host.Later(seconds, () => { if (!g.Over && g.Step == step) action(); });
+            _host.Later(seconds * _host.MatchWaitScale, () => { if (!g.Over && g.Step == step) action(); });
         }
 
         #region start
@@ -367,7 +378,23 @@ namespace Servers
             n.remain_time = (uint)((g.MaxBout - g.Bout + 1) * 60);
             n.type = NotifyStartTurn.StartTurnType.NORMAL;
             ToAll(g, MessageIDManager.NotifyStartTurnID, n);
-            if (s.A.Bot || s.Left)
+            if (s.Jailed)
+            {
+                g.Waiting = "jail";
+                if (Served(s))
+                {
+                    After(g, 2, () => JailBreak(g, JailBreakType.JB_ROLL));
+                    return;
+                }
+                PromptPlayerOpt p = new PromptPlayerOpt();
+                p.opt = PromptPlayerOpt.PromptOpt.CHOOSE_JAIL_BREAK;
+                p.player_id = s.A.Id;
+                p.land_id = s.Pos;
+                p.discount = 10000;
+                ToAll(g, MessageIDManager.PrompPlayerOptID, p);
+                return;
+            }
+            if (Served(s))
             {
                 After(g, 2, () => Roll(g));
             }
@@ -380,6 +407,12 @@ namespace Servers
             g.Step++;
             int d1 = gm1 > 0 ? gm1 : _accounts.Rng.Next(1, 7);
             int d2 = gm2 > 0 ? gm2 : _accounts.Rng.Next(1, 7);
+            Move(g, s, d1, d2, SyncPlayerRollResult.RollResultType.NORMAL_ROLL);
+        }
+
+        /// <summary>The seat goes the dice's sum on (as told by the roll of the given kind) and the server waits for its arrival.</summary>
+        private void Move(Match g, Seat s, int d1, int d2, SyncPlayerRollResult.RollResultType type)
+        {
             int index = g.Board.Lands.FindIndex(l => l.Id == s.Pos);
             bool passedStart = false;
             for (int i = 0; i < d1 + d2; i++)
@@ -405,10 +438,10 @@ namespace Servers
             roll.player_id = s.A.Id;
             roll.roll_value1 = d1;
             roll.roll_value2 = d2;
-            roll.type = SyncPlayerRollResult.RollResultType.NORMAL_ROLL;
+            roll.type = type;
             ToAll(g, MessageIDManager.SyncPlayerRollResultID, roll);
             g.Waiting = "move";
-            if (s.A.Bot || s.Left)
+            if (Served(s))
             {
                 // nobody reports this seat's arrival unless the client plays stand-alone; allow the walk's time
                 After(g, 3 + 0.4 * (d1 + d2), () => Arrive(g));
@@ -438,7 +471,7 @@ namespace Servers
                 if (owner != null && owner.Owner != s)
                 {
                     int toll = land.Toll[Math.Min(4, owner.Levels.Max())];
-                    Pay(g, s, owner.Owner, toll, NotifyPlayerMoneyChange.ChangeReason.PAY_TOLL);
+                    Pay(g, s, owner.Owner, toll, NotifyPlayerMoneyChange.ChangeReason.PAY_TOLL, () => OfferPreempt(g, s, land, owner));
                     return;
                 }
                 List<int> levels = new List<int>();
@@ -463,7 +496,7 @@ namespace Servers
                     After(g, Pause, () => EndTurn(g));
                     return;
                 }
-                if (s.A.Bot || s.Left)
+                if (Served(s))
                 {
                     After(g, Pause, () => Buy(g, s, land, new List<int> { levels[0] }));
                     return;
@@ -480,7 +513,7 @@ namespace Servers
             if (land.Type == 4)
             {
                 int tax = land.Toll[0] > 0 ? land.Toll[0] : land.Price[0];
-                if (s.A.Bot || s.Left)
+                if (Served(s))
                 {
                     Pay(g, s, null, tax, NotifyPlayerMoneyChange.ChangeReason.PAY_TAX);
                     return;
@@ -495,13 +528,149 @@ namespace Servers
                 ToAll(g, MessageIDManager.PrompPlayerOptID, p);
                 return;
             }
+            if (land.Type == 6)
+            {
+                // the prison: held until a later turn breaks out; the client ends this turn after its tip
+                s.Jailed = true;
+                if (Served(s))
+                {
+                    After(g, Pause, () => EndTurn(g));
+                    return;
+                }
+                PromptPlayerOpt p = new PromptPlayerOpt();
+                p.opt = PromptPlayerOpt.PromptOpt.ENTER_PRISON;
+                p.player_id = s.A.Id;
+                p.land_id = land.Id;
+                p.discount = 10000;
+                ToAll(g, MessageIDManager.PrompPlayerOptID, p);
+                return;
+            }
             After(g, Pause, () => EndTurn(g));
+        }
+
+        private bool Served(Seat s)
+        {
+            return s.A.Bot || s.Left || s.Auto;
+        }
+
+        /// <summary>What the buildings of a land cost at the map's prices.</summary>
+        private static int Asset(Match g, int landId, LandOwner owner)
+        {
+            int sum = 0;
+            foreach (int lv in owner.Levels) sum += g.LandAt(landId).Price[Math.Min(4, lv)];
+            return sum;
+        }
+
+        /// <summary>After a toll, a player who can afford it is offered the owner's city (not a landmark) at twice what its buildings cost.</summary>
+        private void OfferPreempt(Match g, Seat s, Land land, LandOwner owner)
+        {
+            int price = 2 * Asset(g, land.Id, owner);
+            if (s.Bankrupt || Served(s) || land.Type != 2 || owner.Levels.Contains(4) || owner.Owner == s || price > s.Cash)
+            {
+                EndTurn(g);
+                return;
+            }
+            g.Step++;
+            PromptPlayerOpt p = new PromptPlayerOpt();
+            p.opt = PromptPlayerOpt.PromptOpt.PREEMPT_LAND;
+            p.player_id = s.A.Id;
+            p.land_id = land.Id;
+            p.list_cash = price;
+            p.strike_cash = price;
+            p.discount = 10000;
+            ToAll(g, MessageIDManager.PrompPlayerOptID, p);
+        }
+
+        /// <summary>The active seat takes the city it stands on from its owner, paying the owner the price it was offered.</summary>
+        private void Preempt(Match g, Seat s, Land land)
+        {
+            LandOwner owner;
+            if (!g.Lands.TryGetValue(land.Id, out owner) || owner.Owner == s) return;
+            g.Step++;
+            int price = 2 * Asset(g, land.Id, owner);
+            if (price > s.Cash)
+            {
+                NotifyShowTips tip = new NotifyShowTips();
+                tip.tips = NotifyShowTips.ShowTips.LACK_OF_CASH;
+                tip.player_id = s.A.Id;
+                ToAll(g, MessageIDManager.NotifyShowTipsID, tip);
+                After(g, Pause, () => EndTurn(g));
+                return;
+            }
+            Seat before = owner.Owner;
+            s.Cash -= price;
+            before.Cash += price;
+            owner.Owner = s;
+            SyncLandsState sync = new SyncLandsState();
+            SyncLandsState.UpdateLand u = new SyncLandsState.UpdateLand();
+            u.id = land.Id;
+            u.state = SyncLandsState.UpdateLand.LandState.PREEMPT;
+            u.owner = s.A.Id;
+            u.coefficient = 1;
+            u.level.AddRange(owner.Levels);
+            sync.lands.Add(u);
+            ToAll(g, MessageIDManager.SyncLandStateID, sync);
+            Money(g, s, before, price, NotifyPlayerMoneyChange.ChangeReason.BUY_LAND);
+            // the client reports the end of the takeover display (PlayerDisplayEnd PREEMPT)
+            After(g, Pause + 5, () => EndTurn(g));
+        }
+
+        /// <summary>A held seat breaks out: by the prison's price (a tenth of the starting cash, as the client shows it) or by a roll that must be a double.</summary>
+        private void JailBreak(Match g, JailBreakType opt)
+        {
+            Seat s = g.Active;
+            int price = g.InitCash / 10;
+            if (opt == JailBreakType.JB_CARD || (opt == JailBreakType.JB_CASH && s.Cash < price)) return;
+            g.Step++;
+            int d1 = _accounts.Rng.Next(1, 7);
+            int d2 = _accounts.Rng.Next(1, 7);
+            if (opt == JailBreakType.JB_CASH)
+            {
+                s.Cash -= price;
+                Money(g, s, null, price, NotifyPlayerMoneyChange.ChangeReason.JAIL_BREAK);
+            }
+            else if (d1 != d2)
+            {
+                SyncPlayerRollResult roll = new SyncPlayerRollResult();
+                roll.player_id = s.A.Id;
+                roll.roll_value1 = d1;
+                roll.roll_value2 = d2;
+                roll.type = SyncPlayerRollResult.RollResultType.JAIL_ROLL;
+                ToAll(g, MessageIDManager.SyncPlayerRollResultID, roll);
+                NotifyShowTips tip = new NotifyShowTips();
+                tip.tips = NotifyShowTips.ShowTips.JAIL_BREAK_FAIL;
+                tip.player_id = s.A.Id;
+                ToAll(g, MessageIDManager.NotifyShowTipsID, tip);
+                // the client ends the turn after its tip
+                g.Waiting = "act";
+                if (Served(s)) After(g, Pause, () => EndTurn(g));
+                return;
+            }
+            s.Jailed = false;
+            Move(g, s, d1, d2, opt == JailBreakType.JB_CASH ? SyncPlayerRollResult.RollResultType.JAIL_MONEY : SyncPlayerRollResult.RollResultType.JAIL_ROLL);
+            NotifyPlayerJailBreak b = new NotifyPlayerJailBreak();
+            b.player_id = s.A.Id;
+            b.opt = opt;
+            ToAll(g, MessageIDManager.NotifyPlayerJailBreakID, b);
+        }
+
+        private void OnJailBreakOpt(Connection c, PlayerJailBreakOpt req)
+        {
+            Match g = Me(c).Match;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "jail") return;
+            JailBreak(g, req.opt);
         }
 
         private void OnOperateLand(Connection c, PlayerOperateLand req)
         {
             Match g = Me(c).Match;
-            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "act" || req.type != LandOptType.BUY) return;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "act") return;
+            if (req.type == LandOptType.PREEMPT && g.LandAt(req.land_id) != null && req.land_id == g.Active.Pos)
+            {
+                Preempt(g, g.Active, g.LandAt(req.land_id));
+                return;
+            }
+            if (req.type != LandOptType.BUY) return;
             Land land = g.LandAt(req.land_id);
             List<int> levels = new List<int>(req.land_level);
             if (land != null && land.Type == 3 && levels.Count == 0) levels.Add(0);
@@ -550,30 +719,122 @@ namespace Servers
         private void OnDisplayEnd(Connection c, PlayerDisplayEnd req)
         {
             Match g = Me(c).Match;
-            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "act" || req.type != PlayerDisplayEnd.DisplayType.TAX) return;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "act") return;
+            if (req.type == PlayerDisplayEnd.DisplayType.PREEMPT) EndTurn(g);
+            if (req.type != PlayerDisplayEnd.DisplayType.TAX) return;
             Land land = g.LandAt(g.Active.Pos);
             Pay(g, g.Active, null, land.Toll[0] > 0 ? land.Toll[0] : land.Price[0], NotifyPlayerMoneyChange.ChangeReason.PAY_TAX);
         }
 
-        /// <summary>A seat pays another seat (or the bank); one who cannot pay in full pays what is left and goes bankrupt.</summary>
-        private void Pay(Match g, Seat payer, Seat payee, int amount, NotifyPlayerMoneyChange.ChangeReason reason)
+        /// <summary>A seat pays another seat (or the bank), then the turn goes on (by default it ends). A player short of cash is asked
+        /// to sell lands or go bankrupt; a seat the server plays pays what is left and goes bankrupt.</summary>
+        private void Pay(Match g, Seat payer, Seat payee, int amount, NotifyPlayerMoneyChange.ChangeReason reason, Action then = null)
         {
             g.Step++;
+            if (then == null) then = () => EndTurn(g);
+            if (amount > payer.Cash && !Served(payer))
+            {
+                g.DueTo = payee;
+                g.Due = amount;
+                g.DueReason = reason;
+                g.DueThen = then;
+                PromptPlayerOpt p = new PromptPlayerOpt();
+                p.opt = PromptPlayerOpt.PromptOpt.CASH_STRAPPED;
+                p.player_id = payer.A.Id;
+                p.land_id = payer.Pos;
+                p.list_cash = amount;
+                p.strike_cash = amount;
+                p.discount = 10000;
+                // no bank lends here
+                p.loan_type = LoanType.CANNOT_LOAN;
+                p.double_loan_type = LoanType.CANNOT_LOAN;
+                g.Waiting = "cash";
+                ToAll(g, MessageIDManager.PrompPlayerOptID, p);
+                return;
+            }
             int paid = Math.Min(amount, payer.Cash);
             payer.Cash -= paid;
             if (payee != null) payee.Cash += paid;
             Money(g, payer, payee, paid, reason);
             if (paid < amount)
             {
-                payer.Bankrupt = true;
-                List<int> sold = new List<int>();
-                foreach (KeyValuePair<int, LandOwner> e in g.Lands) if (e.Value.Owner == payer) sold.Add(e.Key);
-                foreach (int id in sold) g.Lands.Remove(id);
-                NotifyPlayerBankrupt b = new NotifyPlayerBankrupt();
-                b.player_id = payer.A.Id;
-                ToAll(g, MessageIDManager.NotifyPlayerBankruptID, b);
+                Bankrupt(g, payer);
+                After(g, Pause + 1, () => EndTurn(g));
+                return;
             }
-            After(g, Pause + 1, () => EndTurn(g));
+            After(g, Pause + 1, then);
+        }
+
+        private void Bankrupt(Match g, Seat s)
+        {
+            s.Bankrupt = true;
+            List<int> sold = new List<int>();
+            foreach (KeyValuePair<int, LandOwner> e in g.Lands) if (e.Value.Owner == s) sold.Add(e.Key);
+            foreach (int id in sold) g.Lands.Remove(id);
+            NotifyPlayerBankrupt b = new NotifyPlayerBankrupt();
+            b.player_id = s.A.Id;
+            ToAll(g, MessageIDManager.NotifyPlayerBankruptID, b);
+        }
+
+        /// <summary>The step a player short of cash takes: sell lands (the client picks them), go bankrupt, or back to the choice.</summary>
+        private void OnCashStrapped(Connection c, PlayerStepsToCashStrapped req)
+        {
+            Match g = Me(c).Match;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "cash") return;
+            Seat s = g.Active;
+            if (req.step == StepsToCashStrapped.REQUEST_BANKRUPT)
+            {
+                g.Waiting = "act";
+                g.Step++;
+                int paid = s.Cash;
+                s.Cash = 0;
+                if (g.DueTo != null) g.DueTo.Cash += paid;
+                Money(g, s, g.DueTo, paid, g.DueReason);
+                Bankrupt(g, s);
+                After(g, Pause + 1, () => EndTurn(g));
+                return;
+            }
+            if (req.step == StepsToCashStrapped.REQUEST_SELL_LAND)
+            {
+                SyncPlayerStepsToCashStrapped sync = new SyncPlayerStepsToCashStrapped();
+                sync.player_id = s.A.Id;
+                sync.lack_cash = g.Due - s.Cash;
+                sync.step = req.step;
+                ToAll(g, MessageIDManager.SyncPlayerStepsToCashStrappedID, sync);
+                return;
+            }
+            if (req.step == StepsToCashStrapped.REQUEST_CANCEL)
+            {
+                g.Waiting = "act";
+                Pay(g, s, g.DueTo, g.Due, g.DueReason, g.DueThen);
+            }
+        }
+
+        /// <summary>The lands a player short of cash sells go back to the bank for what their buildings cost; then the payment is made.</summary>
+        private void OnSellLands(Connection c, PlayerSellLands req)
+        {
+            Match g = Me(c).Match;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "cash") return;
+            Seat s = g.Active;
+            SyncLandsState sync = new SyncLandsState();
+            int value = 0;
+            foreach (int id in req.sell_lands)
+            {
+                LandOwner owner;
+                if (!g.Lands.TryGetValue(id, out owner) || owner.Owner != s) continue;
+                value += Asset(g, id, owner);
+                g.Lands.Remove(id);
+                SyncLandsState.UpdateLand u = new SyncLandsState.UpdateLand();
+                u.id = id;
+                u.state = SyncLandsState.UpdateLand.LandState.SOLD;
+                u.owner = s.A.Id;
+                sync.lands.Add(u);
+            }
+            s.Cash += value;
+            ToAll(g, MessageIDManager.SyncLandStateID, sync);
+            Money(g, null, s, value, NotifyPlayerMoneyChange.ChangeReason.SELL_LAND);
+            g.Waiting = "act";
+            Pay(g, s, g.DueTo, g.Due, g.DueReason, g.DueThen);
         }
 
         private void Money(Match g, Seat payer, Seat payee, int amount, NotifyPlayerMoneyChange.ChangeReason reason)
@@ -692,6 +953,20 @@ namespace Servers
             sync.player_id = Me(c).Id;
             sync.type = req.type;
             ToAll(g, MessageIDManager.SyncPlayerSetAutoId, sync);
+            Seat s = g.SeatOf(Me(c).Id);
+            s.Auto = req.type == PlayerSetAutoType.ENABLE_AUTO;
+            // a seat set to auto on its turn is played on from where it stands
+            if (s.Auto && g.Active == s) Resume(g);
+        }
+
+        /// <summary>The server takes over the active seat where it stands.</summary>
+        private void Resume(Match g)
+        {
+            if (g.Waiting == "roll") Roll(g);
+            else if (g.Waiting == "jail") JailBreak(g, JailBreakType.JB_ROLL);
+            else if (g.Waiting == "act") EndTurn(g);
+            else if (g.Waiting == "cash") { g.Waiting = "act"; Pay(g, g.Active, g.DueTo, g.Due, g.DueReason, g.DueThen); }
+            else if (g.Waiting == "move") After(g, 1, () => Arrive(g));
         }
 
         /// <summary>A player who leaves keeps the seat, which the server then plays.</summary>
@@ -703,12 +978,7 @@ namespace Servers
             Seat s = g.SeatOf(a.Id);
             s.Left = true;
             a.Match = null;
-            if (g.Active == s)
-            {
-                if (g.Waiting == "roll") Roll(g);
-                else if (g.Waiting == "act") EndTurn(g);
-                else if (g.Waiting == "move") After(g, 1, () => Arrive(g));
-            }
+            if (g.Active == s) Resume(g);
             if (g.Seats.TrueForAll(o => o.A.Bot || o.Left))
             {
                 g.Over = true;
