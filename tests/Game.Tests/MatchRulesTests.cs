@@ -109,7 +109,7 @@ namespace Game.Tests
             panel.transform.FindChild("Input1/Label").GetComponent<UILabel>().text = Math.Min(6, steps - 1).ToString();
             panel.transform.FindChild("Input2/Label").GetComponent<UILabel>().text = (steps - Math.Min(6, steps - 1)).ToString();
             Assert.True(game.Click("GameUI/RollButton/ensure"));
-            Assert.True(WaitFor(() => MySeat.Pos == target.Id && (MyMatch.Active != MySeat || MyMatch.Waiting == "act"), 20));
+            Assert.True(WaitFor(() => MySeat.Pos == target.Id && (MyMatch.Active != MySeat || MyMatch.Waiting != "move"), 20));
         }
 
         /// <summary>Closes whatever the landing of a random roll opened, by its cancel (or confirm) button.</summary>
@@ -120,6 +120,7 @@ namespace Game.Tests
             else if (Active("GameUI/ParkTips/OccupyPark")) game.Click("GameUI/ParkTips/OccupyPark/Cancel");
             else if (Active("GameUI/CityTips/OccupyBuild")) game.Click("GameUI/CityTips/OccupyBuild/Cancel");
             else if (Active("GameUI/CityTips/LandMark")) game.Click("GameUI/CityTips/LandMark/Cancel");
+            else if (Active("GameUI/CityTips/ForceOccupy")) game.Click("GameUI/CityTips/ForceOccupy/Cancel");
         }
 
         /// <summary>The client's cash of this player matches the server's.</summary>
@@ -134,10 +135,10 @@ namespace Game.Tests
             return MyMatch.Board.Lands.FirstOrDefault(l => Steps(MySeat.Pos, l.Id) >= 2 && Steps(MySeat.Pos, l.Id) <= 12 && which(l));
         }
 
-        /// <summary>A cell that offers nothing (chance, olympics, airport, mini-game).</summary>
+        /// <summary>A cell that offers nothing here (chance, olympics, mini-game; the airport keeps the client from rolling the next turn).</summary>
         bool Quiet(Land l)
         {
-            return l.Type == 5 || l.Type == 7 || l.Type == 8 || l.Type == 9;
+            return l.Type == 7 || l.Type == 8 || l.Type == 9;
         }
 
         bool BotCity(Land l)
@@ -150,7 +151,15 @@ namespace Game.Tests
         {
             for (int turn = 0; turn < 12; turn++)
             {
-                Assert.True(WaitFor(MyTurnToRoll, 40));
+                Assert.True(WaitFor(() => MyTurnToRoll() || Active("GameUI/PrisonTips/PrisonControl"), 40), MyMatch == null ? "no match" : (MyMatch.Active == MySeat) + " " + MyMatch.Waiting + " pos " + MySeat.Pos + " type " + MyMatch.LandAt(MySeat.Pos).Type + " over " + MyMatch.Over + " jailed " + MySeat.Jailed + " " + string.Join(",", game.Player.Labels().Where(l => l.Key.Contains("GameUI/") && !l.Key.Contains("PlayerMsg")).Select(l => l.Key.Substring(GameSession.Panel.Length))) + string.Join(";", Host.Exceptions.Select(e => e.Message)));
+                if (Active("GameUI/PrisonTips/PrisonControl"))
+                {
+                    // back in prison by a random roll: out the same way
+                    game.Click("GameUI/PrisonTips/PrisonControl/EscapeByMoney");
+                    Assert.True(WaitFor(() => !MySeat.Jailed && MyMatch.Waiting != "move", 20));
+                    Dismiss();
+                    continue;
+                }
                 Land city = Reachable(BotCity);
                 if (city != null) return city;
                 RollTo(Reachable(Quiet));
@@ -247,29 +256,30 @@ namespace Game.Tests
                 Assert.True(WaitFor(() => MyMatch.Active != MySeat, 15));
                 Assert.False(Active("GameUI/CityTips/ForceOccupy"));
 
-                // job 101, 102: short of cash for a toll the shortage dialog opens; going bankrupt,
-                // the penalty is shown before leaving, and leaving brings the mode select back
+                // job 101: short of cash for a toll the shortage dialog opens; going bankrupt hands
+                // over what is left and gives up the lands; with one seat left the match ends with
+                // the result, and confirming it brings the mode select back
                 city = ToBotCityInReach();
                 Assert.NotNull(city);
+                Match match = MyMatch;
+                Seat mine = MySeat;
                 // the player has spent all but a little
-                MySeat.Cash = 1;
+                mine.Cash = 1;
                 RollTo(city);
                 Assert.True(WaitFor(() => Active("GameUI/BankruptTips/BankruptTips"), 15));
                 Assert.True(game.Click("GameUI/BankruptTips/BankruptTips/PC"));
-                Assert.True(WaitFor(() => MySeat.Bankrupt && me.GamePlayerData.IsBankrupt, 10));
-                Assert.DoesNotContain(MyMatch.Lands.Values, l => l.Owner == MySeat);
-                Assert.True(WaitFor(() => Active("GameUI/BankruptTips/BankruptQuitGame/Quit"), 10));
-                Assert.True(game.Click("GameUI/BankruptTips/BankruptQuitGame/Quit"));
-                Assert.True(WaitFor(() => Active("GameUI/BankruptQuitTips"), 5));
-                Match match = MyMatch;
-                Assert.True(game.Click("GameUI/BankruptQuitTips/Yes"));
-                Assert.True(WaitFor(() => game.State == "ChooseGameTypeState", 10), game.State);
-                Assert.Null(Me.Match);
-                Assert.True(match.SeatOf(Me.Id).Left);
+                Assert.True(WaitFor(() => mine.Bankrupt && me.GamePlayerData.IsBankrupt, 10));
+                Assert.DoesNotContain(match.Lands.Values, l => l.Owner == mine);
+                Assert.False(Active("GameUI/BankruptTips/BankruptTips"));
+                Assert.True(WaitFor(() => match.Over && Singleton<GameModule>.Instance.GGameRule.notifyGameResult != null, 20));
+                Assert.True(WaitFor(() => Active("GameUI/SettleMent/SettleMentSingle/Sure"), 10));
+                Assert.True(game.Click("GameUI/SettleMent/SettleMentSingle/Sure"));
+                if (WaitFor(() => Active("GameUI/SettleMent/PropStrength/Cancel"), 2)) game.Click("GameUI/SettleMent/PropStrength/Cancel");
+                Assert.True(WaitFor(() => game.State == "ChooseGameTypeState", 6), game.State);
                 Assert.True(game.Click("ChooseGameTypeUI/Back1"));
                 Assert.True(WaitFor(() => game.State == "HallState" && game.IsOpen("HallUI"), 5));
                 Assert.False(game.IsOpen("GameUI"));
-                Assert.DoesNotContain(Host.Exceptions, e => !e.ToString().Contains("AwardItem.OnDisable"));
+                Assert.True(!Host.Exceptions.Any(e => !e.ToString().Contains("AwardItem.OnDisable")), string.Join("\n", Host.Exceptions.Select(e => e.ToString())));
             }
             finally
             {
