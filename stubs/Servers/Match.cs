@@ -129,7 +129,7 @@ namespace Servers
         private void After(Match g, double seconds, Action action)
         {
             int step = g.Step;
-            _host.Later(seconds * _host.MatchWaitScale, () => { if (!g.Over && g.Step == step) action(); });
+            _host.Later(seconds, () => { if (!g.Over && g.Step == step) action(); });
         }
 
         #region start

@@ -21,8 +21,6 @@ namespace Servers
         public string Notice = string.Empty;
         /// <summary>Seconds between heartbeats on the platform connection; 0 sends none.</summary>
         public double HeartbeatSeconds = 5;
-        /// <summary>Scales the match's waits (between a seat's steps, for the walk of a pawn the server plays); tests shorten them.</summary>
-        public double MatchWaitScale = 1;
 
         private readonly Listener _login;
         private readonly Listener _plat;

@@ -17,7 +17,7 @@ namespace Game.Tests
     {
         readonly GameSession game;
 
-        public ProfileTests(GameSession game) { this.game = game; }
+        public ProfileTests(GameSession game) { this.game = game; game.BackToHall(); }
 
         Account Me { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
 
