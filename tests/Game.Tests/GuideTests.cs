@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using Servers;
 using UnityEngine;
@@ -89,38 +88,15 @@ namespace Game.Tests
     /// <summary>The tutorial board can only be left at its end, so it runs in a Player of its own.</summary>
     public class TutorialTests
     {
-        const string P = "UIsystem/Camera/Anchor/Panel/";
-
         [Fact]
         public void TheBasicTutorialFromTheSettingsOpensTheScriptedBoardAtItsFirstStep()
         {
-            ServerHost host = TestServers.Host;
             string account = "tutor" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string dataDir = Directory.CreateTempSubdirectory("player").FullName;
-            ProcessStartInfo info = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Player.dll"))
-            {
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                WorkingDirectory = dataDir,
-            };
-            info.Environment["GAME_ACCOUNT"] = account;
-            info.Environment["UNITY_PERSISTENT_DATA_PATH"] = dataDir;
-            info.Environment["http_proxy"] = "http://127.0.0.1:" + host.HttpPort;
             string script = "wait 7\nclick P/LogoUI/EnterBox\nwait 5\nclick P/LoginUI/ChooseModelUI/EnterGame\nwait 5\n" +
                 "click P/HallUI/Set\nwait 1\nclick P/SystemSettingsUI/NewbieGuide\nwait 4\nscreen\nquit\n";
-            string output;
-            using (Process player = Process.Start(info))
-            {
-                player.ErrorDataReceived += (s, e) => { };
-                player.BeginErrorReadLine();
-                player.StandardInput.Write(script.Replace("P/", P));
-                player.StandardInput.Close();
-                output = player.StandardOutput.ReadToEnd();
-                Assert.True(player.WaitForExit(120000));
-            }
-            string screen = output.Substring(output.LastIndexOf("state: "));
-            Assert.StartsWith("state: GameState", screen);
+            string[] screens = StartTests.RunPlayer(account, Directory.CreateTempSubdirectory("player").FullName, script);
+            string screen = screens[screens.Length - 1];
+            Assert.StartsWith("GameState", screen);
             // The client's scripted cash (2,000,000 against the rival's 100,000) on the tutorial's fixed map ...
             Assert.Contains("GameUI/PlayerMsg/PlayerMsg1/Msg/Cash: 200万", screen);
             Assert.Contains("GameUI/PlayerMsg/PlayerMsg3/Playername: AFU", screen);

@@ -12,7 +12,7 @@ namespace Game.Tests
         const string P = "UIsystem/Camera/Anchor/Panel/";
 
         /// <summary>Runs the Player with these typed commands; returns the screens it printed.</summary>
-        static string[] RunPlayer(string account, string dataDir, string script)
+        internal static string[] RunPlayer(string account, string dataDir, string script)
         {
             ServerHost host = TestServers.Host;
             ProcessStartInfo info = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Player.dll"))
