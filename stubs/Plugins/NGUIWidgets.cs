@@ -49,7 +49,7 @@ public class UILabel : UIWidget
     public Font trueTypeFont;
     public int spacingX;
     Overflow mOverflow = Overflow.ShrinkContent;
-    string mText = "";
+    [SerializeField] string mText = "";
 
     public string text { get { return mText; } set { mText = value ?? ""; Resize(); } }
     public Overflow overflowMethod { get { return mOverflow; } set { mOverflow = value; Resize(); } }

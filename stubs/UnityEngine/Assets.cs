@@ -22,7 +22,7 @@ namespace UnityEngine
 
         /// <summary>
         /// A file under the Resources root named path + any extension (case-insensitive) is a TextAsset
-        /// (a .png/.jpg is a Texture2D, a .prefab a placeholder prefab with the children it names). Otherwise a
+        /// (a .png/.jpg is a Texture2D, a .prefab a placeholder prefab with the children, components and values it names). Otherwise a
         /// blank placeholder: a prefab GameObject, or a Texture2D / AudioClip when systemTypeInstance asks for one
         /// (a Texture2D also for a path under the Textures folder or Prefabs_UI/Chancecard, which hold only textures).
         /// </summary>
@@ -69,17 +69,51 @@ namespace UnityEngine
             }
             if (kind == typeof(AudioClip)) return new AudioClip { name = name };
             GameObject prefab = MakePrefab(name);
-            // A .prefab file names the children that the code looks up by name, one per line:
-            // "<child path> <engine component>..."; everything else stays blank.
+            // A .prefab file names what the code looks up or reads, one object per line:
+            // "<child path, or . for the root> <component>... <member>=<value>...", a member being a field or
+            // property of the component named before it (a value naming an object is its path); the rest stays blank.
             if (file != null)
                 foreach (string line in File.ReadAllLines(file))
                 {
                     string[] parts = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                     if (parts.Length == 0) continue;
-                    GameObject child = prefab.transform.FindChild(parts[0]).gameObject;
-                    for (int i = 1; i < parts.Length; i++) child.AddComponent(Type.GetType("UnityEngine." + parts[i]));
+                    GameObject child = At(prefab, parts[0]);
+                    Component c = null;
+                    for (int i = 1; i < parts.Length; i++)
+                    {
+                        int eq = parts[i].IndexOf('=');
+                        if (eq < 0) c = child.GetComponent(FindType(parts[i]));
+                        else SetMember(c, parts[i].Substring(0, eq), parts[i].Substring(eq + 1), prefab);
+                    }
                 }
             return prefab;
+        }
+
+        static GameObject At(GameObject prefab, string path) { return path == "." ? prefab : prefab.transform.FindChild(path).gameObject; }
+
+        /// <summary>An engine type by its bare name, else the type of that name in any loaded assembly (plug-ins, the game).</summary>
+        static Type FindType(string name)
+        {
+            Type t = Type.GetType("UnityEngine." + name);
+            foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+                if (t == null) t = a.GetType(name);
+            return t;
+        }
+
+        static void SetMember(Component c, string member, string text, GameObject prefab)
+        {
+            System.Reflection.FieldInfo f = c.GetType().GetField(member);
+            System.Reflection.PropertyInfo p = f == null ? c.GetType().GetProperty(member) : null;
+            Type t = f != null ? f.FieldType : p.PropertyType;
+            object v;
+            if (typeof(Object).IsAssignableFrom(t))
+            {
+                GameObject go = At(prefab, text);
+                v = t == typeof(GameObject) ? go : (object)go.GetComponent(t);
+            }
+            else v = t.IsEnum ? Enum.Parse(t, text) : Convert.ChangeType(text, t, System.Globalization.CultureInfo.InvariantCulture);
+            if (f != null) f.SetValue(c, v);
+            else p.SetValue(c, v);
         }
 
         /// <summary>A blank prefab: a placeholder root outside the scene, only to be instantiated.</summary>

@@ -712,7 +712,7 @@ namespace UnityEngine
         static readonly Dictionary<Type, List<FieldInfo>> s_CopyFields = new Dictionary<Type, List<FieldInfo>>();
 
         /// <summary>
-        /// Fields a copy carries over (Unity copies serialized data): public fields and the backing fields of
+        /// Fields a copy carries over (Unity copies serialized data): public and [SerializeField] fields and the backing fields of
         /// public auto-properties, from the component's class down to the engine's base classes; delegates and
         /// [NonSerialized] fields are left out.
         /// </summary>
@@ -726,7 +726,7 @@ namespace UnityEngine
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false) || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
-                    bool copy = f.IsPublic;
+                    bool copy = f.IsPublic || f.IsDefined(typeof(SerializeField), false);
                     if (!copy && f.Name.StartsWith("<") && f.IsDefined(typeof(CompilerGeneratedAttribute), false))
                     {
                         PropertyInfo p = t.GetProperty(f.Name.Substring(1, f.Name.IndexOf('>') - 1),
