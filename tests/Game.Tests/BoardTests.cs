@@ -160,6 +160,9 @@ namespace Game.Tests
             Assert.Equal(cash - park.Price[0], MySeat.Cash);
             Assert.True(WaitFor(CashShown, 5));
             Assert.False(Active("GameUI/ParkTips/OccupyPark"));
+            // job 98: the change counts on its own panel, then the player's panel is back with the new cash
+            string panel = "GameUI/PlayerMsg/PlayerMsg" + Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Me.Id).GamePlayerData.GameUIPosition;
+            Assert.True(WaitFor(() => Active(panel + "/Msg") && !Active(panel + "/MoneyChange") && game.Label(panel + "/Msg/Cash") == CommonFunction.CutNumber(MySeat.Cash), 10));
 
             // job 89: the city dialog names the city; the plot alone: its price from the map data is
             // what the dialog asks and what the server takes

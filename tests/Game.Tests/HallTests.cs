@@ -180,13 +180,15 @@ namespace Game.Tests
 
             game.Click("SystemSettingsUI/PersonalInfo");
             game.Run(0.5f);
-            // The preset texts are the prefab's; here the option label gets one as the prefab would hold it.
-            string state = "state " + Guid.NewGuid().ToString("N").Substring(0, 4);
-            Host.Find(GameSession.Panel + "PersonalInfoSettingUI/StateOptions/Item2/Option2", true).GetComponent<UILabel>().text = state;
             game.Click("PersonalInfoSettingUI/State/statelabel");
             game.Run(0.5f);
             Assert.NotNull(Host.Find(GameSession.Panel + "PersonalInfoSettingUI/StateOptions"));
-            game.Click("PersonalInfoSettingUI/StateOptions/Item2/Option2");
+            // the six preset texts; the one picked is the first that is not the signature already
+            string[] options = Enumerable.Range(2, 6).Select(i => game.Label("PersonalInfoSettingUI/StateOptions/Item" + i + "/Option" + i)).ToArray();
+            Assert.All(options, Assert.NotNull);
+            int pick = Array.FindIndex(options, o => o != Me.Signature) + 2;
+            string state = options[pick - 2];
+            game.Click("PersonalInfoSettingUI/StateOptions/Item" + pick + "/Option" + pick);
             game.Run(0.5f);
             Assert.Null(Host.Find(GameSession.Panel + "PersonalInfoSettingUI/StateOptions"));
             game.Click("PersonalInfoSettingUI/EnterBtn");
@@ -293,6 +295,30 @@ namespace Game.Tests
             Assert.Equal(music, PlaySoundManager.GetMusicIsOpen());
             Assert.Equal(volume, PlaySoundManager.GetPlayerSoundVolume());
             CloseSettings();
+        }
+
+        [Fact]
+        public void AGmNoticeScrollsAlongTheTopBarAndTheNextOneFollowsIt()
+        {
+            Transform box = Host.Find(GameSession.Panel + "RoleMessageUI/RoleMessageUI/Announcement/Panel/AnnouncementInfo").transform;
+            string notice = "GM " + NewName();
+            SystemNotice n = new SystemNotice();
+            n.content = notice;
+            // pushed while the mailbox hides the top bar: shown again, the bar starts the queued notice
+            game.Click("HallUI/Friends/MySelf/mGiftBtn");
+            game.Run(0.5f);
+            Push(MessageIDManager.SystemNoticeID, n);
+            game.Run(1);
+            game.Click("NewEmailUI/TaskAndMail/MyEmail/CloseButton");
+            Func<int> at = () => Enumerable.Range(0, box.childCount).FirstOrDefault(i => box.GetChild(i).GetComponent<UILabel>().text == notice, -1);
+            Assert.True(RunUntil(() => at() >= 0, 60));
+            Transform item = box.GetChild(at());
+            float x = item.localPosition.x;
+            game.Run(1);
+            Assert.True(item.localPosition.x < x);
+            // past the start mark, the next one (the latest hint, no notice being queued) starts behind it
+            Assert.True(RunUntil(() => box.childCount > at() + 1, 60));
+            Assert.True(box.GetChild(at() + 1).localPosition.x > item.localPosition.x);
         }
 
         [Fact]

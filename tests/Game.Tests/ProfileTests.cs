@@ -131,15 +131,10 @@ namespace Game.Tests
 
         string Hint { get { return MonoSingleton<HintManager>.Instance.GetHintStr(); } }
 
-        /// <summary>The wardrobe cell showing this entry of the chest list (the prefab's cell carries MyChestBagItemUI).</summary>
+        /// <summary>The wardrobe cell showing this entry of the chest list.</summary>
         GameObject ChestCell(int index)
         {
-            Transform t = Singleton<UISystem>.Instance.FashionUI._ui.FashionMyChestItemsGril.transform.FindChild("items" + (index / 4 + 1) + "/item" + (index % 4 + 1));
-            MyChestBagItemUI cell = t.gameObject.GetComponent<MyChestBagItemUI>() ?? t.gameObject.AddComponent<MyChestBagItemUI>();
-            cell.Line = index / 4 + 1;
-            cell.Row = index % 4 + 1;
-            game.Run(0.1f);
-            return t.gameObject;
+            return Singleton<UISystem>.Instance.FashionUI._ui.FashionMyChestItemsGril.transform.FindChild("items" + (index / 4 + 1) + "/item" + (index % 4 + 1)).gameObject;
         }
 
         void PushGold(int gold)

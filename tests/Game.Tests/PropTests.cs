@@ -161,6 +161,36 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void EachDrawTileAsksItsOwnPriceAndCountAndTheDiamondOneDrawsForDiamonds()
+        {
+            OnScreen(() =>
+            {
+                game.Click(Root + "SwitchPanel/GetCard");
+                game.Run(1);
+                // the six tiles in the order of the draw table: gold 5, gold 20, diamonds 5, diamonds 20, gold 1, diamonds 1
+                for (int i = 1; i <= 6; i++)
+                {
+                    Dictionary<string, string> row = TestServers.Host.Data.Extract[i - 1];
+                    int used;
+                    Server.FreeDrawsUsed.TryGetValue(uint.Parse(row["type"]), out used);
+                    string price = used < int.Parse(row["free_times"]) ? "0" : row["money_data"];
+                    game.Click(Root + "CardTypePanel/GetPropCardItem" + i);
+                    game.Run(0.5f);
+                    Assert.Equal("是否花费[ff0000]" + price + (row["money_type"] == "2" ? "钻石" : "金币") + "[-]抽取" + row["item_num"] + "抽", game.Label("MessageTwochooseUI/Info"));
+                    game.Click("MessageTwochooseUI/Cancel");
+                    game.Run(0.5f);
+                }
+                int diamond = Server.Diamond, held = Server.Cards.Count + Server.Specials.Values.Sum();
+                game.Click(Root + "CardTypePanel/GetPropCardItem6");
+                game.Run(0.5f);
+                game.Click("MessageTwochooseUI/Confirm");
+                game.RunUntil(() => game.Label(Root + "ShowGetCardsPanel/Show1Prop/item1/name") != null, 10);
+                Assert.Equal(diamond - 10, Server.Diamond);
+                Assert.Equal(held + 1, Server.Cards.Count + Server.Specials.Values.Sum());
+            });
+        }
+
+        [Fact]
         public void EquippingAndUnequippingACardGoesThroughTheServerAndAFullBarIsRefused()
         {
             OnScreen(() =>

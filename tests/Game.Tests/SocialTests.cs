@@ -293,6 +293,56 @@ namespace Game.Tests
             Assert.True(game.IsOpen("HallUI"));
         }
 
+        [Fact]
+        public void ACustomPhraseIsAddedSentInTheRoomAndDeleted()
+        {
+            const string Row = "ChatUI/Items/CustomItems/Stretch/Girl/item";
+            game.Click("HallUI/Friends/Button/Enter");
+            game.Run(1);
+            game.Click("ChooseGameTypeUI/GameDiffculty/LevelPanel/Normal");
+            game.Run(0.5f);
+            game.Click("ChooseGameTypeUI/GameDiffculty/LevelPanel/ChooseGametype/IndividualGame");
+            game.RunUntil(() => game.IsOpen("RoomUI"), 10);
+            game.Click("RoomUI/Button/Chat");
+            game.Run(1);
+            game.Click("ChatUI/Toggle/Custom");
+            string phrase = "自定义" + Guid.NewGuid().ToString("N").Substring(0, 4);
+            int row = Me.Phrases.Count + 1;
+            Assert.InRange(row, 1, 4);
+
+            // an empty row's add button opens the add page; the phrase comes back from the server onto the row
+            Assert.Null(UnityEngine.Host.Find(GameSession.Panel + "ChatUI/AddCustomItem"));
+            game.Click(Row + row + "/AddButton");
+            Assert.NotNull(UnityEngine.Host.Find(GameSession.Panel + "ChatUI/AddCustomItem"));
+            game.Type("ChatUI/AddCustomItem/Input", phrase);
+            game.Click("ChatUI/AddCustomItem/EnterButton");
+            game.RunUntil(() => game.Label(Row + row + "/Text") == phrase, 10);
+            Assert.Equal(phrase, Me.Phrases.Last().phrase);
+
+            // the row puts it in the input, and it is sent to the room
+            game.Click(Row + row);
+            Assert.Equal(phrase, ChatUI_Input());
+            game.Click("ChatUI/Button/SendMsg");
+            game.RunUntil(() => ChatMoudle.Instance.MsgList.Count > 0 && ChatMoudle.Instance.MsgList.Last().info == phrase, 10);
+            Assert.Equal(phrase, ChatMoudle.Instance.MsgList.Last().info);
+
+            // its delete button asks on the delete page, and the server drops it
+            game.Click("RoomUI/Button/Chat");
+            game.Run(1);
+            game.Click(Row + row + "/DeleteButton");
+            Assert.NotNull(UnityEngine.Host.Find(GameSession.Panel + "ChatUI/DeleteCustomItem"));
+            game.Click("ChatUI/DeleteCustomItem/EnterButton");
+            game.RunUntil(() => game.Label(Row + row + "/Text") == null, 10);
+            Assert.DoesNotContain(Me.Phrases, p => p.phrase == phrase);
+            game.Click("ChatUI/Button/CloseButton");
+            game.Run(0.5f);
+            game.Click("RoomUI/Back");
+            game.Run(1);
+            game.Click("ChooseGameTypeUI/Back1");
+            game.Run(1);
+            Assert.True(game.IsOpen("HallUI"));
+        }
+
         string ChatUI_Input()
         {
             return UISystem.Instance.ChatUI._ui.InputLabel.value ?? string.Empty;

@@ -228,8 +228,9 @@ namespace Game.Tests
             int diamond = me.Diamond;
             game.Click("HallUI/Friends/Button/Enter");
             game.RunUntil(() => game.State == "ChooseGameTypeState", 15);
-            // the channel of each card is set in the screen's prefab: the second card is the primary chips channel
-            Singleton<UISystem>.Instance.ChooseGameTypeUI._ui.PvpGameModelItems[1].gameDifficulty = GameDifficulty.GD_CHIPS_PRIMARY;
+            // each card is its own channel: the middle chips channel needs level 5, the primary one level 3
+            game.Click("ChooseGameTypeUI/GameDiffculty/LevelPanel/Hard1");
+            Assert.Equal("该模式等级需要达到5级！", Hint);
             game.Click("ChooseGameTypeUI/GameDiffculty/LevelPanel/Hard");
             game.Run(0.5f);
             game.Click("ChooseGameTypeUI/GameDiffculty/LevelPanel/ChooseGametype/IndividualGame");
@@ -246,7 +247,6 @@ namespace Game.Tests
 
             game.Click("RoomUI/Back");
             game.RunUntil(() => game.State == "ChooseGameTypeState", 15);
-            Singleton<UISystem>.Instance.ChooseGameTypeUI._ui.PvpGameModelItems[1].gameDifficulty = GameDifficulty.GD_GOLD;
             game.Click("ChooseGameTypeUI/Back1");
             game.RunUntil(() => game.State == "HallState", 15);
             Assert.True(game.IsOpen("HallUI"));
@@ -254,26 +254,10 @@ namespace Game.Tests
             player.RoleLevel = level;
         }
 
-        /// <summary>A shop cell of the first row: the FashionUI prefab holds the cells with their ClothingBagItem and its Line and Row.</summary>
-        GameObject ShopCell(int row)
+        /// <summary>The cell of a grid that shows entry index (0-based) of its list: four cells a row.</summary>
+        static GameObject Cell(UIGrid grid, int index)
         {
-            Transform t = Singleton<UISystem>.Instance.FashionUI._ui.FashionClothingItemsGril.transform.FindChild("items1/item" + row);
-            ClothingBagItem cell = t.gameObject.GetComponent<ClothingBagItem>() ?? t.gameObject.AddComponent<ClothingBagItem>();
-            cell.Line = 1;
-            cell.Row = row;
-            game.Run(0.1f);
-            return t.gameObject;
-        }
-
-        /// <summary>Wardrobe cell number index (0-based): the cells and their MyChestBagItemUI are in the FashionUI prefab.</summary>
-        GameObject ChestCell(int index)
-        {
-            Transform t = Singleton<UISystem>.Instance.FashionUI._ui.FashionMyChestItemsGril.transform.FindChild("items" + (index / 4 + 1) + "/item" + (index % 4 + 1));
-            MyChestBagItemUI cell = t.gameObject.GetComponent<MyChestBagItemUI>() ?? t.gameObject.AddComponent<MyChestBagItemUI>();
-            cell.Line = index / 4 + 1;
-            cell.Row = index % 4 + 1;
-            game.Run(0.1f);
-            return t.gameObject;
+            return grid.transform.FindChild("items" + (index / 4 + 1) + "/item" + (index % 4 + 1)).gameObject;
         }
 
         [Fact]
@@ -293,16 +277,31 @@ namespace Game.Tests
             Assert.True(other > 0);
 
             // trying on a second item of the same part replaces the first in the list and the totals
-            ShopCell(1).SendMessage("OnClick");
+            FashionUI ui = Singleton<UISystem>.Instance.FashionUI._ui;
+            // the shelf shows on the grid's cells: price and rental days of each item
+            for (int i = 0; i < shelf.Count; i++)
+            {
+                Assert.Equal(shelf[i].Price.ToString(), Cell(ui.FashionClothingItemsGril, i).transform.FindChild("pay/Money").GetComponent<UILabel>().text);
+                Assert.Equal(shelf[i]._time + "天", Cell(ui.FashionClothingItemsGril, i).transform.FindChild("Label").GetComponent<UILabel>().text);
+            }
+            Cell(ui.FashionClothingItemsGril, 0).SendMessage("OnClick");
             Assert.Equal(new[] { shelf[0] }, fashion.NeedBuyAvatar.ToArray());
-            ShopCell(other + 1).SendMessage("OnClick");
+            Cell(ui.FashionClothingItemsGril, other).SendMessage("OnClick");
             Assert.Equal(new[] { shelf[other] }, fashion.NeedBuyAvatar.ToArray());
             Assert.False(shelf[0].IsChoose);
             Assert.Equal(shelf[other].PayNO, fashion.NeedGoldNumber);
             Assert.Equal(shelf[other].PayNO.ToString(), game.Label("FashionUI/FashionUIPage/Closet/NeedPay/Gold/Number"));
 
-            // the shopping list, then buying it
+            // too little gold: the client refuses and offers the store
+            MainPlayer player = Singleton<MainPlayer>.Instance;
             int gold = me.Gold;
+            player.GoldNumber = shelf[other].PayNO - 1;
+            game.Click("FashionUI/FashionUIPage/Closet/Button/Buy");
+            Assert.Equal("金币不足！", game.Label("MessageBoxUI/ItemObj/ItemInfo"));
+            game.Click("MessageBoxUI/CloseBtn");
+            player.GoldNumber = gold;
+
+            // the shopping list, then buying it
             game.Click("FashionUI/FashionUIPage/Closet/Button/Buy");
             Assert.Equal("1件", game.Label("FashionUI/BuyAvatar/Total"));
             Assert.Equal(shelf[other].PayNO.ToString(), game.Label("FashionUI/BuyAvatar/form/Goldpay"));
@@ -318,7 +317,7 @@ namespace Game.Tests
             game.Click("FashionUI/BuySucceed/Button/ReturnChest");
             game.Run(0.5f);
             int index = chest.ChestAvatarsList.FindIndex(a => a.AvatarID == bought);
-            ChestCell(index).SendMessage("OnClick");
+            Cell(ui.FashionMyChestItemsGril, index).SendMessage("OnClick");
             game.Click("FashionUI/FashionUIPage/Closet/Button/Pay");
             RunUntil(() => Hint == "保存成功！");
             Assert.Equal("保存成功！", Hint);
