@@ -4,7 +4,9 @@
 // textures, sounds) comes back as a blank placeholder.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Text;
 
 namespace UnityEngine
@@ -95,15 +97,15 @@ namespace UnityEngine
         static Type FindType(string name)
         {
             Type t = Type.GetType("UnityEngine." + name);
-            foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
                 if (t == null) t = a.GetType(name);
             return t;
         }
 
         static void SetMember(Component c, string member, string text, GameObject prefab)
         {
-            System.Reflection.FieldInfo f = c.GetType().GetField(member);
-            System.Reflection.PropertyInfo p = f == null ? c.GetType().GetProperty(member) : null;
+            FieldInfo f = c.GetType().GetField(member);
+            PropertyInfo p = f == null ? c.GetType().GetProperty(member) : null;
             Type t = f != null ? f.FieldType : p.PropertyType;
             object v;
             if (typeof(Object).IsAssignableFrom(t))
@@ -111,7 +113,7 @@ namespace UnityEngine
                 GameObject go = At(prefab, text);
                 v = t == typeof(GameObject) ? go : (object)go.GetComponent(t);
             }
-            else v = t.IsEnum ? Enum.Parse(t, text) : Convert.ChangeType(text, t, System.Globalization.CultureInfo.InvariantCulture);
+            else v = t.IsEnum ? Enum.Parse(t, text) : Convert.ChangeType(text, t, CultureInfo.InvariantCulture);
             if (f != null) f.SetValue(c, v);
             else p.SetValue(c, v);
         }

@@ -160,7 +160,7 @@ namespace Game.Tests
             Assert.Equal(cash - park.Price[0], MySeat.Cash);
             Assert.True(WaitFor(CashShown, 5));
             Assert.False(Active("GameUI/ParkTips/OccupyPark"));
-            // job 98: the change counts on its own panel, then the player's panel is back with the new cash
+            // job 98: the change counted on its own panel, the player's panel is back with the new cash
             string panel = "GameUI/PlayerMsg/PlayerMsg" + Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Me.Id).GamePlayerData.GameUIPosition;
             Assert.True(WaitFor(() => Active(panel + "/Msg") && !Active(panel + "/MoneyChange") && game.Label(panel + "/Msg/Cash") == CommonFunction.CutNumber(MySeat.Cash), 10));
 

@@ -185,7 +185,7 @@ namespace Game.Tests
                 game.Run(0.5f);
                 game.Click("MessageTwochooseUI/Confirm");
                 game.RunUntil(() => game.Label(Root + "ShowGetCardsPanel/Show1Prop/item1/name") != null, 10);
-                Assert.Equal(diamond - 10, Server.Diamond);
+                Assert.Equal(diamond - int.Parse(TestServers.Host.Data.Extract[5]["money_data"]), Server.Diamond);
                 Assert.Equal(held + 1, Server.Cards.Count + Server.Specials.Values.Sum());
             });
         }

@@ -276,14 +276,16 @@ namespace Game.Tests
             int other = shelf.FindIndex(1, a => a.Part == shelf[0].Part && !me.Wardrobe.Exists(i => i.id == a.AvatarID));
             Assert.True(other > 0);
 
-            // trying on a second item of the same part replaces the first in the list and the totals
-            FashionUI ui = Singleton<UISystem>.Instance.FashionUI._ui;
             // the shelf shows on the grid's cells: price and rental days of each item
+            FashionUI ui = Singleton<UISystem>.Instance.FashionUI._ui;
             for (int i = 0; i < shelf.Count; i++)
             {
-                Assert.Equal(shelf[i].Price.ToString(), Cell(ui.FashionClothingItemsGril, i).transform.FindChild("pay/Money").GetComponent<UILabel>().text);
-                Assert.Equal(shelf[i]._time + "天", Cell(ui.FashionClothingItemsGril, i).transform.FindChild("Label").GetComponent<UILabel>().text);
+                Transform cell = Cell(ui.FashionClothingItemsGril, i).transform;
+                Assert.Equal(shelf[i].Price.ToString(), cell.FindChild("pay/Money").GetComponent<UILabel>().text);
+                Assert.Equal(shelf[i]._time + "天", cell.FindChild("Label").GetComponent<UILabel>().text);
             }
+
+            // trying on a second item of the same part replaces the first in the list and the totals
             Cell(ui.FashionClothingItemsGril, 0).SendMessage("OnClick");
             Assert.Equal(new[] { shelf[0] }, fashion.NeedBuyAvatar.ToArray());
             Cell(ui.FashionClothingItemsGril, other).SendMessage("OnClick");
