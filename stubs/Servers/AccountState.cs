@@ -54,6 +54,8 @@ namespace Servers
         public int Hp = 100;
         public int Honour;
         public int Charm;
+        /// <summary>Recharge points (the score board's value): the stand-in's payments stay unpaid, so only a test sets them.</summary>
+        public int Score;
         public uint Chips = 1000;
         public uint Slots = 3;
         public int FeedbackLeft = 3;

@@ -147,6 +147,7 @@ namespace Servers
             {
                 SendUnclaimed(a);
                 StartHeartbeat(c);
+                SendGmNotice(a);
                 if (expired.Count > 0)
                 {
                     SendEquipDue(a, expired);
@@ -189,6 +190,17 @@ namespace Servers
             c.Send(MessageIDManager.ModifyCharInfoRespID, resp);
             SendItemInfo(a);
             StartHeartbeat(c);
+            SendGmNotice(a);
+        }
+
+        private void SendGmNotice(Account a)
+        {
+            if (_host.GmNotice.Length > 0)
+            {
+                SystemNotice n = new SystemNotice();
+                n.content = _host.GmNotice;
+                a.Plat.Send(MessageIDManager.SystemNoticeID, n);
+            }
         }
 
         private void OnLogout(Connection c, Logout req)
@@ -262,6 +274,7 @@ namespace Servers
             ex.month_card = new MonthCardInfo();
             ex.top_up_info = new TopUpInfo();
             ex.chips = a.Chips;
+            ex.score_switch = _host.ScoreBoard ? 1u : 0u;
             ci.b_info = ex;
             ci.b_friends = new FriendData();
             ci.b_friends.friends = new FriendData.FriendList();
@@ -273,8 +286,8 @@ namespace Servers
             }
             resp.char_info = ci;
             resp.props_native = new Properties();
-            resp.props_avatar = PropsOf(a);
-            resp.props_item = new Properties();
+            resp.props_avatar = PropsOf(a, true, false);
+            resp.props_item = PropsOf(a, false, true);
             resp.props_final = PropsOf(a);
         }
 
@@ -286,26 +299,50 @@ namespace Servers
             return inv;
         }
 
-        /// <summary>The attributes of the equipped avatars, summed from the client's avatar table.</summary>
-        private Properties PropsOf(Account a)
+        /// <summary>
+        /// The attributes of the equipped avatars (the client's avatar table) and cards (XML/item's
+        /// non-zero attributes, each grown by XML/itemGrow at the card's level and quality), summed.
+        /// </summary>
+        private Properties PropsOf(Account a, bool avatars = true, bool cards = true)
         {
             Properties p = new Properties();
             foreach (Item item in a.Wardrobe)
             {
                 Dictionary<string, string> row;
-                if (item.is_equipon != 1 || !_host.Data.AvatarRows.TryGetValue((int)item.id, out row))
+                if (avatars && item.is_equipon == 1 && _host.Data.AvatarRows.TryGetValue((int)item.id, out row))
                 {
-                    continue;
+                    AddProps(p, n => GameData.Int(row, n));
                 }
-                p.build_discount += (uint)GameData.Int(row, "build_discount");
-                p.buy_discount += (uint)GameData.Int(row, "buy_discount");
-                p.discount_special_fee += (uint)GameData.Int(row, "discount_special_fee");
-                p.escape_prob += (uint)GameData.Int(row, "escape_prob");
-                p.goodcards_prob += (uint)GameData.Int(row, "goodcards_prob");
-                p.increase_honor += (uint)GameData.Int(row, "increase_honor");
-                p.roll_precision += (uint)GameData.Int(row, "roll_precision");
+            }
+            List<Dictionary<string, string>> grows = GameData.Rows(System.IO.Path.Combine(_host.ResourcesDir, "XML", "itemGrow.xml"));
+            foreach (Item card in a.Cards.FindAll(i => cards && i.is_equipon == 1))
+            {
+                Dictionary<string, string> row = ItemRow(card.id);
+                Dictionary<string, string> grow = grows.Find(r => GameData.Int(r, "next_level") == card.level);
+                int add = grow == null ? 0 : GameData.Int(grow, "quality" + GameData.Int(row, "item_quanlity"));
+                AddProps(p, n => GameData.Int(row, n) == 0 ? 0 : GameData.Int(row, n) + add);
             }
             return p;
+        }
+
+        private static void AddProps(Properties p, Func<string, int> v)
+        {
+            p.build_discount += (uint)v("build_discount");
+            p.buy_discount += (uint)v("buy_discount");
+            p.discount_special_fee += (uint)v("discount_special_fee");
+            p.escape_prob += (uint)v("escape_prob");
+            p.goodcards_prob += (uint)v("goodcards_prob");
+            p.increase_honor += (uint)v("increase_honor");
+            p.roll_precision += (uint)v("roll_precision");
+        }
+
+        /// <summary>Pushes the attributes after the equipped cards changed.</summary>
+        private void SendProps(Account a)
+        {
+            UpdatePlayerProperties u = new UpdatePlayerProperties();
+            u.final = PropsOf(a);
+            u.avatar = PropsOf(a, true, false);
+            a.Plat.Send(MessageIDManager.UpdatePlayerPropertiesID, u);
         }
 
         private BaseInfo BaseInfoOf(Account a)
@@ -483,7 +520,7 @@ namespace Servers
                     list.Add(a);
                 }
             }
-            Func<Account, int> key = a => req.rtype == RankType.RANKWORLD_CHARM ? a.Charm : req.rtype == RankType.RANKWORLD_HONOUR ? a.Honour : a.Gold;
+            Func<Account, int> key = a => req.rtype == RankType.RANKWORLD_CHARM ? a.Charm : req.rtype == RankType.RANKWORLD_HONOUR ? a.Honour : req.rtype == RankType.RANKWORLD_SCORE ? a.Score : a.Gold;
             list.Sort((x, y) => key(y).CompareTo(key(x)));
             ClientFetchRankResponse resp = new ClientFetchRankResponse();
             resp.rtype = req.rtype;
@@ -507,6 +544,65 @@ namespace Servers
                 resp.chardetaillist.Add(d);
             }
             c.Send(MessageIDManager.ClientFetchRankResponseID, resp);
+        }
+
+        /// <summary>
+        /// Settles the boards of XML/RankAwardClient (rankType 1 world honour, 2 world charm, 3 and 4 the
+        /// same among one's friends, 5 score): each account gets its rank's gold and diamonds by system mail.
+        /// </summary>
+        internal void Settle()
+        {
+            List<Dictionary<string, string>> rows = GameData.Rows(System.IO.Path.Combine(_host.ResourcesDir, "XML", "RankAwardClient.xml"));
+            string[] boards = { "世界荣誉榜", "世界魅力榜", "好友荣誉榜", "好友魅力榜", "积分榜" };
+            foreach (Account a in _accounts.ById.Values)
+            {
+                if (!a.Created || a.Bot)
+                {
+                    continue;
+                }
+                for (int type = 1; type <= 5; type++)
+                {
+                    Func<Account, int> key = x => type == 5 ? x.Score : type % 2 == 1 ? x.Honour : x.Charm;
+                    int rank = 1;
+                    foreach (Account o in _accounts.ById.Values)
+                    {
+                        if (o != a && o.Created && !o.Bot && (type < 3 || type == 5 || a.Friends.Contains(o.Id)) && (key(o) > key(a) || (key(o) == key(a) && o.Id < a.Id)))
+                        {
+                            rank++;
+                        }
+                    }
+                    Dictionary<string, string> row = rows.Find(r => GameData.Int(r, "rankType") == type && InRange(GameData.Str(r, "rank"), rank));
+                    string body = boards[type - 1] + "第" + rank + "名的奖励";
+                    if (row != null && GameData.Int(row, "get_gold") > 0)
+                    {
+                        SystemMail(a, MailType.Type.SYSTEM_GOLD_MAIL, body, (uint)GameData.Int(row, "get_gold"));
+                    }
+                    if (row != null && GameData.Int(row, "get_diamond") > 0)
+                    {
+                        SystemMail(a, MailType.Type.SYSTEM_DIAMOND_MAIL, body, (uint)GameData.Int(row, "get_diamond"));
+                    }
+                }
+            }
+        }
+
+        /// <summary>Whether a rank is in a range such as "1" or "2-10".</summary>
+        private static bool InRange(string range, int rank)
+        {
+            string[] ends = range.Split('-');
+            int low, high;
+            return int.TryParse(ends[0], out low) && int.TryParse(ends[ends.Length - 1], out high) && rank >= low && rank <= high;
+        }
+
+        private void SystemMail(Account a, MailType.Type type, string body, uint stuff)
+        {
+            MailEntry m = NewMail(null, type, "排行榜奖励", body, stuff);
+            m.SenderName = "系统";
+            a.Mail.Add(m);
+            if (a.Plat != null)
+            {
+                a.Plat.SendEmpty(MessageIDManager.RecvMailNoticeID);
+            }
+            SendMailCount(a);
         }
 
         private void SendRoleInfo(Connection c, uint accid, uint replyId)
@@ -664,11 +760,7 @@ namespace Servers
             switch (GameData.Int(row, "award_id" + slot))
             {
                 case 1:
-                    a.Exp += num;
-                    UpdateExpLevel exp = new UpdateExpLevel();
-                    exp.exp = a.Exp;
-                    exp.level = a.Level;
-                    c.Send(MessageIDManager.UpdateExpLevelID, exp);
+                    Gain(a, num, 0);
                     break;
                 case 2:
                     a.Gold += num;
@@ -765,6 +857,31 @@ namespace Servers
             c.Send(MessageIDManager.TaskSignNotifyID, n);
         }
         #endregion
+
+        /// <summary>Adds exp (the level is the highest of XML/role whose total_exp it reaches) and honour, and pushes both.</summary>
+        internal void Gain(Account a, int exp, int honour)
+        {
+            a.Exp += exp;
+            a.Honour += honour;
+            foreach (Dictionary<string, string> row in GameData.Rows(System.IO.Path.Combine(_host.ResourcesDir, "XML", "role.xml")))
+            {
+                if (a.Exp >= GameData.Int(row, "total_exp") && GameData.Int(row, "level") > a.Level)
+                {
+                    a.Level = GameData.Int(row, "level");
+                }
+            }
+            if (a.Plat == null)
+            {
+                return;
+            }
+            UpdateExpLevel e = new UpdateExpLevel();
+            e.exp = a.Exp;
+            e.level = a.Level;
+            a.Plat.Send(MessageIDManager.UpdateExpLevelID, e);
+            UpdateHonour h = new UpdateHonour();
+            h.honour = a.Honour;
+            a.Plat.Send(MessageIDManager.UpdateHonourID, h);
+        }
 
         /// <summary>Pushes the current gold and diamonds to the player.</summary>
         private void SendMoney(Account a)

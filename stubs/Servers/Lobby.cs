@@ -104,6 +104,7 @@ namespace Servers
             else
             {
                 card.is_equipon = on;
+                SendProps(a);
             }
             if (on == 1)
             {
@@ -202,6 +203,7 @@ namespace Servers
                 r.exp = (uint)card.exp;
                 r.multiple = 1;
                 SendMoney(a);
+                SendProps(a);
                 CountForTasks(a, "item_upgrade_reach");
             }
             c.Send(MessageIDManager.IntensifyItemResponseID, r);
@@ -563,7 +565,7 @@ namespace Servers
                 e.price = MallPrice(shelf[i]);
                 e.price_type = 1;
                 e.discount = 100;
-                e.deadline = MallDays;
+                e.deadline = (int)Math.Max(1, _host.RentSeconds / (24 * 3600));
                 resp.c_list.Add(e);
             }
             c.Send(MessageIDManager.GetMallCommodityListResponseID, resp);
@@ -599,16 +601,13 @@ namespace Servers
             c.Send(MessageIDManager.BuyCommodityResponseID, resp);
         }
 
-        /// <summary>Mall items are rented for a stand-in length of 30 days (the shelf's deadline, in days).</summary>
-        private const int MallDays = 30;
-
-        /// <summary>A new wardrobe item of this avatar, rented for MallDays from now.</summary>
+        /// <summary>A new wardrobe item of this avatar, rented for the host's rental length from now.</summary>
         private Item Rent(Account a, uint avatarId)
         {
             Item item = new Item();
             item.uuid = _accounts.NewUuid();
             item.id = avatarId;
-            item.dur_time = MallDays * 24 * 3600;
+            item.dur_time = (uint)_host.RentSeconds;
             item.remain_time = (int)item.dur_time;
             a.Wardrobe.Add(item);
             a.Deadlines[item.uuid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + item.dur_time;
@@ -657,7 +656,7 @@ namespace Servers
 
         /// <summary>
         /// Renews run-out items at the mall price: each becomes a new item (pushed as AddAvatar) rented
-        /// for MallDays; the reply names the old one, and lists the new one to wear if the old was worn.
+        /// for the rental length; the reply names the old one, and lists the new one to wear if the old was worn.
         /// </summary>
         private void OnRenew(Connection c, AvatarRenewReq req)
         {
@@ -781,12 +780,18 @@ namespace Servers
             else
             {
                 a.Friends.Add(f.Id);
+                // one who hasn't added me back gets a request by mail; accepting it adds me, and we are both friends
                 if (!f.Friends.Contains(a.Id))
                 {
-                    f.Friends.Add(a.Id);
+                    f.Mail.Add(NewMail(a, MailType.Type.FRIEND_MAIL, a.Name + "请求加您为好友", string.Empty, 0));
+                    if (f.Plat != null)
+                    {
+                        f.Plat.SendEmpty(MessageIDManager.RecvMailNoticeID);
+                    }
+                    SendMailCount(f);
                 }
-                resp.b_info = BaseInfoOf(f);
             }
+            resp.b_info = BaseInfoOf(f);
             c.Send(MessageIDManager.AddFriendResponseID, resp);
         }
 
@@ -981,6 +986,12 @@ namespace Servers
             {
                 a.Flowers -= stuff;
                 to.Charm += (int)stuff;
+                if (to.Plat != null)
+                {
+                    UpdateCharm charm = new UpdateCharm();
+                    charm.charm = to.Charm;
+                    to.Plat.Send(MessageIDManager.UpdateCharmID, charm);
+                }
                 m.Thread = new MailThread();
                 m.Thread.FlowerSender = a.Id;
                 m.Thread.Flowers = stuff;

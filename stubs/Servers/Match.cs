@@ -915,6 +915,8 @@ namespace Servers
                 // the rewards as they are: multipliers of 100 percent
                 r.gold_coeff = 100;
                 r.honour_coeff = 100;
+                r.honour = 10 * (ranked.Count - 1 - i);
+                Gain(s.A, 25 * (ranked.Count - i), r.honour);
                 if (s.Team == winTeam)
                 {
                     r.res = NotifyGameResult.MemberResult.GameResult.WIN;

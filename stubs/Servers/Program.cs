@@ -1,6 +1,8 @@
 // Stand-in for the game's servers: the console program. Ports come from the arguments
 // (login plat game http) or from SERVERS_LOGIN_PORT, SERVERS_PLAT_PORT, SERVERS_GAME_PORT,
-// SERVERS_HTTP_PORT; the asset folder from SERVERS_UPDATE_DIR; the server notice from SERVERS_NOTICE.
+// SERVERS_HTTP_PORT; the asset folder from SERVERS_UPDATE_DIR; the server notice from SERVERS_NOTICE;
+// the GM notice from SERVERS_GM_NOTICE; SERVERS_SCORE_BOARD=1 opens the score board; the mall's
+// rental length from SERVERS_RENT_SECONDS; the boards settle every SERVERS_SETTLE_SECONDS (default weekly).
 using System;
 using System.Threading;
 
@@ -17,6 +19,12 @@ namespace Servers
             using (ServerHost host = new ServerHost(login, plat, game, http, Environment.GetEnvironmentVariable("SERVERS_UPDATE_DIR")))
             {
                 host.Notice = Environment.GetEnvironmentVariable("SERVERS_NOTICE") ?? string.Empty;
+                host.GmNotice = Environment.GetEnvironmentVariable("SERVERS_GM_NOTICE") ?? string.Empty;
+                host.ScoreBoard = Environment.GetEnvironmentVariable("SERVERS_SCORE_BOARD") == "1";
+                long rent;
+                if (long.TryParse(Environment.GetEnvironmentVariable("SERVERS_RENT_SECONDS"), out rent)) host.RentSeconds = rent;
+                double settle;
+                if (double.TryParse(Environment.GetEnvironmentVariable("SERVERS_SETTLE_SECONDS"), out settle)) host.SettleSeconds = settle;
                 host.Start();
                 Console.WriteLine("login " + host.LoginPort + ", platform " + host.PlatPort + ", game " + host.GamePort
                     + " on " + ServerHost.Address + "; http on " + host.HttpPort + " (set http_proxy=http://" + ServerHost.Address + ":" + host.HttpPort + ")");

@@ -19,6 +19,14 @@ namespace Servers
 
         /// <summary>Text of the server notice; empty means the servers are open.</summary>
         public string Notice = string.Empty;
+        /// <summary>Text of the GM notice sent to each account at sign-in; empty sends none.</summary>
+        public string GmNotice = string.Empty;
+        /// <summary>Whether the score board is open (the player's score_switch).</summary>
+        public bool ScoreBoard;
+        /// <summary>How long a mall item is rented, in seconds.</summary>
+        public long RentSeconds = 30 * 24 * 3600;
+        /// <summary>Seconds between settlements of the boards; 0 settles as their tip says, each Monday at midnight.</summary>
+        public double SettleSeconds;
         /// <summary>Seconds between heartbeats on the platform connection; 0 sends none.</summary>
         public double HeartbeatSeconds = 5;
 
@@ -57,6 +65,23 @@ namespace Servers
             _plat.Start();
             _game.Start();
             _http.Start();
+            ScheduleSettle();
+        }
+
+        /// <summary>Settles the boards now: each account is mailed the reward of its rank on each board.</summary>
+        public void SettleBoards()
+        {
+            lock (Sync)
+            {
+                GameServer.Settle();
+            }
+        }
+
+        private void ScheduleSettle()
+        {
+            DateTime now = DateTime.Now;
+            double monday = (now.Date.AddDays(((int)DayOfWeek.Monday - (int)now.DayOfWeek + 6) % 7 + 1) - now).TotalSeconds;
+            Later(SettleSeconds > 0 ? SettleSeconds : monday, () => { GameServer.Settle(); ScheduleSettle(); });
         }
 
         /// <summary>Runs an action under the state lock after a delay.</summary>
