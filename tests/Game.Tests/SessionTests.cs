@@ -389,7 +389,7 @@ namespace Game.Tests
                     Assert.Contains("MessageBoxUI/Info: 为了您更好的体验游戏,请下载最新版本!", box);
                     player.Do("click P/MessageBoxUI/ConfirmBtn\n");
                     Assert.True(player.Exited(20000));
-                    Assert.Contains("OpenURL ", player.Log);
+                    Assert.Contains("OpenURL http://203.0.113.10:8080/assetbundle_a/Android/game.apk", player.Log);
                 }
             }
         }
