@@ -40,9 +40,10 @@ namespace Servers
             Handlers.On<LevelGuideListRequest>(MessageIDManager.LevelGuideListRequestID, OnLevelGuideList);
             Handlers.On<DoNormalGuideRequest>(MessageIDManager.DoNormalGuideRequestID, OnNormalGuide);
             Handlers.On<DoLevelGuideRequest>(MessageIDManager.DoLevelGuideRequestID, OnLevelGuide);
-            // the guided item steps do what the plain request does, then the guide goes on
-            Handlers.On<DoExtractItemRequest>(MessageIDManager.DoExtractItemRequestID, (c, m) => { ExtractItemRequest r = new ExtractItemRequest(); r.extracttype = m.extracttype; OnExtract(c, r); GuideStep(c, GuideType.GT_ITEM, m.scene_schedule); });
-            Handlers.On<DoInstallItemGuideRequest>(MessageIDManager.DoInstallItemGuideRequestID, (c, m) => { OnEquipCard(c, m.uuid, 1); GuideStep(c, GuideType.GT_ITEM, m.scene_schedule); });
+            // the guided item steps do what the plain request does, then the guide goes on past the step
+            // that shows their button (the draw's confirm at 5, the equip button at 9), also when sent from the step before it
+            Handlers.On<DoExtractItemRequest>(MessageIDManager.DoExtractItemRequestID, (c, m) => { ExtractItemRequest r = new ExtractItemRequest(); r.extracttype = m.extracttype; OnExtract(c, r); GuideStep(c, GuideType.GT_ITEM, Math.Max(m.scene_schedule, 5)); });
+            Handlers.On<DoInstallItemGuideRequest>(MessageIDManager.DoInstallItemGuideRequestID, (c, m) => { OnEquipCard(c, m.uuid, 1); GuideStep(c, GuideType.GT_ITEM, Math.Max(m.scene_schedule, 9)); });
             Handlers.On<DoIntensifyItemGuideRequest>(MessageIDManager.DoIntensifyItemGuideRequestID, (c, m) => { IntensifyItemRequest r = new IntensifyItemRequest(); r.intensify_uuid = m.intensify_uuid; r.consume_uuid_list.AddRange(m.consume_uuid_list); OnIntensify(c, r); GuideStep(c, GuideType.GT_ITEM, m.scene_schedule); });
             Handlers.On<DoIntensifyItemSkillGuideRequest>(MessageIDManager.DoIntensifyItemSkillGuideRequestID, (c, m) => { IntensifyItemSkillRequest r = new IntensifyItemSkillRequest(); r.item_uuid = m.item_uuid; r.skill_id = m.skill_id; OnIntensifySkill(c, r); GuideStep(c, GuideType.GT_SKILL_INTENSIVE, m.scene_schedule); });
             Handlers.On<ItemInfoNotifyRequest>(MessageIDManager.ItemInfoNotifyRequestID, OnItemInfoNotify);
@@ -474,6 +475,12 @@ namespace Servers
         /// <summary>Names the step after the one the client reached and records it as the client does (a guide is done once its last step is recorded).</summary>
         private void OnNormalGuide(Connection c, DoNormalGuideRequest req)
         {
+            // the item guide's step 4 gives the gold its draw costs ("赠送您5000金币")
+            if (req.type == GuideType.GT_ITEM && req.scene_schedule == 3 && Me(c).GuideSchedule[3] == 3)
+            {
+                Me(c).Gold += GameData.Int(_host.Data.Extract.Find(r => GameData.Int(r, "type") == 1) ?? new Dictionary<string, string>(), "money_data");
+                SendMoney(Me(c));
+            }
             GuideStep(c, req.type, req.restart == 1 ? 0 : req.scene_schedule);
         }
 

@@ -50,13 +50,20 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheLevelSelectShowsTheFirstDungeonOfTheTablesAndItsHelpOpensAndCloses()
+        public void EachModeShowsTheFirstDungeonOfTheTablesAndTheHelpOpensAndCloses()
         {
             EnterPve();
-            DungeonData dungeon = Singleton<PVEDataManager>.Instance.GetDefaultDungeon(DungeonTypeEnum.Normal);
-            Assert.Equal(dungeon.name, game.Label(Pve + "ChooseMap/MapTite/MapName"));
-            string[] levels = game.Player.Labels().Where(l => l.Key.EndsWith("Tollgateitem(Clone)/mTollgateName")).Select(l => l.Value).ToArray();
-            Assert.Equal(Singleton<PVEDataManager>.Instance.GetLevelListByDungeonID(dungeon.id).Select(l => l.name), levels);
+            foreach (DungeonTypeEnum mode in new[] { DungeonTypeEnum.Normal, DungeonTypeEnum.Elite, DungeonTypeEnum.Activity })
+            {
+                Assert.True(game.Click(Pve + "ChooseMap/MapMode/" + (mode == DungeonTypeEnum.Normal ? "Easy" : mode.ToString()) + "ModeBtn"));
+                game.Run(1);
+                DungeonData dungeon = Singleton<PVEDataManager>.Instance.GetDefaultDungeon(mode);
+                Assert.Equal(dungeon.name, game.Label(Pve + "ChooseMap/MapTite/MapName"));
+                string[] levels = game.Player.Labels().Where(l => l.Key.EndsWith("Tollgateitem(Clone)/mTollgateName")).Select(l => l.Value).ToArray();
+                Assert.Equal(Singleton<PVEDataManager>.Instance.GetLevelListByDungeonID(dungeon.id).Select(l => l.name), levels);
+            }
+            Assert.True(game.Click(Pve + "ChooseMap/MapMode/EasyModeBtn"));
+            game.Run(1);
 
             Assert.True(game.Click(Pve + "HelpBtn"));
             game.Run(1);
