@@ -865,7 +865,10 @@ namespace Servers
         }
         #endregion
 
-        /// <summary>Adds exp (the level is the highest of XML/role whose total_exp it reaches) and honour, and pushes both.</summary>
+        /// <summary>
+        /// Adds exp and honour and pushes them: the level is the highest of XML/role whose total_exp the
+        /// exp reaches, and each level reached gives its row's award (2 gold, 3 diamonds) and increase_hp.
+        /// </summary>
         internal void Gain(Account a, int exp, int honour)
         {
             a.Exp += exp;
@@ -875,12 +878,19 @@ namespace Servers
                 if (a.Exp >= GameData.Int(row, "total_exp") && GameData.Int(row, "level") > a.Level)
                 {
                     a.Level = GameData.Int(row, "level");
+                    a.Gold += GameData.Int(row, "award_id") == 2 ? GameData.Int(row, "award_goods_num") : 0;
+                    a.Diamond += GameData.Int(row, "award_id") == 3 ? GameData.Int(row, "award_goods_num") : 0;
+                    a.Hp += GameData.Int(row, "increase_hp");
                 }
             }
             if (a.Plat == null)
             {
                 return;
             }
+            SendMoney(a);
+            UpdateHp hp = new UpdateHp();
+            hp.hp = a.Hp;
+            a.Plat.Send(MessageIDManager.UpdateHpID, hp);
             UpdateExpLevel e = new UpdateExpLevel();
             e.exp = a.Exp;
             e.level = a.Level;

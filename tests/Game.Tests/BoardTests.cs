@@ -192,7 +192,14 @@ namespace Game.Tests
             int due = tax.Toll[0] > 0 ? tax.Toll[0] : tax.Price[0];
             Assert.Equal(Singleton<UISystem>.Instance.GameUI.GetMoneyStr(due), game.Label("GameUI/RevenueTips/RevenueTips/Sure/Price"));
             Match match = MyMatch;
-            // job 107: the match is made to end with this bout
+            // job 107: the match is made to end with this bout; jobs 21-22: its exp (put just short of
+            // the next level) raises the level, and its honour is pushed
+            int level;
+            lock (TestServers.Host.Sync)
+            {
+                level = Me.Level;
+                Me.Exp = Boot.Instance.RoleLevelData.GetRoleLevelData(level + 1).TotalExp - 1;
+            }
             match.MaxBout = match.Bout;
             Assert.True(game.Click("GameUI/RevenueTips/RevenueTips/Sure"));
             Assert.True(WaitFor(() => MySeat.Cash == cash - due && !Active("GameUI/RevenueTips/RevenueTips"), 10));
@@ -201,6 +208,11 @@ namespace Game.Tests
             // players have left their room (kept during the match) brings the mode select back
             Assert.True(WaitFor(() => match.Over && Singleton<GameModule>.Instance.GGameRule.notifyGameResult != null, 40));
             Assert.True(WaitFor(() => Active("GameUI/SettleMent/SettleMentSingle/Sure"), 10));
+            Assert.True(game.IsOpen("LevelUpUI"));
+            Assert.Equal(level + 1, Singleton<MainPlayer>.Instance.RoleLevel);
+            Assert.Equal("LV" + level + " →[dcd83a] LV" + (level + 1) + "[-]", game.Label("LevelUpUI/LevelUp"));
+            Assert.Equal(Me.Honour, Singleton<MainPlayer>.Instance.Honour);
+            Assert.True(game.Click("LevelUpUI/Background/ColliderBox"));
             Assert.True(game.Click("GameUI/SettleMent/SettleMentSingle/Sure"));
             if (WaitFor(() => Active("GameUI/SettleMent/PropStrength/Cancel"), 2)) game.Click("GameUI/SettleMent/PropStrength/Cancel");
             Assert.True(WaitFor(() => game.State == "ChooseGameTypeState", 6), game.State);

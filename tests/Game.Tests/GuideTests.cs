@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.IO;
 using Servers;
 using UnityEngine;
@@ -80,6 +81,75 @@ namespace Game.Tests
                 Singleton<MainPlayer>.Instance.Guide_schedule[Welcome] = client;
                 // the last step's shade stays over the hall until the tutorial is played (which ends only
                 // at the tutorial's end): log out and sign in again to the bare hall
+                game.BackToHall();
+            }
+        }
+    }
+
+    /// <summary>The item-card guide (job 117), in the game of the collection.</summary>
+    [Collection("game")]
+    public class ItemGuideTests
+    {
+        const int Item = (int)telnorix.proto.msg.GuideType.GT_ITEM;
+        const string Root = "PropUI/PropUI/";
+        readonly GameSession game;
+
+        public ItemGuideTests(GameSession game) { this.game = game; game.BackToHall(); }
+
+        Account Me { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
+
+        uint Step { get { return Singleton<MainPlayer>.Instance.Guide_schedule[Item]; } }
+
+        void Do(string path, uint step)
+        {
+            Assert.True(game.Click(path));
+            Assert.True(game.RunUntil(() => Step == step, 5), "at step " + Step + " after " + path);
+            game.Run(0.5f);
+        }
+
+        /// <summary>
+        /// A player new to the item cards who takes the draw box's confirm at the gift step and the equip
+        /// button at the choice step: each is done once and the guide goes on past it (the box and the
+        /// equip button are not shown again); the gift pays the draw.
+        /// </summary>
+        [Fact]
+        public void TheItemGuideDrawsAndEquipsOnceAndGoesOnPastEach()
+        {
+            uint server, client = Step;
+            lock (TestServers.Host.Sync)
+            {
+                server = Me.GuideSchedule[Item];
+                Me.GuideSchedule[Item] = 0;
+            }
+            Singleton<MainPlayer>.Instance.Guide_schedule[Item] = 0;
+            try
+            {
+                Do("HallUI/Showcase/Button/Prop", 1);
+                Do("ShadeUI/Tips/BG", 2);
+                game.Click(Root + "SwitchPanel/GetCard");
+                game.Run(1);
+                Do(Root + "CardTypePanel/GetPropCardItem1", 3);
+                int gold = Me.Gold, cards = Me.Cards.Count + Me.Specials.Values.Sum();
+                Do(Root + "CardTypePanel/GetPropCardItem1", 4);
+                Assert.Equal("赠送您5000金币，以用于抽奖的花费！", game.Label("ShadeUI/Tips/Label"));
+                Do("MessageTwochooseUI/Confirm", 6);
+                Assert.False(game.IsOpen("MessageTwochooseUI"));
+                Assert.Equal(cards + 5, Me.Cards.Count + Me.Specials.Values.Sum());
+                Assert.True(Me.Gold >= gold);
+
+                Do("ShadeUI/Tips/BG", 7);
+                Do(Root + "SwitchPanel/Prop", 8);
+                int index = Singleton<MainPlayer>.Instance.propsInBag.FindIndex(p => !p.GetIsEquiped());
+                game.Click(Root + "AllItems/UIStrech/Girl/Row" + (index / 4 + 1) + "/item" + (index % 4 + 1));
+                game.Run(0.5f);
+                Do(Root + "Prop/ShowToEquip/Button_Equip", 10);
+                Assert.Null(UnityEngine.Host.Find(GameSession.Panel + Root + "Prop/ShowToEquip"));
+                Assert.Equal("恭喜您已经学会了装备道具，下面我们来强化道具！", game.Label("ShadeUI/Tips/Label"));
+            }
+            finally
+            {
+                lock (TestServers.Host.Sync) Me.GuideSchedule[Item] = server;
+                Singleton<MainPlayer>.Instance.Guide_schedule[Item] = client;
                 game.BackToHall();
             }
         }

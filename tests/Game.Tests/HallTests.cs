@@ -74,7 +74,7 @@ namespace Game.Tests
             game.Run(0.5f);
             Assert.True(Host.Find(GameSession.Panel + "HallUI/Showcase/AttributePage") != null);
             Assert.Null(Host.Find(GameSession.Panel + "HallUI/Showcase/InfoPage"));
-            Assert.Equal("0", game.Label("HallUI/Showcase/AttributePage/PropertyPanel/Property/item1/Number1"));
+            Assert.Equal(Singleton<MainPlayer>.Instance.MainPlayerfinalProperties.escape_prob.ToString(), game.Label("HallUI/Showcase/AttributePage/PropertyPanel/Property/item1/Number1"));
 
             game.Click("HallUI/Showcase/AttributePage/Button");
             game.Run(0.5f);

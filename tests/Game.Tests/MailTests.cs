@@ -200,21 +200,59 @@ namespace Game.Tests
             Close();
         }
 
+        /// <summary>Jobs 41, 81: a player who added me sent a request; accepting it adds them back, and a request from one who is already my friend says so.</summary>
         [Fact]
         public void AcceptingAFriendRequestMailMakesUsFriendsAndRemovesTheMail()
         {
             Clear();
-            Account pal = Sender("Qiuning");
+            Account pal = Sender("Qiuning"), old = Sender("Zhiyun");
+            lock (TestServers.Host.Sync)
+            {
+                if (!pal.Friends.Contains(Me.Id)) pal.Friends.Add(Me.Id);
+                Me.Friends.Remove(pal.Id);
+                if (!Me.Friends.Contains(old.Id)) Me.Friends.Add(old.Id);
+            }
             MailEntry request = Receive(pal, MailType.Type.FRIEND_MAIL, 0);
+            MailEntry again = Receive(old, MailType.Type.FRIEND_MAIL, 0);
+            int errors = Host.Exceptions.Count;
             Open();
 
             Tab("FriendRequest");
             Tap(Row(request.Id).GetComponent<EmailUIItem>().FriendMsg);
             game.Run(1.5f);
             Assert.Contains(pal.Id, Me.Friends);
+            Assert.Contains(Me.Id, pal.Friends);
+            Assert.DoesNotContain(pal.Mail, m => m.SenderId == Me.Id);
+            Tap(Row(again.Id).GetComponent<EmailUIItem>().FriendMsg);
+            game.Run(1.5f);
+            Assert.Equal("对方已是您的好友！", MonoSingleton<HintManager>.Instance.GetHintStr());
+            Assert.Equal(errors, Host.Exceptions.Count);
             Assert.Empty(Rows);
             Assert.Empty(Me.Mail);
             Close();
+        }
+
+        /// <summary>Job 36: the boards are settled and each reward comes as a system mail whose award lands on the account.</summary>
+        [Fact]
+        public void SettlingTheBoardsMailsEachRankItsRewardAndTheAwardIsTaken()
+        {
+            Clear();
+            TestServers.Host.SettleBoards();
+            MailEntry diamonds = Me.Mail.First(m => m.Type == MailType.Type.SYSTEM_DIAMOND_MAIL);
+            Assert.Contains(Me.Mail, m => m.Type == MailType.Type.SYSTEM_GOLD_MAIL && m.Body.StartsWith("好友荣誉榜第"));
+            int before = Me.Diamond;
+            Open();
+            Tab("SystemMail");
+            Tap(Row(diamonds.Id));
+            game.Run(0.5f);
+            Assert.Equal(diamonds.Body, game.Label(Box + "SystemMailDetails/DescLabel"));
+            game.Click(Box + "SystemMailDetails/GetAwardButton");
+            game.Run(1);
+            Assert.Equal(before + (int)diamonds.Stuff, Me.Diamond);
+            Assert.Equal(Me.Diamond, Singleton<MainPlayer>.Instance.DiamondNumber);
+            game.Click(Box + "GetRewardsPage/EnterButton");
+            Close();
+            Clear();
         }
 
         [Fact]
@@ -341,7 +379,7 @@ namespace Game.Tests
             Assert.Equal("发送成功", Hint);
             Assert.False(game.IsOpen("NewEmailUI"));
             Assert.Equal(flowers + 1, Me.Flowers);
-            MailEntry sent = pal.Mail.Single();
+            MailEntry sent = pal.Mail.Single(m => m.Type != MailType.Type.FRIEND_MAIL);
             Assert.Equal(MailType.Type.FLOWER_MAIL, sent.Type);
             Assert.Equal(2u, sent.Stuff);
             Assert.Equal("送你两朵花", sent.Body);
@@ -361,7 +399,7 @@ namespace Game.Tests
             const string board = "HallUI/Items/FriendItems/Stretch/Girl";
             Tap(BoardRow(board, pal).mGiveawayHPOBJ);
             game.Run(1);
-            MailEntry sent = pal.Mail.Single();
+            MailEntry sent = pal.Mail.Single(m => m.Type != MailType.Type.FRIEND_MAIL);
             Assert.Equal(MailType.Type.HP_MAIL, sent.Type);
             Assert.Equal(1u, sent.Stuff);
             Assert.True(Me.HpSent.ContainsKey(pal.Id));

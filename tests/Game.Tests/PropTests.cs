@@ -208,6 +208,40 @@ namespace Game.Tests
             });
         }
 
+        /// <summary>The hall's seven attributes, from its attribute page.</summary>
+        int[] HallAttributes()
+        {
+            game.Click("HallUI/Showcase/InfoPage/Button");
+            game.Run(0.5f);
+            int[] values = Enumerable.Range(1, 7).Select(k => int.Parse(game.Label("HallUI/Showcase/AttributePage/PropertyPanel/Property/item" + k + "/Number1"))).ToArray();
+            game.Click("HallUI/Showcase/AttributePage/Button");
+            game.Run(0.5f);
+            return values;
+        }
+
+        /// <summary>Job 15: a card equipped on the card screen adds the attributes it shows there to the hall's.</summary>
+        [Fact]
+        public void EquippingACardAddsTheAttributesItShowsToTheHalls()
+        {
+            int[] before = HallAttributes(), card = null;
+            OnScreen(() =>
+            {
+                if (Server.Cards.Count == 0) Draw();
+                game.Click(Root + "SwitchPanel/Prop");
+                game.Run(1);
+                int index = Singleton<MainPlayer>.Instance.propsInBag.FindIndex(p => !p.GetIsEquiped());
+                Prop prop = Singleton<MainPlayer>.Instance.propsInBag[index];
+                game.Click(Bag + "Row" + (index / 4 + 1) + "/item" + (index % 4 + 1));
+                game.Run(0.5f);
+                card = Enumerable.Range(2, 7).Select(k => int.Parse(game.Label(Root + "Prop/ShowToEquip/property/Label" + k + "/Label"))).ToArray();
+                game.Click(Root + "Prop/ShowToEquip/Button_Equip");
+                game.Run(1);
+                Assert.Equal(1, Server.Cards.Find(c => c.uuid == prop.uniqueID).is_equipon);
+            });
+            Assert.NotEqual(0, card.Sum());
+            Assert.Equal(before.Zip(card, (h, c) => h + c), HallAttributes());
+        }
+
         [Fact]
         public void StrengtheningFeedsTheChosenCardsToTheMainCardForTheShownFee()
         {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Servers;
+using telnorix.proto.msg;
 using UnityEngine;
 using Xunit;
 
@@ -149,6 +150,9 @@ namespace Game.Tests
             Assert.Contains(MainPlayer.Instance.MyFriends, b => b.accid == boy.Id);
             Assert.DoesNotContain(FriendModule.Instance.friendNearBy, b => b.accid == boy.Id);
             Assert.Equal("buttonTJHY03", Host_Sprite(row + "/Addfriend/Background"));
+            // job 41: the other side, who hasn't added me, gets a friend request by mail
+            Assert.DoesNotContain(Me.Id, boy.Friends);
+            Assert.Contains(boy.Mail, m => m.Type == MailType.Type.FRIEND_MAIL && m.SenderId == Me.Id);
 
             // the row marked as added sends nothing more
             int friends = MainPlayer.Instance.MyFriends.Count;
@@ -372,7 +376,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ScoreBoardIsClosedWhileTheServerSwitchIsOffAndItsRewardPageStillOpens()
+        public void ScoreBoardIsClosedWhileTheServerSwitchIsOffAndItsRewardPageStillOpensAndTheSwitchOpensIt()
         {
             Assert.False(MainPlayer.Instance.IsShowIntegra);
             Board("Recharge");
@@ -389,6 +393,25 @@ namespace Game.Tests
 
             Board("Friend");
             Assert.False(UnityEngine.Host.Find(GameSession.Panel + "HallUI/Friends/NointegraTips", true).activeSelf);
+
+            // the servers' setting opens it from the next sign-in (the settings' log-out and in again); it ranks by recharge points
+            Account payer = Player(1);
+            lock (Host.Sync) payer.Score = Host.Accounts.ById.Values.Max(a => a.Score) + 100;
+            Host.ScoreBoard = true;
+            try
+            {
+                Singleton<UISystem>.Instance.ShowGameUI("SystemSettingsUI");
+                game.BackToHall();
+                Assert.True(MainPlayer.Instance.IsShowIntegra);
+                Board("Recharge");
+                Assert.Equal(payer.Name, Names("HallUI/Items/RechargeItems/Stretch/Girl", "mNameLB").First());
+                Assert.Equal(payer.Score.ToString(), game.Label(Rows("HallUI/Items/RechargeItems/Stretch/Girl", payer.Name, "mNameLB")[0] + "/mIntegralLB"));
+                Board("Friend");
+            }
+            finally
+            {
+                Host.ScoreBoard = false;
+            }
         }
 
         [Fact]
