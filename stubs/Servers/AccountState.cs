@@ -54,7 +54,7 @@ namespace Servers
         public int Hp = 100;
         public int Honour;
         public int Charm;
-        /// <summary>Recharge points (the score board's value): the stand-in's payments stay unpaid, so only a test sets them.</summary>
+        /// <summary>Recharge points, the score board's value (the stand-in's payments stay unpaid, so nothing here raises them).</summary>
         public int Score;
         public uint Chips = 1000;
         public uint Slots = 3;

@@ -476,7 +476,7 @@ namespace Servers
         private void OnNormalGuide(Connection c, DoNormalGuideRequest req)
         {
             // the item guide's step 4 gives the gold its draw costs ("赠送您5000金币")
-            if (req.type == GuideType.GT_ITEM && req.scene_schedule == 3 && Me(c).GuideSchedule[3] == 3)
+            if (req.type == GuideType.GT_ITEM && req.scene_schedule == 3 && Me(c).GuideSchedule[(int)GuideType.GT_ITEM] == 3)
             {
                 Me(c).Gold += GameData.Int(_host.Data.Extract.Find(r => GameData.Int(r, "type") == 1) ?? new Dictionary<string, string>(), "money_data");
                 SendMoney(Me(c));
