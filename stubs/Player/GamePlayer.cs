@@ -30,12 +30,35 @@ public sealed class GamePlayer
         }
     }
 
-    /// <summary>A touch on the object at this path: NGUI's camera sends it OnClick.</summary>
+    /// <summary>A tap on the object at this path: NGUI's camera sends it OnPress(true), OnPress(false), then OnClick.</summary>
     public bool Click(string path)
     {
         GameObject go = Host.Find(path);
         if (go == null) return false;
+        go.SendMessage("OnPress", true);
+        go.SendMessage("OnPress", false);
         go.SendMessage("OnClick");
+        return true;
+    }
+
+    /// <summary>The object at this path pressed, held for this many seconds of game time, and released.</summary>
+    public bool Press(string path, float seconds, bool realTime = false)
+    {
+        GameObject go = Host.Find(path);
+        if (go == null) return false;
+        go.SendMessage("OnPress", true);
+        Run(seconds, realTime);
+        go.SendMessage("OnPress", false);
+        return true;
+    }
+
+    /// <summary>A touch on the scene object at this path: for the next frame the mouse button is down and raycasts hit its collider.</summary>
+    public bool Touch(string path)
+    {
+        GameObject go = Host.Find(path), ui = Host.Find("UIsystem/Camera");
+        if (go == null) return false;
+        if (ui != null) UICamera.currentCamera = ui.GetComponent<Camera>() ?? ui.AddComponent<Camera>();
+        Host.Touch(go);
         return true;
     }
 
@@ -92,12 +115,14 @@ public sealed class GamePlayer
         switch (parts[0])
         {
             case "click": Console.WriteLine(parts.Length > 1 && Click(parts[1]) ? "ok" : "no such object"); break;
+            case "press": Console.WriteLine(parts.Length > 2 && Press(parts[1], float.Parse(parts[2], System.Globalization.CultureInfo.InvariantCulture), true) ? "ok" : "no such object"); break;
+            case "touch": Console.WriteLine(parts.Length > 1 && Touch(parts[1]) ? "ok" : "no such object"); break;
             case "type": Console.WriteLine(parts.Length > 1 && Type(parts[1], parts.Length > 2 ? parts[2] : "") ? "ok" : "no such object"); break;
             case "key": Key(parts[1]); break;
             case "wait": Run(float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture), true); break;
             case "screen": Console.Write(Screen()); break;
             case "quit": Host.Quit(); return false;
-            default: Console.WriteLine("commands: click <path>, type <path> <text>, key <KeyCode>, wait <seconds>, screen, quit"); break;
+            default: Console.WriteLine("commands: click <path>, press <path> <seconds>, touch <path>, type <path> <text>, key <KeyCode>, wait <seconds>, screen, quit"); break;
         }
         return true;
     }

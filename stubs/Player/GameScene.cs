@@ -17,14 +17,18 @@ public static class GameScene
         };
     }
 
-    /// <summary>"Ceils": one cell a land of the map (CeilId 1..n); "MoneyPos": Money1..4 (Middle and Higher come as placeholders when looked up).</summary>
+    /// <summary>"Ceils": one cell a land of the map (CeilId 1..n, a collider on layer 11); the scene camera; "MoneyPos": Money1..4 (Middle and Higher come as placeholders when looked up).</summary>
     static void Build(int mapId)
     {
         MapInfo map = Singleton<PVEDataManager>.Instance.LandConfigData.GetMapInfoByID(mapId);
         for (int id = 1; map != null && id <= map.mMapInfo.Count; id++)
         {
-            GameObject.Find("Ceils/" + id).GetComponent<Ceil>().CeilId = id;
+            GameObject cell = GameObject.Find("Ceils/" + id);
+            cell.GetComponent<Ceil>().CeilId = id;
+            cell.layer = 11;
+            cell.AddComponent<BoxCollider>();
         }
+        GameObject.Find("GameSceneCamera").AddComponent<Camera>();
         foreach (string money in new[] { "Money1", "Money2", "Money3", "Money4" })
         {
             GameObject.Find("MoneyPos/" + money);

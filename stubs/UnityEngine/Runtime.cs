@@ -43,6 +43,9 @@ namespace UnityEngine
         /// <summary>Input.GetKeyDown(key) is true during the next frame.</summary>
         public static void SetKeyDown(KeyCode key) { Runtime.s_KeysDown.Add(key); }
 
+        /// <summary>During the next frame the mouse button is down on this object: a raycast that takes its layer hits its collider.</summary>
+        public static void Touch(GameObject go) { Runtime.s_Touched = go; }
+
         /// <summary>OnApplicationPause(paused) on every active behaviour.</summary>
         public static void Pause(bool paused) { Runtime.Broadcast("OnApplicationPause", paused); }
 
@@ -79,6 +82,7 @@ namespace UnityEngine
         static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
         static readonly List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
         internal static readonly HashSet<KeyCode> s_KeysDown = new HashSet<KeyCode>();
+        internal static GameObject s_Touched;
         internal static readonly ConcurrentQueue<string[]> s_Messages = new ConcurrentQueue<string[]>();
         internal static string s_PendingLevel;
         static int s_FillDepth;
@@ -342,6 +346,7 @@ namespace UnityEngine
             ProcessDestroys();
             if (s_PendingLevel != null) LoadLevelNow();
             s_KeysDown.Clear();
+            s_Touched = null;
         }
 
         static void DeliverMessage(string objectName, string method, string arg)
@@ -560,6 +565,7 @@ namespace UnityEngine
             s_Coroutines.Clear();
             s_Invokes.Clear();
             s_KeysDown.Clear();
+            s_Touched = null;
             string[] msg;
             while (s_Messages.TryDequeue(out msg)) { }
             s_PendingLevel = null;

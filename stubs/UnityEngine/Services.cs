@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine's static services (Time, Input, Screen, Application, SystemInfo, Debug, Physics,
-// Gizmos, PlayerPrefs), the Camera component and the editor attributes the game uses. The host sets input and time.
+// Gizmos, PlayerPrefs), the Camera component and the editor attributes the game uses. The host sets input (keys, a touch) and time.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -33,7 +33,7 @@ namespace UnityEngine
         /// <summary>The device's location service; it reports location as turned off by the user.</summary>
         public static LocationService location { get { return s_Location; } }
 
-        public static bool GetMouseButtonDown(int button) { return false; }
+        public static bool GetMouseButtonDown(int button) { return button == 0 && Runtime.s_Touched != null; }
         public static bool GetMouseButtonUp(int button) { return false; }
         public static bool GetKeyDown(KeyCode key) { return Runtime.s_KeysDown.Contains(key); }
     }
@@ -153,11 +153,16 @@ namespace UnityEngine
 
     public static class Physics
     {
-        /// <summary>There is no 3D scene to hit.</summary>
+        /// <summary>No 3D scene here: the ray hits the collider of the object the host touched this frame, when the mask takes its layer.</summary>
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask)
         {
             hitInfo = default(RaycastHit);
-            return false;
+            GameObject go = Runtime.s_Touched;
+            Collider col = go == null || !go.activeInHierarchy ? null : (Collider)go.FindComponent(typeof(Collider));
+            if (col == null || !col.enabled || (layerMask & (1 << go.layer)) == 0) return false;
+            hitInfo.collider = col;
+            hitInfo.point = go.transform.position;
+            return true;
         }
     }
 

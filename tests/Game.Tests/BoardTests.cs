@@ -62,14 +62,6 @@ namespace Game.Tests
             return MyMatch != null && MyMatch.Active == MySeat && MyMatch.Waiting == "roll" && Active("GameUI/RollButton");
         }
 
-        void Roll()
-        {
-            GameObject roll = Host.Find(GameSession.Panel + "GameUI/RollButton/Roll");
-            roll.SendMessage("OnPress", true);
-            game.Player.Run(0.3f, true);
-            roll.SendMessage("OnPress", false);
-        }
-
         /// <summary>Steps (2..12) from one cell to another going round the board.</summary>
         int Steps(int from, int to)
         {
@@ -139,10 +131,16 @@ namespace Game.Tests
             // and the pawn moves
             Assert.True(WaitFor(MyTurnToRoll, 40));
             int before = MySeat.Pos;
-            Roll();
+            Assert.True(game.Player.Press(GameSession.Panel + "GameUI/RollButton/Roll", 0.3f, true));
             Assert.True(WaitFor(() => MyMatch.Active != MySeat || MyMatch.Waiting == "act", 20));
             Assert.NotEqual(before, MySeat.Pos);
             Dismiss();
+
+            // job 105: a touch on a city's cell shows its introduction
+            Land town = MyMatch.Board.Lands.First(l => l.Type == 2);
+            Assert.True(game.Player.Touch("Ceils/" + town.Id));
+            game.Player.Run(0.5f, true);
+            Assert.Equal(town.Name, game.Label("GameUI/CeilIntroduce/CityIntroduce/CityName"));
 
             // the next three landings, rolled with chosen dice: a free park, a free city, the tax office
             List<Land> plan = Plan(MySeat.Pos, new[] { 3, 2, 4 });
