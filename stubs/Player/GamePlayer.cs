@@ -33,7 +33,7 @@ public sealed class GamePlayer
     /// <summary>A tap on the object at this path: NGUI's camera sends it OnPress(true), OnPress(false), then OnClick.</summary>
     public bool Click(string path)
     {
-        GameObject go = Host.Find(path);
+        GameObject go = Find(path);
         if (go == null) return false;
         go.SendMessage("OnPress", true);
         go.SendMessage("OnPress", false);
@@ -44,7 +44,7 @@ public sealed class GamePlayer
     /// <summary>The object at this path pressed, held for this many seconds of game time, and released.</summary>
     public bool Press(string path, float seconds, bool realTime = false)
     {
-        GameObject go = Host.Find(path);
+        GameObject go = Find(path);
         if (go == null) return false;
         go.SendMessage("OnPress", true);
         Run(seconds, realTime);
@@ -55,17 +55,48 @@ public sealed class GamePlayer
     /// <summary>A touch on the scene object at this path: for the next frame the mouse button is down and raycasts hit its collider.</summary>
     public bool Touch(string path)
     {
-        GameObject go = Host.Find(path), ui = Host.Find("UIsystem/Camera");
+        GameObject go = Find(path), ui = Host.Find("UIsystem/Camera");
         if (go == null) return false;
         if (ui != null) UICamera.currentCamera = ui.GetComponent<Camera>() ?? ui.AddComponent<Camera>();
         Host.Touch(go);
         return true;
     }
 
+    /// <summary>The active object at this path; a segment "name#N" is the Nth active child of that name.</summary>
+    public static GameObject Find(string path)
+    {
+        string[] parts = path.Split('/');
+        int i = Array.FindIndex(parts, p => p.Contains("#"));
+        GameObject go = Host.Find(i < 0 ? path : string.Join("/", parts, 0, i));
+        for (; i >= 0 && i < parts.Length && go != null; i++)
+        {
+            string[] name = parts[i].Split('#');
+            int n = name.Length > 1 ? int.Parse(name[1]) : 1;
+            Transform found = null;
+            for (int c = 0; c < go.transform.childCount && found == null; c++)
+            {
+                Transform child = go.transform.GetChild(c);
+                if (child.name == name[0] && child.gameObject.activeSelf && --n == 0) found = child;
+            }
+            go = found == null ? null : found.gameObject;
+        }
+        return go;
+    }
+
+    /// <summary>The UISlider at this path moved to this value (0..1).</summary>
+    public bool Slide(string path, float value)
+    {
+        GameObject go = Find(path);
+        UISlider slider = go == null ? null : go.GetComponent<UISlider>();
+        if (slider == null) return false;
+        slider.value = value;
+        return true;
+    }
+
     /// <summary>Text typed into the UIInput at this path.</summary>
     public bool Type(string path, string text)
     {
-        GameObject go = Host.Find(path);
+        GameObject go = Find(path);
         if (go == null) return false;
         go.GetComponent<UIInput>().value = text;
         return true;
@@ -116,13 +147,14 @@ public sealed class GamePlayer
         {
             case "click": Console.WriteLine(parts.Length > 1 && Click(parts[1]) ? "ok" : "no such object"); break;
             case "press": Console.WriteLine(parts.Length > 2 && Press(parts[1], float.Parse(parts[2], System.Globalization.CultureInfo.InvariantCulture), true) ? "ok" : "no such object"); break;
+            case "slide": Console.WriteLine(parts.Length > 2 && Slide(parts[1], float.Parse(parts[2], System.Globalization.CultureInfo.InvariantCulture)) ? "ok" : "no such object"); break;
             case "touch": Console.WriteLine(parts.Length > 1 && Touch(parts[1]) ? "ok" : "no such object"); break;
             case "type": Console.WriteLine(parts.Length > 1 && Type(parts[1], parts.Length > 2 ? parts[2] : "") ? "ok" : "no such object"); break;
             case "key": Key(parts[1]); break;
             case "wait": Run(float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture), true); break;
             case "screen": Console.Write(Screen()); break;
             case "quit": Host.Quit(); return false;
-            default: Console.WriteLine("commands: click <path>, press <path> <seconds>, touch <path>, type <path> <text>, key <KeyCode>, wait <seconds>, screen, quit"); break;
+            default: Console.WriteLine("commands: click <path>, press <path> <seconds>, touch <path>, slide <path> <value>, type <path> <text>, key <KeyCode>, wait <seconds>, screen, quit"); break;
         }
         return true;
     }

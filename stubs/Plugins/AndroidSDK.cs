@@ -9,7 +9,7 @@
 // It also stands in for the picture cropper (com.u3dplugin.piccut.PluginPicCut, the phone's gallery and crop):
 //   getInstance(objectName, ...) -> the cropper, answering that object;
 //   startPicCut()                -> AfterPictureCut(base64 of the picture) when a picture was chosen
-//                                   (Picture: a file a test names), else nothing (the user went back).
+//                                   (Picture: a file that a test or the setting GAME_PICTURE names), else nothing (the user went back).
 using System;
 using System.Reflection;
 using UnityEngine;
@@ -21,8 +21,8 @@ public static class AndroidSDK
     /// </summary>
     public static bool Paid;
 
-    /// <summary>The picture file the user picks in the gallery (only a test sets it); null: none is picked.</summary>
-    public static string Picture;
+    /// <summary>The picture file the user picks in the gallery (GAME_PICTURE, or a test sets it); null: none is picked.</summary>
+    public static string Picture = Environment.GetEnvironmentVariable("GAME_PICTURE");
 
     static string s_ObjectName;
     static string s_PicCutObject;

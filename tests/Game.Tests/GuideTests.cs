@@ -85,17 +85,24 @@ namespace Game.Tests
         }
     }
 
-    /// <summary>The tutorial board can only be left at its end, so it runs in a Player of its own.</summary>
+    /// <summary>The tutorial board can only be left at its end, so each level runs in a Player of its own.</summary>
     public class TutorialTests
     {
-        [Fact]
-        public void TheBasicTutorialFromTheSettingsOpensTheScriptedBoardAtItsFirstStep()
+        const string SignIn = "wait 7\nclick P/LogoUI/EnterBox\nwait 5\nclick P/LoginUI/ChooseModelUI/EnterGame\nwait 5\n";
+
+        static string[] Run(string script)
         {
-            string account = "tutor" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string script = "wait 7\nclick P/LogoUI/EnterBox\nwait 5\nclick P/LoginUI/ChooseModelUI/EnterGame\nwait 5\n" +
-                "click P/HallUI/Set\nwait 1\nclick P/SystemSettingsUI/NewbieGuide\nwait 4\nscreen\nquit\n";
-            string[] screens = StartTests.RunPlayer(account, Directory.CreateTempSubdirectory("player").FullName, script);
-            string screen = screens[screens.Length - 1];
+            return StartTests.RunPlayer("tutor" + Guid.NewGuid().ToString("N").Substring(0, 8), Directory.CreateTempSubdirectory("player").FullName, SignIn + script + "screen\nquit\n");
+        }
+
+        [Fact]
+        public void TheBasicTutorialFromTheSettingsOpensTheScriptedBoardAndGoesPastItsFirstRoll()
+        {
+            string[] screens = Run("click P/HallUI/Set\nwait 1\nclick P/SystemSettingsUI/NewbieGuide\nwait 4\nscreen\n" +
+                "click P/GameUI/NewGuide/NewGuideTips1/bg\nclick P/GameUI/NewGuide/NewGuideTips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 2\n" +
+                "click P/GameUI/NewGuide/NewGuide1Tips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 2\n" +
+                "press P/GameUI/RollButton/Roll 0.35\nwait 10\n");
+            string screen = screens[screens.Length - 2];
             Assert.StartsWith("GameState", screen);
             // The client's scripted cash (2,000,000 against the rival's 100,000) on the tutorial's fixed map ...
             Assert.Contains("GameUI/PlayerMsg/PlayerMsg1/Msg/Cash: 200万", screen);
@@ -103,6 +110,23 @@ namespace Game.Tests
             Assert.Contains("GameUI/PlayerMsg/PlayerMsg3/Msg/Cash: 10万", screen);
             // ... and the first step, which the server named in answer to the level guide request.
             Assert.Contains("GameUI/NewGuide/NewGuideTips1/Content: [ff0000]自己[-]的信息永远显示在[ff0000]右下角[-]。", screen);
+            // Held for a third of the bar, the roll button throws the 6 the step wants: the pawn reaches
+            // the city of cell 7 (深圳 on map 1), whose purchase the next step offers.
+            screen = screens[screens.Length - 1];
+            Assert.Contains("GameUI/DiceNum/DiceNum(Clone): 6", screen);
+            Assert.Contains("GameUI/CityTips/OccupyBuild/CityName: 深圳", screen);
+        }
+
+        [Fact]
+        public void TheSecondTutorialLevelStartsFromThePveList()
+        {
+            string[] screens = Run("click P/HallUI/Friends/Button/EnterPveGame\nwait 2\nclick P/PVEUI/ChooseMap/MapMode/NewbieGuideBtn\nwait 1\n" +
+                "click P/PVEUI/NewbieGuideDiffculty/NewbieGuideitem/UIGrid/NewbieGuideLVItem(Clone)#2\nwait 4\n");
+            string screen = screens[screens.Length - 1];
+            Assert.StartsWith("GameState", screen);
+            // the later levels give the rival the same 2,000,000 as the player
+            Assert.Contains("GameUI/PlayerMsg/PlayerMsg3/Playername: AFU", screen);
+            Assert.Contains("GameUI/PlayerMsg/PlayerMsg3/Msg/Cash: 200万", screen);
         }
     }
 }
