@@ -63,7 +63,7 @@ public sealed class GamePlayer
     }
 
     /// <summary>The active object at this path; a segment "name#N" is the Nth active child of that name.</summary>
-    public static GameObject Find(string path)
+    static GameObject Find(string path)
     {
         string[] parts = path.Split('/');
         int i = Array.FindIndex(parts, p => p.Contains("#"));
