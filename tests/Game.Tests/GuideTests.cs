@@ -100,8 +100,8 @@ namespace Game.Tests
         {
             string[] screens = Run("click P/HallUI/Set\nwait 1\nclick P/SystemSettingsUI/NewbieGuide\nwait 4\nscreen\n" +
                 "click P/GameUI/NewGuide/NewGuideTips1/bg\nclick P/GameUI/NewGuide/NewGuideTips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 2\n" +
-                "click P/GameUI/NewGuide/NewGuide1Tips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 2\n" +
-                "press P/GameUI/RollButton/Roll 0.35\nwait 10\n");
+                "click P/GameUI/NewGuide/NewGuide1Tips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 3\n" +
+                "click P/GameUI/RollButton/GuidePressedTip/NextButton\npress P/GameUI/RollButton/Roll 0.35\nwait 10\n");
             string screen = screens[screens.Length - 2];
             Assert.StartsWith("GameState", screen);
             // The client's scripted cash (2,000,000 against the rival's 100,000) on the tutorial's fixed map ...
@@ -110,7 +110,8 @@ namespace Game.Tests
             Assert.Contains("GameUI/PlayerMsg/PlayerMsg3/Msg/Cash: 10万", screen);
             // ... and the first step, which the server named in answer to the level guide request.
             Assert.Contains("GameUI/NewGuide/NewGuideTips1/Content: [ff0000]自己[-]的信息永远显示在[ff0000]右下角[-]。", screen);
-            // Held for a third of the bar, the roll button throws the 6 the step wants: the pawn reaches
+            // Once the tip has shown how the bar fills and is closed, the button held for a third of the
+            // bar throws the 6 the step wants: the pawn reaches
             // the city of cell 7 (深圳 on map 1), whose purchase the next step offers.
             screen = screens[screens.Length - 1];
             Assert.Contains("GameUI/DiceNum/DiceNum(Clone): 6", screen);
