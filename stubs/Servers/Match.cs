@@ -27,12 +27,15 @@ namespace Servers
         /// <summary>Auto-play on: the server plays the seat as it plays an empty one.</summary>
         public bool Auto;
         public bool Jailed;
+        public bool InAirport;
     }
 
     public sealed class LandOwner
     {
         public Seat Owner;
         public readonly List<int> Levels = new List<int>();
+        /// <summary>The toll's multiplier (the Olympics).</summary>
+        public int Factor = 1;
     }
 
     public sealed class Match
@@ -58,6 +61,12 @@ namespace Servers
         public int Due;
         public NotifyPlayerMoneyChange.ChangeReason DueReason;
         public Action DueThen;
+        /// <summary>The own city the start square's offer builds in; the city holding the Olympics.</summary>
+        public int BuildAt;
+        public int Olympic;
+        /// <summary>The mini-game: the stake chosen (1-3) and the rounds won.</summary>
+        public int Stake;
+        public int Wins;
 
         public List<Account> Humans()
         {
@@ -111,7 +120,12 @@ namespace Servers
             Handlers.On<PlayerJailBreakOpt>(MessageIDManager.PlayerJailBreakOptID, OnJailBreakOpt);
             Handlers.On<PlayerStepsToCashStrapped>(MessageIDManager.PlayerStepsToCashStrappedID, OnCashStrapped);
             Handlers.On<PlayerSellLands>(MessageIDManager.PlayerSellLandsID, OnSellLands);
-            Handlers.On<PlayerLeaveGameDeductReq>(MessageIDManager.PlayerLeaveGameDeductReqID, (c, m) => c.Send(MessageIDManager.PlayerLeaveGameDeductRespID, new PlayerLeaveGameDeductResp()));
+            Handlers.On<PlayerLeaveGameDeductReq>(MessageIDManager.PlayerLeaveGameDeductReqID, OnDeductReq);
+            Handlers.On<PlayerFlyTo>(MessageIDManager.PlayerFlyToID, OnFlyTo);
+            Handlers.On<PlayerCancelOpt>(MessageIDManager.PlayerCancelOptID, OnCancelOpt);
+            Handlers.On<PlayerLoan>(MessageIDManager.PlayerLoanID, OnLoan);
+            Handlers.On<PlayerOptMiniGame>(MessageIDManager.PlayerOptMiniGameID, OnMiniGame);
+            Handlers.On<PlayerSignLand>(MessageIDManager.PlayerSignLandID, (c, m) => { Match g = Me(c).Match; if (g == null) return; SyncPlayerSignLand sync = new SyncPlayerSignLand(); sync.player_id = Me(c).Id; sync.land_id = m.land_id; ToAll(g, MessageIDManager.SyncPlayerSignLandID, sync); });
         }
 
         private void ToAll(Match g, uint id, object msg)
@@ -129,7 +143,7 @@ namespace Servers
         private void After(Match g, double seconds, Action action)
         {
             int step = g.Step;
-            _host.Later(seconds, () => { if (!g.Over && g.Step == step) action(); });
+            _host.Later(seconds * _host.MatchWaitScale, () => { if (!g.Over && g.Step == step) action(); });
         }
 
         #region start
@@ -370,6 +384,7 @@ namespace Servers
         private void StartTurn(Match g, Seat s)
         {
             g.Step++;
+            g.BuildAt = 0;
             g.Active = s;
             g.Waiting = "roll";
             NotifyStartTurn n = new NotifyStartTurn();
@@ -394,10 +409,147 @@ namespace Servers
                 ToAll(g, MessageIDManager.PrompPlayerOptID, p);
                 return;
             }
+            if (s.InAirport && !Served(s))
+            {
+                // the turn after landing on the airport: a flight anywhere for the ticket, or back to the dice when short of it
+                g.Waiting = "fly";
+                if (s.Cash < Ticket(g))
+                {
+                    s.InAirport = false;
+                    NotifyShowTips tip = new NotifyShowTips();
+                    tip.tips = NotifyShowTips.ShowTips.LACK_OF_CASH;
+                    tip.player_id = s.A.Id;
+                    ToAll(g, MessageIDManager.NotifyShowTipsID, tip);
+                    After(g, Pause, () => EndTurn(g));
+                    return;
+                }
+                Prompt(g, s, PromptPlayerOpt.PromptOpt.FLY_TO, s.Pos, Ticket(g));
+                return;
+            }
+            s.InAirport = false;
             if (Served(s))
             {
                 After(g, 2, () => Roll(g));
             }
+        }
+
+        /// <summary>A prompt to every player about the given seat and land.</summary>
+        private PromptPlayerOpt Prompt(Match g, Seat s, PromptPlayerOpt.PromptOpt opt, int landId, int cash = 0, IEnumerable<int> levels = null)
+        {
+            PromptPlayerOpt p = new PromptPlayerOpt();
+            p.opt = opt;
+            p.player_id = s.A.Id;
+            p.land_id = landId;
+            p.list_cash = cash;
+            p.strike_cash = cash;
+            p.discount = 10000;
+            if (levels != null) p.land_lvs.AddRange(levels);
+            ToAll(g, MessageIDManager.PrompPlayerOptID, p);
+            return p;
+        }
+
+        /// <summary>The mini-game's stakes as the client shows them: 5, 10 or 15 percent of the starting cash.</summary>
+        private static int StakeCash(Match g, int stake)
+        {
+            return (int)(g.InitCash * new[] { 0.05, 0.1, 0.15 }[stake - 1]);
+        }
+
+        /// <summary>The coin game: a stake before the first toss; each toss called right doubles the pot, for three tosses at most;
+        /// a wrong call loses the stake, a stop (or the third win) pays the pot.</summary>
+        private void OnMiniGame(Connection c, PlayerOptMiniGame req)
+        {
+            Match g = Me(c).Match;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "mini") return;
+            Seat s = g.Active;
+            SyncPlayerOptMiniGame sync = new SyncPlayerOptMiniGame();
+            sync.opt = req.opt;
+            sync.player_id = s.A.Id;
+            sync.opt_value = req.opt_value;
+            if (req.opt == PlayerOptMiniGame.MiniGameOptType.CHOOSE_GAMEBLE)
+            {
+                if (g.Wins > 0 || req.opt_value < 1 || req.opt_value > 3 || StakeCash(g, req.opt_value) > s.Cash) return;
+                g.Stake = req.opt_value;
+                ToAll(g, MessageIDManager.SyncPlayerOptMiniGameID, sync);
+                return;
+            }
+            int stake = StakeCash(g, g.Stake);
+            if (req.opt == PlayerOptMiniGame.MiniGameOptType.STOP_GAME)
+            {
+                if (g.Wins > 0) EndMiniGame(g, s, true);
+                return;
+            }
+            g.Step++;
+            if (g.Wins == 0)
+            {
+                s.Cash -= stake;
+                Money(g, s, null, stake, NotifyPlayerMoneyChange.ChangeReason.MINIGAME_ENTRANCE_FEE);
+            }
+            bool win = _accounts.Rng.Next(1, 3) == req.opt_value;
+            if (win) g.Wins++;
+            sync.result = win ? SyncPlayerOptMiniGame.GameResult.WIN : SyncPlayerOptMiniGame.GameResult.LOSE;
+            sync.times = g.Wins + (win ? 0 : 1);
+            ToAll(g, MessageIDManager.SyncPlayerOptMiniGameID, sync);
+            if (!win || g.Wins == 3) After(g, 3, () => EndMiniGame(g, s, win));
+        }
+
+        private void EndMiniGame(Match g, Seat s, bool win)
+        {
+            g.Step++;
+            int stake = StakeCash(g, g.Stake);
+            int pot = win ? stake << g.Wins : 0;
+            SyncPlayerOptMiniGame stop = new SyncPlayerOptMiniGame();
+            stop.opt = PlayerOptMiniGame.MiniGameOptType.STOP_GAME;
+            stop.player_id = s.A.Id;
+            stop.result = win ? SyncPlayerOptMiniGame.GameResult.WIN : SyncPlayerOptMiniGame.GameResult.LOSE;
+            stop.times = g.Wins;
+            stop.income = pot - stake;
+            if (pot > 0)
+            {
+                s.Cash += pot;
+                Money(g, null, s, pot, NotifyPlayerMoneyChange.ChangeReason.MINIGAME_REWARD);
+            }
+            ToAll(g, MessageIDManager.SyncPlayerOptMiniGameID, stop);
+            // the client ends the turn when its game box closes
+            g.Waiting = "act";
+        }
+
+        /// <summary>The airport's ticket as the client prices it: a fortieth of the starting cash.</summary>
+        private static int Ticket(Match g)
+        {
+            return (int)(g.InitCash * 0.025f);
+        }
+
+        private void OnFlyTo(Connection c, PlayerFlyTo req)
+        {
+            Match g = Me(c).Match;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "fly" || g.LandAt(req.land_id) == null || g.LandAt(req.land_id).Type == 6) return;
+            Seat s = g.Active;
+            g.Step++;
+            s.InAirport = false;
+            s.Cash -= Ticket(g);
+            Money(g, s, null, Ticket(g), NotifyPlayerMoneyChange.ChangeReason.FLY_TO);
+            s.Pos = req.land_id;
+            NotifyPlayerMoveTo move = new NotifyPlayerMoveTo();
+            move.player_id = s.A.Id;
+            move.bout = g.Bout;
+            move.land_id = s.Pos;
+            move.type = NotifyPlayerMoveTo.MoveType.FLY;
+            ToAll(g, MessageIDManager.NotifyPlayerMoveToID, move);
+            g.Waiting = "move";
+        }
+
+        /// <summary>A flight or an Olympics given up: told to all; the turn ends (the client ends it after the Olympics).</summary>
+        private void OnCancelOpt(Connection c, PlayerCancelOpt req)
+        {
+            Match g = Me(c).Match;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || (g.Waiting != "fly" && g.Waiting != "act")) return;
+            g.Active.InAirport = false;
+            SyncPlayerCancelOpt sync = new SyncPlayerCancelOpt();
+            sync.player_id = g.Active.A.Id;
+            sync.opt = req.opt;
+            ToAll(g, MessageIDManager.SyncPlayerCancelOptID, sync);
+            g.Waiting = "act";
+            if (req.opt == CancelOpt.CL_FLY_TO) After(g, Pause, () => EndTurn(g));
         }
 
         /// <summary>Two random dice (or the two values of a debug roll); the seat goes that many cells on, collecting the start cell's money when it passes it.</summary>
@@ -405,9 +557,8 @@ namespace Servers
         {
             Seat s = g.Active;
             g.Step++;
-            int d1 = gm1 > 0 ? gm1 : _accounts.Rng.Next(1, 7);
-            int d2 = gm2 > 0 ? gm2 : _accounts.Rng.Next(1, 7);
-            Move(g, s, d1, d2, SyncPlayerRollResult.RollResultType.NORMAL_ROLL);
+            int[] d = gm1 > 0 && gm2 > 0 ? new[] { gm1, gm2 } : Dice();
+            Move(g, s, d[0], d[1], SyncPlayerRollResult.RollResultType.NORMAL_ROLL);
         }
 
         /// <summary>The seat goes the dice's sum on (as told by the roll of the given kind) and the server waits for its arrival.</summary>
@@ -470,27 +621,10 @@ namespace Servers
             {
                 if (owner != null && owner.Owner != s)
                 {
-                    int toll = land.Toll[Math.Min(4, owner.Levels.Max())];
-                    Pay(g, s, owner.Owner, toll, NotifyPlayerMoneyChange.ChangeReason.PAY_TOLL, () => OfferPreempt(g, s, land, owner));
+                    Pay(g, s, owner.Owner, Toll(land, owner), NotifyPlayerMoneyChange.ChangeReason.PAY_TOLL, () => OfferPreempt(g, s, land, owner));
                     return;
                 }
-                List<int> levels = new List<int>();
-                if (land.Type == 3)
-                {
-                    if (owner == null) levels.Add(0);
-                }
-                else if (owner == null)
-                {
-                    levels.AddRange(new[] { 0, 1, 2, 3 });
-                }
-                else if (owner.Levels.Count < 4)
-                {
-                    for (int lv = 1; lv <= 3; lv++) if (!owner.Levels.Contains(lv)) levels.Add(lv);
-                }
-                else if (!owner.Levels.Contains(4))
-                {
-                    levels.Add(4);
-                }
+                List<int> levels = Levels(land, owner);
                 if (levels.Count == 0)
                 {
                     After(g, Pause, () => EndTurn(g));
@@ -501,13 +635,27 @@ namespace Servers
                     After(g, Pause, () => Buy(g, s, land, new List<int> { levels[0] }));
                     return;
                 }
-                PromptPlayerOpt p = new PromptPlayerOpt();
-                p.opt = land.Type == 3 ? PromptPlayerOpt.PromptOpt.BUY_PARK : PromptPlayerOpt.PromptOpt.BUY_LAND;
-                p.player_id = s.A.Id;
-                p.land_id = land.Id;
-                p.discount = 10000;
-                p.land_lvs.AddRange(levels);
-                ToAll(g, MessageIDManager.PrompPlayerOptID, p);
+                Prompt(g, s, land.Type == 3 ? PromptPlayerOpt.PromptOpt.BUY_PARK : PromptPlayerOpt.PromptOpt.BUY_LAND, land.Id, 0, levels);
+                return;
+            }
+            if (land.Type == 8 && !Served(s) && s.Cash >= StakeCash(g, 1))
+            {
+                g.Waiting = "mini";
+                g.Stake = s.Cash >= StakeCash(g, 2) ? 2 : 1;
+                g.Wins = 0;
+                NotifyPlayerStartMiniGame m = new NotifyPlayerStartMiniGame();
+                m.player_id = s.A.Id;
+                m.game_id = 1;
+                m.gameble_id = g.Stake;
+                m.times = 1;
+                ToAll(g, MessageIDManager.NotifyPlayerStartMiniGameID, m);
+                return;
+            }
+            if (!Served(s) && (land.Type == 1 || land.Type == 5 || (land.Type == 7 && g.Lands.Values.Any(o => o.Owner.Team == s.Team))))
+            {
+                // the start offers a build in an own city, the airport a flight next turn, the Olympics a city to hold them in
+                s.InAirport = land.Type == 5;
+                Prompt(g, s, land.Type == 1 ? PromptPlayerOpt.PromptOpt.ENTER_START : land.Type == 5 ? PromptPlayerOpt.PromptOpt.ENTER_AIRPORT : PromptPlayerOpt.PromptOpt.HOLD_OLYMPIC, land.Id).olympic_coeff = 2;
                 return;
             }
             if (land.Type == 4)
@@ -548,9 +696,46 @@ namespace Servers
             After(g, Pause, () => EndTurn(g));
         }
 
+        /// <summary>The next dice of the SERVERS_DICE setting, else two random dice.</summary>
+        private int[] Dice()
+        {
+            return _host.Dice.Count > 0 ? _host.Dice.Dequeue() : new[] { _accounts.Rng.Next(1, 7), _accounts.Rng.Next(1, 7) };
+        }
+
         private bool Served(Seat s)
         {
             return s.A.Bot || s.Left || s.Auto;
+        }
+
+        /// <summary>The levels a land offers its owner (or anyone while free): the plot and buildings, then the landmark; a park once.</summary>
+        private static List<int> Levels(Land land, LandOwner owner)
+        {
+            List<int> levels = new List<int>();
+            if (land.Type == 3)
+            {
+                if (owner == null) levels.Add(0);
+            }
+            else if (owner == null)
+            {
+                levels.AddRange(new[] { 0, 1, 2, 3 });
+            }
+            else if (owner.Levels.Count < 4)
+            {
+                for (int lv = 1; lv <= 3; lv++) if (!owner.Levels.Contains(lv)) levels.Add(lv);
+            }
+            else if (!owner.Levels.Contains(4))
+            {
+                levels.Add(4);
+            }
+            return levels;
+        }
+
+        /// <summary>The toll as the client shows it: a city's tolls of each built level, a park's first-level toll, times the land's factor.</summary>
+        private static int Toll(Land land, LandOwner owner)
+        {
+            int toll = land.Type == 3 ? land.Toll[1] : 0;
+            if (land.Type == 2) foreach (int lv in owner.Levels) toll += land.Toll[Math.Min(4, lv)];
+            return toll * owner.Factor;
         }
 
         /// <summary>What the buildings of a land cost at the map's prices.</summary>
@@ -622,8 +807,8 @@ namespace Servers
             int price = g.InitCash / 10;
             if (opt == JailBreakType.JB_CARD || (opt == JailBreakType.JB_CASH && s.Cash < price)) return;
             g.Step++;
-            int d1 = _accounts.Rng.Next(1, 7);
-            int d2 = _accounts.Rng.Next(1, 7);
+            int[] d = Dice();
+            int d1 = d[0], d2 = d[1];
             if (opt == JailBreakType.JB_CASH)
             {
                 s.Cash -= price;
@@ -670,11 +855,17 @@ namespace Servers
                 Preempt(g, g.Active, g.LandAt(req.land_id));
                 return;
             }
+            LandOwner own;
+            if (req.type == LandOptType.HOLD_OLYMPIC && g.Lands.TryGetValue(req.land_id, out own) && own.Owner.Team == g.Active.Team && g.LandAt(g.Active.Pos).Type == 7)
+            {
+                HoldOlympic(g, req.land_id, own);
+                return;
+            }
             if (req.type != LandOptType.BUY) return;
             Land land = g.LandAt(req.land_id);
             List<int> levels = new List<int>(req.land_level);
             if (land != null && land.Type == 3 && levels.Count == 0) levels.Add(0);
-            if (land == null || land.Id != g.Active.Pos) return;
+            if (land == null || (land.Id != g.Active.Pos && land.Id != g.BuildAt)) return;
             Buy(g, g.Active, land, levels);
         }
 
@@ -716,10 +907,45 @@ namespace Servers
             After(g, Pause + 1, () => EndTurn(g));
         }
 
+        /// <summary>The Olympics move to the chosen city: its toll is raised by the factor, the city that held them before goes back to 1.</summary>
+        private void HoldOlympic(Match g, int landId, LandOwner owner)
+        {
+            g.Step++;
+            SyncLandsState sync = new SyncLandsState();
+            LandOwner before;
+            if (g.Olympic != 0 && g.Olympic != landId && g.Lands.TryGetValue(g.Olympic, out before))
+            {
+                before.Factor = 1;
+                SyncLandsState.UpdateLand off = new SyncLandsState.UpdateLand();
+                off.id = g.Olympic;
+                off.state = SyncLandsState.UpdateLand.LandState.CANCEL_OLYMPIC;
+                off.owner = before.Owner.A.Id;
+                off.coefficient = 1;
+                sync.lands.Add(off);
+            }
+            g.Olympic = landId;
+            owner.Factor = 2;
+            SyncLandsState.UpdateLand u = new SyncLandsState.UpdateLand();
+            u.id = landId;
+            u.state = SyncLandsState.UpdateLand.LandState.HOLD_OLYMPIC;
+            u.owner = owner.Owner.A.Id;
+            u.coefficient = owner.Factor;
+            sync.lands.Add(u);
+            ToAll(g, MessageIDManager.SyncLandStateID, sync);
+            After(g, Pause + 1, () => EndTurn(g));
+        }
+
         private void OnDisplayEnd(Connection c, PlayerDisplayEnd req)
         {
             Match g = Me(c).Match;
             if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "act") return;
+            LandOwner own;
+            if (req.type == PlayerDisplayEnd.DisplayType.START && g.LandAt(g.Active.Pos).Type == 1 && g.Lands.TryGetValue(req.land_id, out own) && own.Owner.Team == g.Active.Team && g.LandAt(req.land_id).Type == 2 && Levels(g.LandAt(req.land_id), own).Count > 0)
+            {
+                g.BuildAt = req.land_id;
+                Prompt(g, g.Active, PromptPlayerOpt.PromptOpt.BUY_LAND, req.land_id, 0, Levels(g.LandAt(req.land_id), own));
+                return;
+            }
             if (req.type == PlayerDisplayEnd.DisplayType.PREEMPT) EndTurn(g);
             if (req.type != PlayerDisplayEnd.DisplayType.TAX) return;
             Land land = g.LandAt(g.Active.Pos);
@@ -745,9 +971,14 @@ namespace Servers
                 p.list_cash = amount;
                 p.strike_cash = amount;
                 p.discount = 10000;
-                // no bank lends here
-                p.loan_type = LoanType.CANNOT_LOAN;
-                p.double_loan_type = LoanType.CANNOT_LOAN;
+                // a loan of the cash lacking (or twice it) for a hundredth of it in the account's gold
+                int lack = amount - payer.Cash;
+                p.loan_cash = (uint)lack;
+                p.loan_value = (uint)Math.Max(1, lack / 100);
+                p.loan_type = payer.A.Gold >= p.loan_value ? LoanType.GOLD_LOAN : LoanType.CANNOT_LOAN;
+                p.double_loan_cash = (uint)(2 * lack);
+                p.double_loan_value = 2 * p.loan_value;
+                p.double_loan_type = payer.A.Gold >= p.double_loan_value ? LoanType.GOLD_LOAN : LoanType.CANNOT_LOAN;
                 g.Waiting = "cash";
                 ToAll(g, MessageIDManager.PrompPlayerOptID, p);
                 return;
@@ -794,7 +1025,7 @@ namespace Servers
                 After(g, Pause + 1, () => EndTurn(g));
                 return;
             }
-            if (req.step == StepsToCashStrapped.REQUEST_SELL_LAND)
+            if (req.step == StepsToCashStrapped.REQUEST_SELL_LAND || req.step == StepsToCashStrapped.REQUEST_LOAN)
             {
                 SyncPlayerStepsToCashStrapped sync = new SyncPlayerStepsToCashStrapped();
                 sync.player_id = s.A.Id;
@@ -808,6 +1039,41 @@ namespace Servers
                 g.Waiting = "act";
                 Pay(g, s, g.DueTo, g.Due, g.DueReason, g.DueThen);
             }
+        }
+
+        /// <summary>A loan as offered: the gold is taken from the account, the cash given in the match; then the payment is made.</summary>
+        private void OnLoan(Connection c, PlayerLoan req)
+        {
+            Match g = Me(c).Match;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "cash" || req.loan_type != LoanType.GOLD_LOAN) return;
+            Seat s = g.Active;
+            int lack = g.Due - s.Cash;
+            int value = Math.Max(1, lack / 100);
+            int cost = (int)req.loan_value;
+            int cash = cost == 2 * value ? 2 * lack : lack;
+            if (cost != value && cost != 2 * value || s.A.Gold < cost) return;
+            s.A.Gold -= cost;
+            SendMoney(s.A);
+            s.Cash += cash;
+            Money(g, null, s, cash, NotifyPlayerMoneyChange.ChangeReason.LOAN);
+            g.Waiting = "act";
+            Pay(g, s, g.DueTo, g.Due, g.DueReason, g.DueThen);
+        }
+
+        /// <summary>What leaving after bankruptcy costs: the honour a lost match takes.</summary>
+        private void OnDeductReq(Connection c, PlayerLeaveGameDeductReq req)
+        {
+            Match g = Me(c).Match;
+            PlayerLeaveGameDeductResp resp = new PlayerLeaveGameDeductResp();
+            if (g != null) resp.honour = -Math.Min(Me(c).Honour, Stake(g) / 100);
+            c.Send(MessageIDManager.PlayerLeaveGameDeductRespID, resp);
+        }
+
+        /// <summary>The winnings of the client's table for the match's difficulty.</summary>
+        private int Stake(Match g)
+        {
+            Dictionary<string, string> row = _host.Data.Winnings.Find(r => GameData.Int(r, "difficulty") == (int)g.Room.Difficulty);
+            return row == null ? 0 : GameData.Int(row, "get");
         }
 
         /// <summary>The lands a player short of cash sells go back to the bank for what their buildings cost; then the payment is made.</summary>
@@ -902,8 +1168,7 @@ namespace Servers
                 LevelResult(g, ranked[0], byBankrupt);
                 return;
             }
-            Dictionary<string, string> row = _host.Data.Winnings.Find(r => GameData.Int(r, "difficulty") == (int)g.Room.Difficulty);
-            int prize = row == null ? 0 : GameData.Int(row, "get");
+            int prize = Stake(g);
             NotifyGameResult result = new NotifyGameResult();
             result.wintype = byBankrupt ? NotifyGameResult.WinType.BANKRUPT : NotifyGameResult.WinType.MORE_TREASURE;
             for (int i = 0; i < ranked.Count; i++)
@@ -920,11 +1185,17 @@ namespace Servers
                     r.res = NotifyGameResult.MemberResult.GameResult.WIN;
                     r.gold = prize;
                     s.A.Gold += prize;
+                    r.honour = prize / 100;
                 }
                 else
                 {
+                    // a loser's honour goes down by a hundredth of the winnings; the winnings in gold keep it
                     r.res = NotifyGameResult.MemberResult.GameResult.LOSE;
+                    r.honour = -Math.Min(s.A.Honour, prize / 100);
+                    r.honour_gold = prize;
+                    if (!s.A.Bot && r.honour < 0) _keep[s.A] = new[] { prize, -r.honour };
                 }
+                s.A.Honour += r.honour;
                 result.result.Add(r);
             }
             ToAll(g, MessageIDManager.NotifyGameResultID, result);
@@ -968,6 +1239,7 @@ namespace Servers
             else if (g.Waiting == "act") EndTurn(g);
             else if (g.Waiting == "cash") { g.Waiting = "act"; Pay(g, g.Active, g.DueTo, g.Due, g.DueReason, g.DueThen); }
             else if (g.Waiting == "move") After(g, 1, () => Arrive(g));
+            else if (g.Waiting == "fly" || g.Waiting == "mini") EndTurn(g);
         }
 
         /// <summary>A player who leaves keeps the seat, which the server then plays.</summary>

@@ -62,7 +62,27 @@ namespace Servers
             Handlers.On<AnswerInvitation>(MessageIDManager.AnswerInvitationID, OnAnswerInvitation);
             Handlers.On<StandAloneGame>(MessageIDManager.StandAloneGameID, OnStandAloneGame);
             Handlers.On<VerifyGameResult>(MessageIDManager.VerifyGameResultID, (c, m) => { });
-            Handlers.On<KeepHonour>(MessageIDManager.KeepHonourID, (c, m) => { });
+            Handlers.On<KeepHonour>(MessageIDManager.KeepHonourID, OnKeepHonour);
+        }
+
+        /// <summary>A loser's honour kept for gold: the match's gold price and the honour lost, by account.</summary>
+        private readonly Dictionary<Account, int[]> _keep = new Dictionary<Account, int[]>();
+
+        /// <summary>OK with the gold pays it and gives the honour back (result 1); otherwise nothing changes (0).</summary>
+        private void OnKeepHonour(Connection c, KeepHonour req)
+        {
+            Account a = Me(c);
+            int[] keep;
+            KeepHonourResp resp = new KeepHonourResp();
+            if (_keep.TryGetValue(a, out keep) && req.option == KeepHonour.ChooseResult.OK && a.Gold >= keep[0])
+            {
+                a.Gold -= keep[0];
+                a.Honour += keep[1];
+                resp.result = 1;
+                SendMoney(a);
+            }
+            _keep.Remove(a);
+            c.Send(MessageIDManager.KeepHonourRespID, resp);
         }
 
         /// <summary>

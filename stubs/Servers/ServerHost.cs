@@ -21,6 +21,10 @@ namespace Servers
         public string Notice = string.Empty;
         /// <summary>Seconds between heartbeats on the platform connection; 0 sends none.</summary>
         public double HeartbeatSeconds = 5;
+        /// <summary>Dice the matches roll in order before random ones (SERVERS_DICE "3+4,1+1").</summary>
+        public readonly Queue<int[]> Dice = new Queue<int[]>();
+        /// <summary>Scales the match's waits (tests shorten them).</summary>
+        public double MatchWaitScale = 1;
 
         private readonly Listener _login;
         private readonly Listener _plat;
@@ -49,6 +53,15 @@ namespace Servers
             _plat = new Listener("Plat", platPort, GameServer.Handlers, Sync, GameServer.OnClosed);
             _game = new Listener("Game", gamePort, GameServer.Handlers, Sync, GameServer.OnClosed);
             _http = new HttpServer(this, httpPort);
+        }
+
+        public void SetDice(string text)
+        {
+            foreach (string pair in (text ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] d = pair.Split('+');
+                Dice.Enqueue(new[] { int.Parse(d[0]), int.Parse(d[1]) });
+            }
         }
 
         public void Start()

@@ -139,6 +139,8 @@ namespace Game.Tests
             // and the pawn moves
             Assert.True(WaitFor(MyTurnToRoll, 40));
             int before = MySeat.Pos;
+            // the servers' dice setting: a park four cells on
+            TestServers.Host.Dice.Enqueue(new[] { 2, 2 });
             Roll();
             Assert.True(WaitFor(() => MyMatch.Active != MySeat || MyMatch.Waiting == "act", 20));
             Assert.NotEqual(before, MySeat.Pos);
