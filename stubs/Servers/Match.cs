@@ -383,6 +383,7 @@ namespace Servers
         #region turns
         private void StartTurn(Match g, Seat s)
         {
+            if (g.Room.Level != 0 && PassConditions(g)) return;
             g.Step++;
             g.BuildAt = 0;
             g.Active = s;
@@ -431,6 +432,34 @@ namespace Servers
             {
                 After(g, 2, () => Roll(g));
             }
+        }
+
+        /// <summary>A PVE level's pass conditions ("type:number;…" of its row) as the player stands: told to the player;
+        /// all met passes the level.</summary>
+        private bool PassConditions(Match g)
+        {
+            Dictionary<string, string> level = _host.Data.PveLevels.Find(r => GameData.Int(r, "id") == g.Room.Level);
+            Seat me = g.Seats.Find(o => !o.A.Bot);
+            UpdateLevelPassCondition u = new UpdateLevelPassCondition();
+            foreach (string kv in level == null || me == null ? new string[0] : GameData.Str(level, "pass_condition").Split(';'))
+            {
+                string[] c = kv.Split(':');
+                int type = int.Parse(c[0]), n = int.Parse(c[1]);
+                if (type < 2) continue;
+                List<LandOwner> mine = g.Lands.Values.Where(o => o.Owner == me).ToList();
+                int have = type == 2 ? g.Treasure(me) : type == 3 ? me.Cash : type == 4 ? mine.Count : type == 5 ? mine.Count(o => o.Levels.Contains(4)) : type == 6 ? (g.Seats.TrueForAll(o => o == me || o.Bankrupt) ? n : 0) : 0;
+                UpdateLevelPassCondition.LevelPassCondition lc = new UpdateLevelPassCondition.LevelPassCondition();
+                lc.condition = type;
+                lc.pass = have >= n ? 1u : 0u;
+                u.conds.Add(lc);
+            }
+            if (u.conds.Count == 0) return false;
+            ToAll(g, MessageIDManager.UpdateLevelPassConditionID, u);
+            if (!u.conds.TrueForAll(c => c.pass == 1)) return false;
+            g.Over = true;
+            g.Step++;
+            LevelResult(g, me, false);
+            return true;
         }
 
         /// <summary>A prompt to every player about the given seat and land.</summary>
