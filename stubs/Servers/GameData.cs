@@ -42,6 +42,8 @@ namespace Servers
         public readonly List<int> ItemIds = new List<int>();
         /// <summary>The chance cards drawn in a room (the client's ItemInRoom table).</summary>
         public readonly List<int> RoomCardIds = new List<int>();
+        /// <summary>The chance cells' cards (the client's ItemRandom table): item_id to item_type.</summary>
+        public readonly Dictionary<int, int> ChanceCards = new Dictionary<int, int>();
         /// <summary>Rows of XML/item by item_id; a row without skills is a special item (skill book), not a card.</summary>
         public readonly Dictionary<int, Dictionary<string, string>> Items = new Dictionary<int, Dictionary<string, string>>();
         /// <summary>Rows of XML/ItemExp (exp a card needs per level and quality) and XML/ItemSkill (skill levels and their costs).</summary>
@@ -95,6 +97,10 @@ namespace Servers
             foreach (Dictionary<string, string> row in Rows(Path.Combine(resourcesDir, "XML", "ItemInRoom.xml")))
             {
                 RoomCardIds.Add(Int(row, "item_id"));
+            }
+            foreach (Dictionary<string, string> row in Rows(Path.Combine(resourcesDir, "XML", "ItemRandom.xml")))
+            {
+                ChanceCards[Int(row, "item_id")] = Int(row, "item_type");
             }
             ItemExp = Rows(Path.Combine(resourcesDir, "XML", "ItemExp.xml"));
             ItemSkills = Rows(Path.Combine(resourcesDir, "XML", "ItemSkill.xml"));

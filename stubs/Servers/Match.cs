@@ -28,6 +28,9 @@ namespace Servers
         public bool Auto;
         public bool Jailed;
         public bool InAirport;
+        /// <summary>The chance card held (0 none); the seat stays put next turn (rooted).</summary>
+        public int Chance;
+        public bool Rooted;
     }
 
     public sealed class LandOwner
@@ -36,6 +39,9 @@ namespace Servers
         public readonly List<int> Levels = new List<int>();
         /// <summary>The toll's multiplier (the Olympics).</summary>
         public int Factor = 1;
+        /// <summary>Bouts left of a power cut (no toll) or a sandstorm (70 percent of it).</summary>
+        public int Outage;
+        public int Storm;
     }
 
     public sealed class Match
@@ -67,6 +73,9 @@ namespace Servers
         /// <summary>The mini-game: the stake chosen (1-3) and the rounds won.</summary>
         public int Stake;
         public int Wins;
+        /// <summary>The chance card drawn on this turn; a payment waiting for the answer to a card's use.</summary>
+        public int Event;
+        public Action<bool> CardThen;
 
         public List<Account> Humans()
         {
@@ -125,6 +134,11 @@ namespace Servers
             Handlers.On<PlayerCancelOpt>(MessageIDManager.PlayerCancelOptID, OnCancelOpt);
             Handlers.On<PlayerLoan>(MessageIDManager.PlayerLoanID, OnLoan);
             Handlers.On<PlayerOptMiniGame>(MessageIDManager.PlayerOptMiniGameID, OnMiniGame);
+            Handlers.On<PlayerEquipCard>(MessageIDManager.PlayerEquipCardID, OnEquipCard);
+            Handlers.On<PlayerUseCardOpt>(MessageIDManager.PlayerUseCardOptID, (c, m) => { Match g = Me(c).Match; if (g != null && g.Active == g.SeatOf(Me(c).Id) && g.Waiting == "card") { g.Waiting = "act"; g.CardThen(m.opt == PlayerUseCardOpt.UseCardOpt.USE_CARD); } });
+            Handlers.On<PlayerExchangeLand>(MessageIDManager.PlayerExchangeLandID, OnExchangeLand);
+            Handlers.On<PlayerRootOther>(MessageIDManager.PlayerRootOtherID, (c, m) => RootOrRob(Me(c), m.victim_id, true));
+            Handlers.On<PlayerRobOther>(MessageIDManager.PlayerRobOtherID, (c, m) => RootOrRob(Me(c), m.victim_id, false));
             Handlers.On<PlayerSignLand>(MessageIDManager.PlayerSignLandID, (c, m) => { Match g = Me(c).Match; if (g == null) return; SyncPlayerSignLand sync = new SyncPlayerSignLand(); sync.player_id = Me(c).Id; sync.land_id = m.land_id; ToAll(g, MessageIDManager.SyncPlayerSignLandID, sync); });
         }
 
@@ -334,6 +348,13 @@ namespace Servers
                 cash.initcash.Add(pc);
             }
             ToAll(g, MessageIDManager.InitPlayerCashID, cash);
+            // the chance card drawn in the room is held from the start
+            foreach (Seat s in g.Seats)
+            {
+                if (s.A.RoomCard == 0) continue;
+                Equip(g, s, s.A.RoomCard);
+                s.A.RoomCard = 0;
+            }
             // the order cards: a random order behind cards 1..n
             List<int> orders = new List<int>();
             for (int i = 1; i <= g.Seats.Count; i++) orders.Insert(_accounts.Rng.Next(orders.Count + 1), i);
@@ -386,14 +407,27 @@ namespace Servers
             if (g.Room.Level != 0 && PassConditions(g)) return;
             g.Step++;
             g.BuildAt = 0;
+            g.Event = 0;
             g.Active = s;
             g.Waiting = "roll";
             NotifyStartTurn n = new NotifyStartTurn();
             n.player_id = s.A.Id;
             n.bout = (uint)g.Bout;
             n.remain_time = (uint)((g.MaxBout - g.Bout + 1) * 60);
-            n.type = NotifyStartTurn.StartTurnType.NORMAL;
+            n.type = s.Rooted ? NotifyStartTurn.StartTurnType.ROOTED : NotifyStartTurn.StartTurnType.NORMAL;
             ToAll(g, MessageIDManager.NotifyStartTurnID, n);
+            if (s.Rooted)
+            {
+                // a rooted seat stays where it is for this turn (the client reports it there, or ends the turn in prison or the airport)
+                s.Rooted = false;
+                SyncPlayerRooted free = new SyncPlayerRooted();
+                free.victim_id = s.A.Id;
+                free.state = SyncPlayerRooted.RootedState.RS_INVALID;
+                ToAll(g, MessageIDManager.SyncPlayerRootedID, free);
+                g.Waiting = s.Jailed || s.InAirport ? "act" : "move";
+                if (Served(s)) After(g, 2, () => EndTurn(g));
+                return;
+            }
             if (s.Jailed)
             {
                 g.Waiting = "jail";
@@ -460,6 +494,213 @@ namespace Servers
             g.Step++;
             LevelResult(g, me, false);
             return true;
+        }
+
+        /// <summary>A payment a held card may lessen: the player is asked (a seat the server plays uses it); 30035 and 30036 waive it, 30037 halves it.</summary>
+        private void WithCard(Match g, Seat s, Land land, int due, int[] cards, Action<int> pay)
+        {
+            if (due <= 0 || !cards.Contains(s.Chance))
+            {
+                pay(due);
+                return;
+            }
+            g.CardThen = use =>
+            {
+                int card = s.Chance;
+                if (use) UseCard(g, s, land.Id);
+                pay(!use ? due : card == 30037 ? due / 2 : 0);
+            };
+            if (Served(s))
+            {
+                g.CardThen(true);
+                return;
+            }
+            g.Step++;
+            g.Waiting = "card";
+            Prompt(g, s, PromptPlayerOpt.PromptOpt.USE_CARD, land.Id, due);
+        }
+
+        /// <summary>The held card is used (told to all) and gone.</summary>
+        private void UseCard(Match g, Seat s, int landId)
+        {
+            SyncPlayerUseCard u = new SyncPlayerUseCard();
+            u.player_id = s.A.Id;
+            u.item_id = s.Chance;
+            u.land_id = landId;
+            ToAll(g, MessageIDManager.SyncPlayerUseCardID, u);
+            s.Chance = 0;
+        }
+
+        /// <summary>A prop card drawn on a chance cell is kept (in place of the one held); the client ends the turn.</summary>
+        private void OnEquipCard(Connection c, PlayerEquipCard req)
+        {
+            Match g = Me(c).Match;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "act" || g.Event == 0 || _host.Data.ChanceCards[g.Event] < 15) return;
+            Equip(g, g.Active, g.Event);
+            g.Event = 0;
+        }
+
+        private void Equip(Match g, Seat s, int card)
+        {
+            s.Chance = card;
+            SyncPlayerEquipCard e = new SyncPlayerEquipCard();
+            e.player_id = s.A.Id;
+            e.item_id = card;
+            ToAll(g, MessageIDManager.SyncPlayerEquipCardID, e);
+        }
+
+        /// <summary>A chance card confirmed: a bonus or a fine of 1万, three cells on, or the choice its event prompts.</summary>
+        private void ChanceEvent(Match g, Seat s, int type)
+        {
+            g.Step++;
+            if (type == 1)
+            {
+                s.Cash += 10000;
+                Money(g, null, s, 10000, NotifyPlayerMoneyChange.ChangeReason.RELIEF);
+                After(g, Pause, () => EndTurn(g));
+            }
+            else if (type == 2)
+            {
+                Pay(g, s, null, 10000, NotifyPlayerMoneyChange.ChangeReason.PAY_TAX);
+            }
+            else if (type == 3)
+            {
+                Move(g, s, 1, 2, 0);
+            }
+            else if (type >= 4 && type <= 11)
+            {
+                Prompt(g, s, new[] { PromptPlayerOpt.PromptOpt.EARTHQUAKE, PromptPlayerOpt.PromptOpt.AUCTION, PromptPlayerOpt.PromptOpt.DONATION_CITY, PromptPlayerOpt.PromptOpt.EXCHANGE_CITY,
+                    PromptPlayerOpt.PromptOpt.POWER_OUTAGES, PromptPlayerOpt.PromptOpt.SANDSTORM, PromptPlayerOpt.PromptOpt.ROOT, PromptPlayerOpt.PromptOpt.ROB }[type - 4], s.Pos);
+            }
+            else
+            {
+                After(g, Pause, () => EndTurn(g));
+            }
+        }
+
+        /// <summary>The city a chance event was played on: an earthquake takes its top building, an auction sells it to the bank
+        /// for what its buildings cost, a donation gives it to the recipient, a power cut or sandstorm lasts five bouts.</summary>
+        private void ChanceLand(Match g, Seat s, LandOptType type, int landId, LandOwner owner, uint recipient)
+        {
+            int ev = _host.Data.ChanceCards[g.Event];
+            bool mine = owner.Owner == s;
+            Seat to = g.SeatOf(recipient);
+            if (g.LandAt(landId).Type != 2 || !(type == LandOptType.EARTHQUAKE && ev == 4 && !mine || type == LandOptType.AUCTION && ev == 5 && mine
+                || type == LandOptType.DONATE_CITY && ev == 6 && mine && to != null && to.Team != s.Team || type == LandOptType.POWER_OUTAGES && ev == 8 && !mine || type == LandOptType.SANDSTORM && ev == 9 && !mine)) return;
+            g.Step++;
+            g.Event = 0;
+            SyncLandsState sync = new SyncLandsState();
+            SyncLandsState.UpdateLand u = new SyncLandsState.UpdateLand();
+            u.id = landId;
+            u.owner = s.A.Id;
+            u.coefficient = owner.Factor;
+            sync.lands.Add(u);
+            if (type == LandOptType.EARTHQUAKE)
+            {
+                u.state = SyncLandsState.UpdateLand.LandState.EARTHQUAKE;
+                if (!owner.Levels.Contains(4) && owner.Levels.Max() > 0) owner.Levels.Remove(owner.Levels.Max());
+            }
+            else if (type == LandOptType.AUCTION)
+            {
+                u.state = SyncLandsState.UpdateLand.LandState.AUCTION;
+                int value = Asset(g, landId, owner);
+                g.Lands.Remove(landId);
+                ToAll(g, MessageIDManager.SyncLandStateID, sync);
+                s.Cash += value;
+                Money(g, null, s, value, NotifyPlayerMoneyChange.ChangeReason.AUCTION);
+                After(g, Pause + 1, () => EndTurn(g));
+                return;
+            }
+            else if (type == LandOptType.DONATE_CITY)
+            {
+                u.state = SyncLandsState.UpdateLand.LandState.DONATED;
+                u.owner = to.A.Id;
+                u.donator = s.A.Id;
+                owner.Owner = to;
+            }
+            else
+            {
+                u.state = type == LandOptType.POWER_OUTAGES ? SyncLandsState.UpdateLand.LandState.POWER_OUTAGES : SyncLandsState.UpdateLand.LandState.SANDSTORM;
+                u.remain_bout = 5;
+                if (type == LandOptType.POWER_OUTAGES) owner.Outage = 5; else owner.Storm = 5;
+            }
+            ToAll(g, MessageIDManager.SyncLandStateID, sync);
+            Treasures(g, s, owner.Owner);
+            if (type == LandOptType.DONATE_CITY) After(g, Pause + 1, () => EndTurn(g));
+        }
+
+        /// <summary>The exchange card: an own city for a rival's; the client ends the turn.</summary>
+        private void OnExchangeLand(Connection c, PlayerExchangeLand req)
+        {
+            Match g = Me(c).Match;
+            LandOwner mine, theirs;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "act" || g.Event == 0 || _host.Data.ChanceCards[g.Event] != 7
+                || !g.Lands.TryGetValue(req.myland, out mine) || !g.Lands.TryGetValue(req.enemyland, out theirs) || mine.Owner != g.Active || theirs.Owner.Team == g.Active.Team) return;
+            g.Step++;
+            g.Event = 0;
+            Seat other = theirs.Owner;
+            mine.Owner = other;
+            theirs.Owner = g.Active;
+            SyncLandsState sync = new SyncLandsState();
+            SyncLandsState.UpdateLand u = new SyncLandsState.UpdateLand();
+            u.id = req.myland;
+            u.state = SyncLandsState.UpdateLand.LandState.EXCHANGED;
+            u.owner = other.A.Id;
+            u.exchanged_id = req.enemyland;
+            u.exchanged_owner = g.Active.A.Id;
+            sync.lands.Add(u);
+            ToAll(g, MessageIDManager.SyncLandStateID, sync);
+            Treasures(g, g.Active, other);
+        }
+
+        /// <summary>The root card keeps a rival where it is for its next turn; the rob card takes a tenth of its cash. A rival holding the
+        /// protection card (30036) uses it and is spared. The client of the player ends the turn.</summary>
+        private void RootOrRob(Account a, uint victimId, bool root)
+        {
+            Match g = a.Match;
+            Seat v = g == null ? null : g.SeatOf(victimId);
+            if (v == null || g.Active != g.SeatOf(a.Id) || g.Waiting != "act" || g.Event == 0 || _host.Data.ChanceCards[g.Event] != (root ? 10 : 11) || v.Team == g.Active.Team || v.Bankrupt) return;
+            g.Step++;
+            g.Event = 0;
+            if (v.Chance == 30036)
+            {
+                UseCard(g, v, v.Pos);
+                After(g, Pause, () => EndTurn(g));
+                return;
+            }
+            if (root)
+            {
+                v.Rooted = true;
+                SyncPlayerRooted r = new SyncPlayerRooted();
+                r.victim_id = v.A.Id;
+                r.attacker_id = a.Id;
+                r.state = SyncPlayerRooted.RootedState.RS_VALID;
+                ToAll(g, MessageIDManager.SyncPlayerRootedID, r);
+                return;
+            }
+            int take = v.Cash / 10;
+            v.Cash -= take;
+            g.Active.Cash += take;
+            Money(g, v, g.Active, take, NotifyPlayerMoneyChange.ChangeReason.ROB);
+        }
+
+        /// <summary>At each new bout the power cuts and sandstorms wear off by one; their end is told.</summary>
+        private void Weather(Match g)
+        {
+            SyncLandsState sync = new SyncLandsState();
+            foreach (KeyValuePair<int, LandOwner> e in g.Lands)
+            {
+                if (e.Value.Outage == 0 && e.Value.Storm == 0) continue;
+                bool outage = e.Value.Outage > 0;
+                int left = outage ? --e.Value.Outage : --e.Value.Storm;
+                SyncLandsState.UpdateLand u = new SyncLandsState.UpdateLand();
+                u.id = e.Key;
+                u.state = outage ? SyncLandsState.UpdateLand.LandState.POWER_OUTAGES : SyncLandsState.UpdateLand.LandState.SANDSTORM;
+                u.remain_bout = left;
+                u.coefficient = e.Value.Factor;
+                sync.lands.Add(u);
+            }
+            if (sync.lands.Count > 0) ToAll(g, MessageIDManager.SyncLandStateID, sync);
         }
 
         /// <summary>A prompt to every player about the given seat and land.</summary>
@@ -612,14 +853,14 @@ namespace Servers
             move.player_id = s.A.Id;
             move.bout = g.Bout;
             move.land_id = s.Pos;
-            move.type = NotifyPlayerMoveTo.MoveType.NORAMAL;
+            move.type = type == 0 ? NotifyPlayerMoveTo.MoveType.EVENT : NotifyPlayerMoveTo.MoveType.NORAMAL;
             ToAll(g, MessageIDManager.NotifyPlayerMoveToID, move);
             SyncPlayerRollResult roll = new SyncPlayerRollResult();
             roll.player_id = s.A.Id;
             roll.roll_value1 = d1;
             roll.roll_value2 = d2;
             roll.type = type;
-            ToAll(g, MessageIDManager.SyncPlayerRollResultID, roll);
+            if (type != 0) ToAll(g, MessageIDManager.SyncPlayerRollResultID, roll);
             g.Waiting = "move";
             if (Served(s))
             {
@@ -650,7 +891,8 @@ namespace Servers
             {
                 if (owner != null && owner.Owner != s)
                 {
-                    Pay(g, s, owner.Owner, Toll(land, owner), NotifyPlayerMoneyChange.ChangeReason.PAY_TOLL, () => OfferPreempt(g, s, land, owner));
+                    int toll = owner.Outage > 0 ? 0 : owner.Storm > 0 ? Toll(land, owner) * 7 / 10 : Toll(land, owner);
+                    WithCard(g, s, land, toll, new[] { 30035, 30036, 30037 }, due => Pay(g, s, owner.Owner, due, NotifyPlayerMoneyChange.ChangeReason.PAY_TOLL, () => OfferPreempt(g, s, land, owner)));
                     return;
                 }
                 List<int> levels = Levels(land, owner);
@@ -665,6 +907,19 @@ namespace Servers
                     return;
                 }
                 Prompt(g, s, land.Type == 3 ? PromptPlayerOpt.PromptOpt.BUY_PARK : PromptPlayerOpt.PromptOpt.BUY_LAND, land.Id, 0, levels);
+                return;
+            }
+            if (land.Type == 9 && !Served(s) && _host.Data.ChanceCards.Count > 0)
+            {
+                // a chance card at random: shown to all, done when the player confirms it (or keeps a prop card)
+                List<int> cards = _host.Data.ChanceCards.Keys.ToList();
+                g.Event = cards[_accounts.Rng.Next(cards.Count)];
+                NotifyPlayerTriggerEvent e = new NotifyPlayerTriggerEvent();
+                e.player_id = s.A.Id;
+                e.event_id = _host.Data.ChanceCards[g.Event];
+                e.land_id = land.Id;
+                e.item_id = g.Event;
+                ToAll(g, MessageIDManager.NotifyPlayerTriggerEventID, e);
                 return;
             }
             if (land.Type == 8 && !Served(s) && s.Cash >= StakeCash(g, 1))
@@ -834,7 +1089,8 @@ namespace Servers
         {
             Seat s = g.Active;
             int price = g.InitCash / 10;
-            if (opt == JailBreakType.JB_CARD || (opt == JailBreakType.JB_CASH && s.Cash < price)) return;
+            if ((opt == JailBreakType.JB_CARD && s.Chance != 30038) || (opt == JailBreakType.JB_CASH && s.Cash < price)) return;
+            if (opt == JailBreakType.JB_CARD) UseCard(g, s, s.Pos);
             g.Step++;
             int[] d = Dice();
             int d1 = d[0], d2 = d[1];
@@ -843,7 +1099,7 @@ namespace Servers
                 s.Cash -= price;
                 Money(g, s, null, price, NotifyPlayerMoneyChange.ChangeReason.JAIL_BREAK);
             }
-            else if (d1 != d2)
+            else if (d1 != d2 && opt == JailBreakType.JB_ROLL)
             {
                 SyncPlayerRollResult roll = new SyncPlayerRollResult();
                 roll.player_id = s.A.Id;
@@ -861,7 +1117,7 @@ namespace Servers
                 return;
             }
             s.Jailed = false;
-            Move(g, s, d1, d2, opt == JailBreakType.JB_CASH ? SyncPlayerRollResult.RollResultType.JAIL_MONEY : SyncPlayerRollResult.RollResultType.JAIL_ROLL);
+            Move(g, s, d1, d2, opt == JailBreakType.JB_CASH ? SyncPlayerRollResult.RollResultType.JAIL_MONEY : opt == JailBreakType.JB_CARD ? SyncPlayerRollResult.RollResultType.JAIL_CARD : SyncPlayerRollResult.RollResultType.JAIL_ROLL);
             NotifyPlayerJailBreak b = new NotifyPlayerJailBreak();
             b.player_id = s.A.Id;
             b.opt = opt;
@@ -888,6 +1144,11 @@ namespace Servers
             if (req.type == LandOptType.HOLD_OLYMPIC && g.Lands.TryGetValue(req.land_id, out own) && own.Owner.Team == g.Active.Team && g.LandAt(g.Active.Pos).Type == 7)
             {
                 HoldOlympic(g, req.land_id, own);
+                return;
+            }
+            if (req.type != LandOptType.BUY && req.type != LandOptType.PREEMPT)
+            {
+                if (g.Lands.TryGetValue(req.land_id, out own) && g.Event != 0) ChanceLand(g, g.Active, req.type, req.land_id, own, req.recipient);
                 return;
             }
             if (req.type != LandOptType.BUY) return;
@@ -976,9 +1237,10 @@ namespace Servers
                 return;
             }
             if (req.type == PlayerDisplayEnd.DisplayType.PREEMPT) EndTurn(g);
+            if (req.type == PlayerDisplayEnd.DisplayType.EVENT && g.Event != 0) ChanceEvent(g, g.Active, _host.Data.ChanceCards[g.Event]);
             if (req.type != PlayerDisplayEnd.DisplayType.TAX) return;
             Land land = g.LandAt(g.Active.Pos);
-            Pay(g, g.Active, null, land.Toll[0] > 0 ? land.Toll[0] : land.Price[0], NotifyPlayerMoneyChange.ChangeReason.PAY_TAX);
+            WithCard(g, g.Active, land, land.Toll[0] > 0 ? land.Toll[0] : land.Price[0], new[] { 30036, 30037 }, due => Pay(g, g.Active, null, due, NotifyPlayerMoneyChange.ChangeReason.PAY_TAX));
         }
 
         /// <summary>A seat pays another seat (or the bank), then the turn goes on (by default it ends). A player short of cash is asked
@@ -1148,7 +1410,12 @@ namespace Servers
                 m.payee_cash = payee.Cash;
             }
             ToAll(g, MessageIDManager.NotifyPlayerMoneyChangeID, m);
-            foreach (Seat s in new[] { payer, payee })
+            Treasures(g, payer, payee);
+        }
+
+        private void Treasures(Match g, params Seat[] seats)
+        {
+            foreach (Seat s in seats)
             {
                 if (s == null) continue;
                 NotifyPlayerTreasure t = new NotifyPlayerTreasure();
@@ -1172,6 +1439,7 @@ namespace Servers
                 if (i + n == g.Turns.Count)
                 {
                     g.Bout++;
+                    Weather(g);
                 }
                 Seat cand = g.Turns[(i + n) % g.Turns.Count];
                 if (!cand.Bankrupt) next = cand;
