@@ -913,7 +913,8 @@ namespace Servers
             {
                 // a chance card at random: shown to all, done when the player confirms it (or keeps a prop card)
                 List<int> cards = _host.Data.ChanceCards.Keys.ToList();
-                g.Event = cards[_accounts.Rng.Next(cards.Count)];
+                int want = _host.Chances.Count > 0 ? _host.Chances.Dequeue() : 0;
+                g.Event = cards.Contains(want) ? want : cards[_accounts.Rng.Next(cards.Count)];
                 NotifyPlayerTriggerEvent e = new NotifyPlayerTriggerEvent();
                 e.player_id = s.A.Id;
                 e.event_id = _host.Data.ChanceCards[g.Event];

@@ -1,6 +1,6 @@
 // Stand-in for the game's servers: the console program. Ports come from the arguments
 // (login plat game http) or from SERVERS_LOGIN_PORT, SERVERS_PLAT_PORT, SERVERS_GAME_PORT,
-// SERVERS_HTTP_PORT; the asset folder from SERVERS_UPDATE_DIR; the server notice from SERVERS_NOTICE; dice to roll first from SERVERS_DICE.
+// SERVERS_HTTP_PORT; the asset folder from SERVERS_UPDATE_DIR; the server notice from SERVERS_NOTICE; dice and chance cards to draw first from SERVERS_DICE and SERVERS_CHANCE.
 using System;
 using System.Threading;
 
@@ -17,7 +17,7 @@ namespace Servers
             using (ServerHost host = new ServerHost(login, plat, game, http, Environment.GetEnvironmentVariable("SERVERS_UPDATE_DIR")))
             {
                 host.Notice = Environment.GetEnvironmentVariable("SERVERS_NOTICE") ?? string.Empty;
-                host.SetDice(Environment.GetEnvironmentVariable("SERVERS_DICE"));
+                host.SetDice(Environment.GetEnvironmentVariable("SERVERS_DICE"), Environment.GetEnvironmentVariable("SERVERS_CHANCE"));
                 host.Start();
                 Console.WriteLine("login " + host.LoginPort + ", platform " + host.PlatPort + ", game " + host.GamePort
                     + " on " + ServerHost.Address + "; http on " + host.HttpPort + " (set http_proxy=http://" + ServerHost.Address + ":" + host.HttpPort + ")");

@@ -23,6 +23,8 @@ namespace Servers
         public double HeartbeatSeconds = 5;
         /// <summary>Dice the matches roll in order before random ones (SERVERS_DICE "3+4,1+1").</summary>
         public readonly Queue<int[]> Dice = new Queue<int[]>();
+        /// <summary>Chance cards the chance cells draw in order before random ones (SERVERS_CHANCE "30004,30008").</summary>
+        public readonly Queue<int> Chances = new Queue<int>();
         /// <summary>Scales the match's waits (tests shorten them).</summary>
         public double MatchWaitScale = 1;
 
@@ -55,8 +57,9 @@ namespace Servers
             _http = new HttpServer(this, httpPort);
         }
 
-        public void SetDice(string text)
+        public void SetDice(string text, string chances = null)
         {
+            foreach (string id in (chances ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)) Chances.Enqueue(int.Parse(id));
             foreach (string pair in (text ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] d = pair.Split('+');
