@@ -102,6 +102,27 @@ namespace Game.Tests
             Assert.True(WaitFor(() => MySeat.Pos == target.Id && (MyMatch.Active != MySeat || MyMatch.Waiting == "act"), 20));
         }
 
+        /// <summary>Rolls with the roll button, the servers' dice set to bring this player to the target, and waits for the landing.</summary>
+        void RollDiceTo(Land target)
+        {
+            Assert.True(WaitFor(MyTurnToRoll, 60));
+            int steps = Steps(MySeat.Pos, target.Id);
+            Assert.InRange(steps, 2, 12);
+            TestServers.Host.Dice.Enqueue(new[] { Math.Min(6, steps - 1), steps - Math.Min(6, steps - 1) });
+            Assert.True(game.Player.Press(GameSession.Panel + "GameUI/RollButton/Roll", 0.3f, true));
+            Assert.True(WaitFor(() => MySeat.Pos == target.Id && MyMatch.Waiting != "move", 20));
+        }
+
+        Land Cell(int type)
+        {
+            return MyMatch.Board.Lands.First(l => l.Type == type);
+        }
+
+        T Action<T>(int cell) where T : class
+        {
+            return Singleton<GameModule>.Instance.GMap.GetCeil(cell).Action as T;
+        }
+
         /// <summary>Closes whatever the landing of a random roll opened, by its cancel (or confirm) button.</summary>
         void Dismiss()
         {
@@ -199,8 +220,15 @@ namespace Game.Tests
 
             // the result shows; confirming it leaves the match, and the server's notice that the
             // players have left their room (kept during the match) brings the mode select back
-            Assert.True(WaitFor(() => match.Over && Singleton<GameModule>.Instance.GGameRule.notifyGameResult != null, 40));
+            LeaveMatch(match);
+        }
+
+        /// <summary>The result of a match that ends with this bout, confirmed (a loser declines to keep the honour), and back to the hall.</summary>
+        void LeaveMatch(Match match)
+        {
+            Assert.True(WaitFor(() => match.Over && Singleton<GameModule>.Instance.GGameRule.notifyGameResult != null, 60));
             Assert.True(WaitFor(() => Active("GameUI/SettleMent/SettleMentSingle/Sure"), 10));
+            if (Active("GameUI/SettleMent/KeepHonour")) game.Click("GameUI/SettleMent/KeepHonour/No");
             Assert.True(game.Click("GameUI/SettleMent/SettleMentSingle/Sure"));
             if (WaitFor(() => Active("GameUI/SettleMent/PropStrength/Cancel"), 2)) game.Click("GameUI/SettleMent/PropStrength/Cancel");
             Assert.True(WaitFor(() => game.State == "ChooseGameTypeState", 6), game.State);
@@ -212,6 +240,79 @@ namespace Game.Tests
             // prefab their panel is stored hidden; the blank placeholder has it shown), so their
             // OnDisable runs without the transform Start keeps: not a fault of the match
             Assert.DoesNotContain(Host.Exceptions, e => !e.ToString().Contains("AwardItem.OnDisable"));
+        }
+
+        [Fact]
+        public void TheOlympicsTheMiniGameAFlightAndABuildFromTheStartSquare()
+        {
+            Host.Exceptions.Clear();
+            EnterMatch();
+            // a free city before the Olympics, bought as a plot
+            Land olympics = Cell(7);
+            Assert.True(WaitFor(MyTurnToRoll, 60));
+            Land city = MyMatch.Board.Lands.First(l => l.Type == 2 && !MyMatch.Lands.ContainsKey(l.Id) && Steps(MySeat.Pos, l.Id) >= 2 && Steps(l.Id, olympics.Id) >= 2 && Steps(l.Id, olympics.Id) < Steps(MySeat.Pos, olympics.Id));
+            RollDiceTo(city);
+            Assert.True(WaitFor(() => Active("GameUI/CityTips/OccupyBuild"), 10));
+            foreach (string b in new[] { "Building1", "Building2", "Building3" })
+            {
+                if (Host.Find(GameSession.Panel + "GameUI/CityTips/OccupyBuild/Toggles/" + b).GetComponent<UIToggle>().value) game.Click("GameUI/CityTips/OccupyBuild/Toggles/" + b);
+            }
+            Assert.True(game.Click("GameUI/CityTips/OccupyBuild/Sure"));
+            Assert.True(WaitFor(() => MyMatch.Lands.ContainsKey(city.Id), 10));
+
+            // job 105: the city's introduction signs it; every player sees the mark on it
+            Assert.True(game.Player.Touch("Ceils/" + city.Id));
+            game.Player.Run(0.5f, true);
+            Assert.True(game.Click("GameUI/CeilIntroduce/CityIntroduce/SignCity"));
+            PlayerController me = Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Me.Id);
+            Assert.True(WaitFor(() => me.RecommendPosArrow != null, 5));
+            Assert.Equal(Singleton<GameModule>.Instance.GMap.GetCeil(city.Id).CeilCenter, me.RecommendPosArrow.GetComponent<UIFollowTarget>().target);
+
+            // job 95: on the Olympics the player touches an own city: its toll doubles on both sides
+            RollDiceTo(olympics);
+            Assert.True(WaitFor(() => Active("GameUI/OlympicTips"), 10));
+            Assert.True(game.Player.Touch("Ceils/" + city.Id));
+            Assert.True(WaitFor(() => MyMatch.Lands[city.Id].Factor == 2 && Action<CityAction>(city.Id).Factor == 2, 10));
+            Assert.Equal(2 * city.Toll[0], Action<CityAction>(city.Id).GetCityToll());
+
+            // job 100: the coin game at the smallest stake: one toss, then stopped or lost
+            Land mini = MyMatch.Board.Lands.First(l => l.Type == 8 && Steps(olympics.Id, l.Id) <= 12);
+            RollDiceTo(mini);
+            Assert.True(WaitFor(() => Active("GameUI/GameTips"), 10));
+            int cash = MySeat.Cash, stake = (int)(MyMatch.InitCash * 0.05);
+            Assert.True(game.Click("GameUI/GameTips/Stakes/Stake1"));
+            Assert.True(WaitFor(() => MyMatch.Stake == 1, 5));
+            Assert.True(game.Click("GameUI/GameTips/FaceUp"));
+            Assert.True(WaitFor(() => MySeat.Cash != cash, 5));
+            if (WaitFor(() => MyMatch.Wins == 1 && Host.Find(GameSession.Panel + "GameUI/GameTips/Stop").GetComponent<BoxCollider>().enabled, 5)) game.Click("GameUI/GameTips/Stop");
+            Assert.True(WaitFor(() => !Active("GameUI/GameTips") && MyMatch.Waiting != "mini", 15));
+            Assert.Equal(cash - stake + (MyMatch.Wins == 1 ? 2 * stake : 0), MySeat.Cash);
+            Assert.True(WaitFor(CashShown, 5));
+
+            // job 94: the airport; next turn the player touches the start square and flies there for the ticket
+            Land airport = Cell(5), start = Cell(1);
+            RollDiceTo(airport);
+            Assert.True(WaitFor(() => MyMatch.Active == MySeat && MyMatch.Waiting == "fly" && Active("GameUI/AirPortTips/AirportTips"), 60));
+            cash = MySeat.Cash;
+            Assert.True(game.Player.Touch("Ceils/" + start.Id));
+            Assert.True(WaitFor(() => MySeat.Pos == start.Id && MyMatch.Waiting == "act", 20));
+            Assert.Equal(cash - MyMatch.InitCash / 40, MySeat.Cash);
+
+            // job 96: the start square offers a build in an own city: touched, its first building is bought at the map's price
+            Assert.True(WaitFor(() => Active("GameUI/StartTips/OnStartTips"), 10));
+            Assert.True(game.Player.Touch("Ceils/" + city.Id));
+            Assert.True(WaitFor(() => Active("GameUI/CityTips/OccupyBuild"), 10));
+            foreach (string b in new[] { "Building2", "Building3" })
+            {
+                if (Host.Find(GameSession.Panel + "GameUI/CityTips/OccupyBuild/Toggles/" + b).GetComponent<UIToggle>().value) game.Click("GameUI/CityTips/OccupyBuild/Toggles/" + b);
+            }
+            cash = MySeat.Cash;
+            Assert.True(game.Click("GameUI/CityTips/OccupyBuild/Sure"));
+            Assert.True(WaitFor(() => MyMatch.Lands[city.Id].Levels.Contains(1), 10));
+            Assert.Equal(cash - city.Price[1], MySeat.Cash);
+            Assert.True(WaitFor(() => CashShown() && Action<CityAction>(city.Id).IsBuild[1], 5));
+            MyMatch.MaxBout = MyMatch.Bout;
+            LeaveMatch(MyMatch);
         }
     }
 }
