@@ -1490,8 +1490,11 @@ namespace Servers
                     // a loser's honour goes down by a hundredth of the winnings; the winnings in gold keep it
                     r.res = NotifyGameResult.MemberResult.GameResult.LOSE;
                     r.honour = -Math.Min(s.A.Honour, prize / 100);
-                    r.honour_gold = prize;
-                    if (!s.A.Bot && r.honour < 0) _keep[s.A] = new[] { prize, -r.honour };
+                    if (!s.A.Bot && r.honour < 0)
+                    {
+                        r.honour_gold = prize;
+                        _keep[s.A] = new[] { prize, -r.honour };
+                    }
                 }
                 s.A.Honour += r.honour;
                 result.result.Add(r);

@@ -314,5 +314,74 @@ namespace Game.Tests
             MyMatch.MaxBout = MyMatch.Bout;
             LeaveMatch(MyMatch);
         }
+
+        [Fact]
+        public void ChanceCardsAnEscapeByCardALoanAndTheHonourKeptForGold()
+        {
+            Host.Exceptions.Clear();
+            lock (TestServers.Host.Sync) Me.Honour = 100;
+            EnterMatch();
+            Seat rival = MyMatch.Seats.First(o => o != MySeat);
+            List<Land> chances = MyMatch.Board.Lands.Where(l => l.Type == 9).ToList();
+
+            // job 99: the rob card: confirmed, then the rival's portrait chosen: a tenth of its cash changes hands on both sides
+            TestServers.Host.Chances.Enqueue(30011);
+            Assert.True(WaitFor(MyTurnToRoll, 60));
+            RollDiceTo(chances.First(l => Steps(MySeat.Pos, l.Id) >= 2));
+            Assert.True(WaitFor(() => Active("GameUI/ChanceTips/Card/NormalButton"), 10));
+            Assert.Equal("打劫", game.Label("GameUI/ChanceTips/Card/CardName"));
+            Assert.True(game.Click("GameUI/ChanceTips/Card/NormalButton/Sure"));
+            Assert.True(WaitFor(() => ChanceAction.isRob, 10));
+            int mine = MySeat.Cash, theirs = rival.Cash;
+            int pos = Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(rival.A.Id).GamePlayerData.GameUIPosition;
+            Assert.True(game.Click("GameUI/PlayerMsg/PlayerMsg" + pos + "/PlayerIcon"));
+            Assert.True(WaitFor(() => MySeat.Cash == mine + theirs / 10 && rival.Cash == theirs - theirs / 10, 10));
+            Assert.True(WaitFor(() => CashShown() && Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(rival.A.Id).GamePlayerData.GetCash() == rival.Cash, 5));
+
+            // a prop card drawn on the next chance cell is kept: the escape card
+            TestServers.Host.Chances.Enqueue(30038);
+            Land second = chances.First(l => Steps(MySeat.Pos, l.Id) >= 2 && Steps(MySeat.Pos, l.Id) <= 12);
+            RollDiceTo(second);
+            Assert.True(WaitFor(() => Active("GameUI/ChanceTips/Card/GetPropCardButton"), 10));
+            Assert.True(game.Click("GameUI/ChanceTips/Card/GetPropCardButton/EquipCard"));
+            Assert.True(WaitFor(() => MySeat.Chance == 30038 && Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Me.Id).GamePlayerData.MyCardID == 30038, 10));
+
+            // job 93: in prison the card's escape is offered and taken: the card is spent and the pawn moves on, to the tax office
+            Land prison = Cell(6), tax = Cell(4);
+            RollDiceTo(prison);
+            Assert.True(WaitFor(() => MyMatch.Active == MySeat && Active("GameUI/PrisonTips/PrisonControl"), 60));
+            int steps = Steps(prison.Id, tax.Id);
+            TestServers.Host.Dice.Enqueue(new[] { steps / 2, steps - steps / 2 });
+            Assert.True(game.Click("GameUI/PrisonTips/PrisonControl/EscapeCard"));
+            Assert.True(WaitFor(() => MySeat.Pos == tax.Id && MyMatch.Waiting == "act" && !MySeat.Jailed, 20));
+            Assert.Equal(0, MySeat.Chance);
+            Assert.Equal(0, Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Me.Id).GamePlayerData.MyCardID);
+
+            // job 101: short of cash for the tax (the server's cash for this player lowered), the player takes the loan offered:
+            // the cash lacking for a hundredth of it in gold; the tax is then paid
+            Assert.True(WaitFor(() => Active("GameUI/RevenueTips/RevenueTips"), 10));
+            int due = tax.Price[0], gold = Me.Gold;
+            lock (TestServers.Host.Sync) MySeat.Cash = due / 4;
+            Match match = MyMatch;
+            match.MaxBout = match.Bout;
+            Assert.True(game.Click("GameUI/RevenueTips/RevenueTips/Sure"));
+            Assert.True(WaitFor(() => Active("GameUI/BankruptTips/BankruptTips"), 10));
+            Assert.True(game.Click("GameUI/BankruptTips/BankruptTips/DK"));
+            // the loan box shows the gold it costs on its button
+            Assert.True(WaitFor(() => game.Label("GameUI/BankruptTips/Loan/Sure/Price") == Singleton<UISystem>.Instance.GameUI.GetMoneyStr((due - due / 4) / 100), 10));
+            Assert.True(game.Click("GameUI/BankruptTips/Loan/Sure"));
+            Assert.True(WaitFor(() => Me.Gold == gold - (due - due / 4) / 100 && MySeat.Cash == 0, 10));
+            Assert.True(WaitFor(CashShown, 5));
+
+            // job 107: the match ends lost; the box offers to keep the honour for the winnings in gold, and keeping it pays them
+            Assert.True(WaitFor(() => Active("GameUI/SettleMent/KeepHonour"), 60));
+            int prize = Singleton<GameModule>.Instance.GGameRule.notifyGameResult.result.First(r => r.accid == Me.Id).honour_gold;
+            Assert.Equal(string.Format("是否花费{0}金币保持荣誉不变？", prize), game.Label("GameUI/SettleMent/KeepHonour/Info"));
+            Assert.True(Me.Honour < 100);
+            gold = Me.Gold;
+            Assert.True(game.Click("GameUI/SettleMent/KeepHonour/Yes"));
+            Assert.True(WaitFor(() => Me.Honour == 100 && Me.Gold == gold - prize, 10));
+            LeaveMatch(match);
+        }
     }
 }
