@@ -134,5 +134,36 @@ namespace Game.Tests
             Assert.True(StartButtonShown());
             BackToHall();
         }
+
+        static bool OrderCard()
+        {
+            GameObject card = Host.Find(GameSession.Panel + "GameUI/OrderCard/1");
+            return card != null && card.activeInHierarchy;
+        }
+
+        [Fact]
+        public void ALevelShowsItsPassConditionsDuringPlay()
+        {
+            // job 111: level 101 names two conditions; during play the server tells how each stands and the panel lists them
+            EnterPve();
+            Level(0).SendMessage("OnClick");
+            game.Run(0.2f);
+            Assert.True(game.Click(Pve + "BeginGameBtn"));
+            Assert.True(game.RunUntil(() => game.State == "GameState" && game.IsOpen("GameUI") && (OrderCard() || Singleton<GameModule>.Instance.GGameRule.levelPassCondition != null), 60), game.State);
+            if (OrderCard()) game.Click("GameUI/OrderCard/1");
+            Assert.True(game.RunUntil(() => Singleton<GameModule>.Instance.GGameRule.levelPassCondition != null, 30));
+            Assert.True(game.Click("GameUI/PVE/PVEPassConditionsButton"));
+            game.Run(0.5f);
+            GameUI ui = Singleton<UISystem>.Instance.GameUI._ui;
+            Assert.True(ui.PVEPassConditionsObj.activeInHierarchy);
+            Assert.Equal(new[] { "拥有地产3个", "资产达到250万" }, ui.PVEPassConditionItems.Where(i => i.gameObject.activeSelf).Select(i => i.conditionlabel.text).ToArray());
+            Assert.All(ui.PVEPassConditionItems.Where(i => i.gameObject.activeSelf), i => Assert.False(i.isFinish));
+            Assert.True(game.Click("GameUI/PVE/PVEPassConditions/CloseButton"));
+            // job 103: the level is left by its quit button
+            Assert.True(game.Click("GameUI/SingleModeQuit/SingleModeQuitButton"));
+            Assert.True(game.Click("GameUI/SingleModeQuit/SingleModeQuitChooseTips/Yes"));
+            Assert.True(game.RunUntil(() => game.State == "PVEChooseLevelState", 20), game.State);
+            BackToHall();
+        }
     }
 }
