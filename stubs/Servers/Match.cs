@@ -1541,6 +1541,7 @@ namespace Servers
             else if (g.Waiting == "cash") { g.Waiting = "act"; Pay(g, g.Active, g.DueTo, g.Due, g.DueReason, g.DueThen); }
             else if (g.Waiting == "move") After(g, 1, () => Arrive(g));
             else if (g.Waiting == "fly" || g.Waiting == "mini") EndTurn(g);
+            else if (g.Waiting == "card") { g.Waiting = "act"; g.CardThen(true); }
         }
 
         /// <summary>A player who leaves keeps the seat, which the server then plays.</summary>
