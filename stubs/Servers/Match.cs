@@ -27,12 +27,21 @@ namespace Servers
         /// <summary>Auto-play on: the server plays the seat as it plays an empty one.</summary>
         public bool Auto;
         public bool Jailed;
+        public bool InAirport;
+        /// <summary>The chance card held (0 none); the seat stays put next turn (rooted).</summary>
+        public int Chance;
+        public bool Rooted;
     }
 
     public sealed class LandOwner
     {
         public Seat Owner;
         public readonly List<int> Levels = new List<int>();
+        /// <summary>The toll's multiplier (the Olympics).</summary>
+        public int Factor = 1;
+        /// <summary>Bouts left of a power cut (no toll) or a sandstorm (70 percent of it).</summary>
+        public int Outage;
+        public int Storm;
     }
 
     public sealed class Match
@@ -58,6 +67,15 @@ namespace Servers
         public int Due;
         public NotifyPlayerMoneyChange.ChangeReason DueReason;
         public Action DueThen;
+        /// <summary>The own city the start square's offer builds in; the city holding the Olympics.</summary>
+        public int BuildAt;
+        public int Olympic;
+        /// <summary>The mini-game: the stake chosen (1-3) and the rounds won.</summary>
+        public int Stake;
+        public int Wins;
+        /// <summary>The chance card drawn on this turn; a payment waiting for the answer to a card's use.</summary>
+        public int Event;
+        public Action<bool> CardThen;
 
         public List<Account> Humans()
         {
@@ -111,7 +129,17 @@ namespace Servers
             Handlers.On<PlayerJailBreakOpt>(MessageIDManager.PlayerJailBreakOptID, OnJailBreakOpt);
             Handlers.On<PlayerStepsToCashStrapped>(MessageIDManager.PlayerStepsToCashStrappedID, OnCashStrapped);
             Handlers.On<PlayerSellLands>(MessageIDManager.PlayerSellLandsID, OnSellLands);
-            Handlers.On<PlayerLeaveGameDeductReq>(MessageIDManager.PlayerLeaveGameDeductReqID, (c, m) => c.Send(MessageIDManager.PlayerLeaveGameDeductRespID, new PlayerLeaveGameDeductResp()));
+            Handlers.On<PlayerLeaveGameDeductReq>(MessageIDManager.PlayerLeaveGameDeductReqID, OnDeductReq);
+            Handlers.On<PlayerFlyTo>(MessageIDManager.PlayerFlyToID, OnFlyTo);
+            Handlers.On<PlayerCancelOpt>(MessageIDManager.PlayerCancelOptID, OnCancelOpt);
+            Handlers.On<PlayerLoan>(MessageIDManager.PlayerLoanID, OnLoan);
+            Handlers.On<PlayerOptMiniGame>(MessageIDManager.PlayerOptMiniGameID, OnMiniGame);
+            Handlers.On<PlayerEquipCard>(MessageIDManager.PlayerEquipCardID, OnEquipCard);
+            Handlers.On<PlayerUseCardOpt>(MessageIDManager.PlayerUseCardOptID, (c, m) => { Match g = Me(c).Match; if (g != null && g.Active == g.SeatOf(Me(c).Id) && g.Waiting == "card") { g.Waiting = "act"; g.CardThen(m.opt == PlayerUseCardOpt.UseCardOpt.USE_CARD); } });
+            Handlers.On<PlayerExchangeLand>(MessageIDManager.PlayerExchangeLandID, OnExchangeLand);
+            Handlers.On<PlayerRootOther>(MessageIDManager.PlayerRootOtherID, (c, m) => RootOrRob(Me(c), m.victim_id, true));
+            Handlers.On<PlayerRobOther>(MessageIDManager.PlayerRobOtherID, (c, m) => RootOrRob(Me(c), m.victim_id, false));
+            Handlers.On<PlayerSignLand>(MessageIDManager.PlayerSignLandID, (c, m) => { Match g = Me(c).Match; if (g == null) return; SyncPlayerSignLand sync = new SyncPlayerSignLand(); sync.player_id = Me(c).Id; sync.land_id = m.land_id; ToAll(g, MessageIDManager.SyncPlayerSignLandID, sync); });
         }
 
         private void ToAll(Match g, uint id, object msg)
@@ -129,7 +157,7 @@ namespace Servers
         private void After(Match g, double seconds, Action action)
         {
             int step = g.Step;
-            _host.Later(seconds, () => { if (!g.Over && g.Step == step) action(); });
+            _host.Later(seconds * _host.MatchWaitScale, () => { if (!g.Over && g.Step == step) action(); });
         }
 
         #region start
@@ -320,6 +348,13 @@ namespace Servers
                 cash.initcash.Add(pc);
             }
             ToAll(g, MessageIDManager.InitPlayerCashID, cash);
+            // the chance card drawn in the room is held from the start
+            foreach (Seat s in g.Seats)
+            {
+                if (s.A.RoomCard == 0) continue;
+                Equip(g, s, s.A.RoomCard);
+                s.A.RoomCard = 0;
+            }
             // the order cards: a random order behind cards 1..n
             List<int> orders = new List<int>();
             for (int i = 1; i <= g.Seats.Count; i++) orders.Insert(_accounts.Rng.Next(orders.Count + 1), i);
@@ -369,15 +404,30 @@ namespace Servers
         #region turns
         private void StartTurn(Match g, Seat s)
         {
+            if (g.Room.Level != 0 && PassConditions(g)) return;
             g.Step++;
+            g.BuildAt = 0;
+            g.Event = 0;
             g.Active = s;
             g.Waiting = "roll";
             NotifyStartTurn n = new NotifyStartTurn();
             n.player_id = s.A.Id;
             n.bout = (uint)g.Bout;
             n.remain_time = (uint)((g.MaxBout - g.Bout + 1) * 60);
-            n.type = NotifyStartTurn.StartTurnType.NORMAL;
+            n.type = s.Rooted ? NotifyStartTurn.StartTurnType.ROOTED : NotifyStartTurn.StartTurnType.NORMAL;
             ToAll(g, MessageIDManager.NotifyStartTurnID, n);
+            if (s.Rooted)
+            {
+                // a rooted seat stays where it is for this turn (the client reports it there, or ends the turn in prison or the airport)
+                s.Rooted = false;
+                SyncPlayerRooted free = new SyncPlayerRooted();
+                free.victim_id = s.A.Id;
+                free.state = SyncPlayerRooted.RootedState.RS_INVALID;
+                ToAll(g, MessageIDManager.SyncPlayerRootedID, free);
+                g.Waiting = s.Jailed || s.InAirport ? "act" : "move";
+                if (Served(s)) After(g, 2, () => EndTurn(g));
+                return;
+            }
             if (s.Jailed)
             {
                 g.Waiting = "jail";
@@ -394,10 +444,382 @@ namespace Servers
                 ToAll(g, MessageIDManager.PrompPlayerOptID, p);
                 return;
             }
+            if (s.InAirport && !Served(s))
+            {
+                // the turn after landing on the airport: a flight anywhere for the ticket, or back to the dice when short of it
+                g.Waiting = "fly";
+                if (s.Cash < Ticket(g))
+                {
+                    s.InAirport = false;
+                    NotifyShowTips tip = new NotifyShowTips();
+                    tip.tips = NotifyShowTips.ShowTips.LACK_OF_CASH;
+                    tip.player_id = s.A.Id;
+                    ToAll(g, MessageIDManager.NotifyShowTipsID, tip);
+                    After(g, Pause, () => EndTurn(g));
+                    return;
+                }
+                Prompt(g, s, PromptPlayerOpt.PromptOpt.FLY_TO, s.Pos, Ticket(g));
+                return;
+            }
+            s.InAirport = false;
             if (Served(s))
             {
                 After(g, 2, () => Roll(g));
             }
+        }
+
+        /// <summary>A PVE level's pass conditions ("type:number;…" of its row) as the player stands: told to the player;
+        /// all met passes the level.</summary>
+        private bool PassConditions(Match g)
+        {
+            Dictionary<string, string> level = _host.Data.PveLevels.Find(r => GameData.Int(r, "id") == g.Room.Level);
+            Seat me = g.Seats.Find(o => !o.A.Bot);
+            UpdateLevelPassCondition u = new UpdateLevelPassCondition();
+            foreach (string kv in level == null || me == null ? new string[0] : GameData.Str(level, "pass_condition").Split(';'))
+            {
+                string[] c = kv.Split(':');
+                int type = int.Parse(c[0]), n = int.Parse(c[1]);
+                if (type < 2) continue;
+                List<LandOwner> mine = g.Lands.Values.Where(o => o.Owner == me).ToList();
+                int have = type == 2 ? g.Treasure(me) : type == 3 ? me.Cash : type == 4 ? mine.Count : type == 5 ? mine.Count(o => o.Levels.Contains(4)) : type == 6 ? (g.Seats.TrueForAll(o => o == me || o.Bankrupt) ? n : 0) : 0;
+                UpdateLevelPassCondition.LevelPassCondition lc = new UpdateLevelPassCondition.LevelPassCondition();
+                lc.condition = type;
+                lc.pass = have >= n ? 1u : 0u;
+                u.conds.Add(lc);
+            }
+            if (u.conds.Count == 0) return false;
+            ToAll(g, MessageIDManager.UpdateLevelPassConditionID, u);
+            if (!u.conds.TrueForAll(c => c.pass == 1)) return false;
+            g.Over = true;
+            g.Step++;
+            LevelResult(g, me, false);
+            return true;
+        }
+
+        /// <summary>A payment a held card may lessen: the player is asked (a seat the server plays uses it); 30035 and 30036 waive it, 30037 halves it.</summary>
+        private void WithCard(Match g, Seat s, Land land, int due, int[] cards, Action<int> pay)
+        {
+            if (due <= 0 || !cards.Contains(s.Chance))
+            {
+                pay(due);
+                return;
+            }
+            g.CardThen = use =>
+            {
+                int card = s.Chance;
+                if (use) UseCard(g, s, land.Id);
+                pay(!use ? due : card == 30037 ? due / 2 : 0);
+            };
+            if (Served(s))
+            {
+                g.CardThen(true);
+                return;
+            }
+            g.Step++;
+            g.Waiting = "card";
+            Prompt(g, s, PromptPlayerOpt.PromptOpt.USE_CARD, land.Id, due);
+        }
+
+        /// <summary>The held card is used (told to all) and gone.</summary>
+        private void UseCard(Match g, Seat s, int landId)
+        {
+            SyncPlayerUseCard u = new SyncPlayerUseCard();
+            u.player_id = s.A.Id;
+            u.item_id = s.Chance;
+            u.land_id = landId;
+            ToAll(g, MessageIDManager.SyncPlayerUseCardID, u);
+            s.Chance = 0;
+        }
+
+        /// <summary>A prop card drawn on a chance cell is kept (in place of the one held); the client ends the turn.</summary>
+        private void OnEquipCard(Connection c, PlayerEquipCard req)
+        {
+            Match g = Me(c).Match;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "act" || g.Event == 0 || _host.Data.ChanceCards[g.Event] < 15) return;
+            Equip(g, g.Active, g.Event);
+            g.Event = 0;
+        }
+
+        private void Equip(Match g, Seat s, int card)
+        {
+            s.Chance = card;
+            SyncPlayerEquipCard e = new SyncPlayerEquipCard();
+            e.player_id = s.A.Id;
+            e.item_id = card;
+            ToAll(g, MessageIDManager.SyncPlayerEquipCardID, e);
+        }
+
+        /// <summary>A chance card confirmed: a bonus or a fine of 1万, three cells on, or the choice its event prompts.</summary>
+        private void ChanceEvent(Match g, Seat s, int type)
+        {
+            g.Step++;
+            if (type == 1)
+            {
+                s.Cash += 10000;
+                Money(g, null, s, 10000, NotifyPlayerMoneyChange.ChangeReason.RELIEF);
+                After(g, Pause, () => EndTurn(g));
+            }
+            else if (type == 2)
+            {
+                Pay(g, s, null, 10000, NotifyPlayerMoneyChange.ChangeReason.PAY_TAX);
+            }
+            else if (type == 3)
+            {
+                Move(g, s, 1, 2, 0);
+            }
+            else if (type >= 4 && type <= 11)
+            {
+                Prompt(g, s, new[] { PromptPlayerOpt.PromptOpt.EARTHQUAKE, PromptPlayerOpt.PromptOpt.AUCTION, PromptPlayerOpt.PromptOpt.DONATION_CITY, PromptPlayerOpt.PromptOpt.EXCHANGE_CITY,
+                    PromptPlayerOpt.PromptOpt.POWER_OUTAGES, PromptPlayerOpt.PromptOpt.SANDSTORM, PromptPlayerOpt.PromptOpt.ROOT, PromptPlayerOpt.PromptOpt.ROB }[type - 4], s.Pos);
+            }
+            else
+            {
+                After(g, Pause, () => EndTurn(g));
+            }
+        }
+
+        /// <summary>The city a chance event was played on: an earthquake takes its top building, an auction sells it to the bank
+        /// for what its buildings cost, a donation gives it to the recipient, a power cut or sandstorm lasts five bouts.</summary>
+        private void ChanceLand(Match g, Seat s, LandOptType type, int landId, LandOwner owner, uint recipient)
+        {
+            int ev = _host.Data.ChanceCards[g.Event];
+            bool mine = owner.Owner == s;
+            Seat to = g.SeatOf(recipient);
+            if (g.LandAt(landId).Type != 2 || !(type == LandOptType.EARTHQUAKE && ev == 4 && !mine || type == LandOptType.AUCTION && ev == 5 && mine
+                || type == LandOptType.DONATE_CITY && ev == 6 && mine && to != null && to.Team != s.Team || type == LandOptType.POWER_OUTAGES && ev == 8 && !mine || type == LandOptType.SANDSTORM && ev == 9 && !mine)) return;
+            g.Step++;
+            g.Event = 0;
+            SyncLandsState sync = new SyncLandsState();
+            SyncLandsState.UpdateLand u = new SyncLandsState.UpdateLand();
+            u.id = landId;
+            u.owner = s.A.Id;
+            u.coefficient = owner.Factor;
+            sync.lands.Add(u);
+            if (type == LandOptType.EARTHQUAKE)
+            {
+                u.state = SyncLandsState.UpdateLand.LandState.EARTHQUAKE;
+                if (!owner.Levels.Contains(4) && owner.Levels.Max() > 0) owner.Levels.Remove(owner.Levels.Max());
+            }
+            else if (type == LandOptType.AUCTION)
+            {
+                u.state = SyncLandsState.UpdateLand.LandState.AUCTION;
+                int value = Asset(g, landId, owner);
+                g.Lands.Remove(landId);
+                ToAll(g, MessageIDManager.SyncLandStateID, sync);
+                s.Cash += value;
+                Money(g, null, s, value, NotifyPlayerMoneyChange.ChangeReason.AUCTION);
+                After(g, Pause + 1, () => EndTurn(g));
+                return;
+            }
+            else if (type == LandOptType.DONATE_CITY)
+            {
+                u.state = SyncLandsState.UpdateLand.LandState.DONATED;
+                u.owner = to.A.Id;
+                u.donator = s.A.Id;
+                owner.Owner = to;
+            }
+            else
+            {
+                u.state = type == LandOptType.POWER_OUTAGES ? SyncLandsState.UpdateLand.LandState.POWER_OUTAGES : SyncLandsState.UpdateLand.LandState.SANDSTORM;
+                u.remain_bout = 5;
+                if (type == LandOptType.POWER_OUTAGES) owner.Outage = 5; else owner.Storm = 5;
+            }
+            ToAll(g, MessageIDManager.SyncLandStateID, sync);
+            Treasures(g, s, owner.Owner);
+            if (type == LandOptType.DONATE_CITY) After(g, Pause + 1, () => EndTurn(g));
+        }
+
+        /// <summary>The exchange card: an own city for a rival's; the client ends the turn.</summary>
+        private void OnExchangeLand(Connection c, PlayerExchangeLand req)
+        {
+            Match g = Me(c).Match;
+            LandOwner mine, theirs;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "act" || g.Event == 0 || _host.Data.ChanceCards[g.Event] != 7
+                || !g.Lands.TryGetValue(req.myland, out mine) || !g.Lands.TryGetValue(req.enemyland, out theirs) || mine.Owner != g.Active || theirs.Owner.Team == g.Active.Team) return;
+            g.Step++;
+            g.Event = 0;
+            Seat other = theirs.Owner;
+            mine.Owner = other;
+            theirs.Owner = g.Active;
+            SyncLandsState sync = new SyncLandsState();
+            SyncLandsState.UpdateLand u = new SyncLandsState.UpdateLand();
+            u.id = req.myland;
+            u.state = SyncLandsState.UpdateLand.LandState.EXCHANGED;
+            u.owner = other.A.Id;
+            u.exchanged_id = req.enemyland;
+            u.exchanged_owner = g.Active.A.Id;
+            sync.lands.Add(u);
+            ToAll(g, MessageIDManager.SyncLandStateID, sync);
+            Treasures(g, g.Active, other);
+        }
+
+        /// <summary>The root card keeps a rival where it is for its next turn; the rob card takes a tenth of its cash. A rival holding the
+        /// protection card (30036) uses it and is spared. The client of the player ends the turn.</summary>
+        private void RootOrRob(Account a, uint victimId, bool root)
+        {
+            Match g = a.Match;
+            Seat v = g == null ? null : g.SeatOf(victimId);
+            if (v == null || g.Active != g.SeatOf(a.Id) || g.Waiting != "act" || g.Event == 0 || _host.Data.ChanceCards[g.Event] != (root ? 10 : 11) || v.Team == g.Active.Team || v.Bankrupt) return;
+            g.Step++;
+            g.Event = 0;
+            if (v.Chance == 30036)
+            {
+                UseCard(g, v, v.Pos);
+                After(g, Pause, () => EndTurn(g));
+                return;
+            }
+            if (root)
+            {
+                v.Rooted = true;
+                SyncPlayerRooted r = new SyncPlayerRooted();
+                r.victim_id = v.A.Id;
+                r.attacker_id = a.Id;
+                r.state = SyncPlayerRooted.RootedState.RS_VALID;
+                ToAll(g, MessageIDManager.SyncPlayerRootedID, r);
+                return;
+            }
+            int take = v.Cash / 10;
+            v.Cash -= take;
+            g.Active.Cash += take;
+            Money(g, v, g.Active, take, NotifyPlayerMoneyChange.ChangeReason.ROB);
+        }
+
+        /// <summary>At each new bout the power cuts and sandstorms wear off by one; their end is told.</summary>
+        private void Weather(Match g)
+        {
+            SyncLandsState sync = new SyncLandsState();
+            foreach (KeyValuePair<int, LandOwner> e in g.Lands)
+            {
+                if (e.Value.Outage == 0 && e.Value.Storm == 0) continue;
+                bool outage = e.Value.Outage > 0;
+                int left = outage ? --e.Value.Outage : --e.Value.Storm;
+                SyncLandsState.UpdateLand u = new SyncLandsState.UpdateLand();
+                u.id = e.Key;
+                u.state = outage ? SyncLandsState.UpdateLand.LandState.POWER_OUTAGES : SyncLandsState.UpdateLand.LandState.SANDSTORM;
+                u.remain_bout = left;
+                u.coefficient = e.Value.Factor;
+                sync.lands.Add(u);
+            }
+            if (sync.lands.Count > 0) ToAll(g, MessageIDManager.SyncLandStateID, sync);
+        }
+
+        /// <summary>A prompt to every player about the given seat and land.</summary>
+        private PromptPlayerOpt Prompt(Match g, Seat s, PromptPlayerOpt.PromptOpt opt, int landId, int cash = 0, IEnumerable<int> levels = null)
+        {
+            PromptPlayerOpt p = new PromptPlayerOpt();
+            p.opt = opt;
+            p.player_id = s.A.Id;
+            p.land_id = landId;
+            p.list_cash = cash;
+            p.strike_cash = cash;
+            p.discount = 10000;
+            if (levels != null) p.land_lvs.AddRange(levels);
+            ToAll(g, MessageIDManager.PrompPlayerOptID, p);
+            return p;
+        }
+
+        /// <summary>The mini-game's stakes as the client shows them: 5, 10 or 15 percent of the starting cash.</summary>
+        private static int StakeCash(Match g, int stake)
+        {
+            return (int)(g.InitCash * new[] { 0.05, 0.1, 0.15 }[stake - 1]);
+        }
+
+        /// <summary>The coin game: a stake before the first toss; each toss called right doubles the pot, for three tosses at most;
+        /// a wrong call loses the stake, a stop (or the third win) pays the pot.</summary>
+        private void OnMiniGame(Connection c, PlayerOptMiniGame req)
+        {
+            Match g = Me(c).Match;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "mini") return;
+            Seat s = g.Active;
+            SyncPlayerOptMiniGame sync = new SyncPlayerOptMiniGame();
+            sync.opt = req.opt;
+            sync.player_id = s.A.Id;
+            sync.opt_value = req.opt_value;
+            if (req.opt == PlayerOptMiniGame.MiniGameOptType.CHOOSE_GAMEBLE)
+            {
+                if (g.Wins > 0 || req.opt_value < 1 || req.opt_value > 3 || StakeCash(g, req.opt_value) > s.Cash) return;
+                g.Stake = req.opt_value;
+                ToAll(g, MessageIDManager.SyncPlayerOptMiniGameID, sync);
+                return;
+            }
+            int stake = StakeCash(g, g.Stake);
+            if (req.opt == PlayerOptMiniGame.MiniGameOptType.STOP_GAME)
+            {
+                if (g.Wins > 0) EndMiniGame(g, s, true);
+                return;
+            }
+            g.Step++;
+            if (g.Wins == 0)
+            {
+                s.Cash -= stake;
+                Money(g, s, null, stake, NotifyPlayerMoneyChange.ChangeReason.MINIGAME_ENTRANCE_FEE);
+            }
+            bool win = _accounts.Rng.Next(1, 3) == req.opt_value;
+            if (win) g.Wins++;
+            sync.result = win ? SyncPlayerOptMiniGame.GameResult.WIN : SyncPlayerOptMiniGame.GameResult.LOSE;
+            sync.times = g.Wins + (win ? 0 : 1);
+            ToAll(g, MessageIDManager.SyncPlayerOptMiniGameID, sync);
+            if (!win || g.Wins == 3) After(g, 3, () => EndMiniGame(g, s, win));
+        }
+
+        private void EndMiniGame(Match g, Seat s, bool win)
+        {
+            g.Step++;
+            int stake = StakeCash(g, g.Stake);
+            int pot = win ? stake << g.Wins : 0;
+            SyncPlayerOptMiniGame stop = new SyncPlayerOptMiniGame();
+            stop.opt = PlayerOptMiniGame.MiniGameOptType.STOP_GAME;
+            stop.player_id = s.A.Id;
+            stop.result = win ? SyncPlayerOptMiniGame.GameResult.WIN : SyncPlayerOptMiniGame.GameResult.LOSE;
+            stop.times = g.Wins;
+            stop.income = pot - stake;
+            if (pot > 0)
+            {
+                s.Cash += pot;
+                Money(g, null, s, pot, NotifyPlayerMoneyChange.ChangeReason.MINIGAME_REWARD);
+            }
+            ToAll(g, MessageIDManager.SyncPlayerOptMiniGameID, stop);
+            // the client ends the turn when its game box closes
+            g.Waiting = "act";
+        }
+
+        /// <summary>The airport's ticket as the client prices it: a fortieth of the starting cash.</summary>
+        private static int Ticket(Match g)
+        {
+            return (int)(g.InitCash * 0.025f);
+        }
+
+        private void OnFlyTo(Connection c, PlayerFlyTo req)
+        {
+            Match g = Me(c).Match;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "fly" || g.LandAt(req.land_id) == null || g.LandAt(req.land_id).Type == 6) return;
+            Seat s = g.Active;
+            g.Step++;
+            s.InAirport = false;
+            s.Cash -= Ticket(g);
+            Money(g, s, null, Ticket(g), NotifyPlayerMoneyChange.ChangeReason.FLY_TO);
+            s.Pos = req.land_id;
+            NotifyPlayerMoveTo move = new NotifyPlayerMoveTo();
+            move.player_id = s.A.Id;
+            move.bout = g.Bout;
+            move.land_id = s.Pos;
+            move.type = NotifyPlayerMoveTo.MoveType.FLY;
+            ToAll(g, MessageIDManager.NotifyPlayerMoveToID, move);
+            g.Waiting = "move";
+        }
+
+        /// <summary>A flight or an Olympics given up: told to all; the turn ends (the client ends it after the Olympics).</summary>
+        private void OnCancelOpt(Connection c, PlayerCancelOpt req)
+        {
+            Match g = Me(c).Match;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || (g.Waiting != "fly" && g.Waiting != "act")) return;
+            g.Active.InAirport = false;
+            SyncPlayerCancelOpt sync = new SyncPlayerCancelOpt();
+            sync.player_id = g.Active.A.Id;
+            sync.opt = req.opt;
+            ToAll(g, MessageIDManager.SyncPlayerCancelOptID, sync);
+            g.Waiting = "act";
+            if (req.opt == CancelOpt.CL_FLY_TO) After(g, Pause, () => EndTurn(g));
         }
 
         /// <summary>Two random dice (or the two values of a debug roll); the seat goes that many cells on, collecting the start cell's money when it passes it.</summary>
@@ -405,9 +827,8 @@ namespace Servers
         {
             Seat s = g.Active;
             g.Step++;
-            int d1 = gm1 > 0 ? gm1 : _accounts.Rng.Next(1, 7);
-            int d2 = gm2 > 0 ? gm2 : _accounts.Rng.Next(1, 7);
-            Move(g, s, d1, d2, SyncPlayerRollResult.RollResultType.NORMAL_ROLL);
+            int[] d = gm1 > 0 && gm2 > 0 ? new[] { gm1, gm2 } : Dice();
+            Move(g, s, d[0], d[1], SyncPlayerRollResult.RollResultType.NORMAL_ROLL);
         }
 
         /// <summary>The seat goes the dice's sum on (as told by the roll of the given kind) and the server waits for its arrival.</summary>
@@ -432,14 +853,14 @@ namespace Servers
             move.player_id = s.A.Id;
             move.bout = g.Bout;
             move.land_id = s.Pos;
-            move.type = NotifyPlayerMoveTo.MoveType.NORAMAL;
+            move.type = type == 0 ? NotifyPlayerMoveTo.MoveType.EVENT : NotifyPlayerMoveTo.MoveType.NORAMAL;
             ToAll(g, MessageIDManager.NotifyPlayerMoveToID, move);
             SyncPlayerRollResult roll = new SyncPlayerRollResult();
             roll.player_id = s.A.Id;
             roll.roll_value1 = d1;
             roll.roll_value2 = d2;
             roll.type = type;
-            ToAll(g, MessageIDManager.SyncPlayerRollResultID, roll);
+            if (type != 0) ToAll(g, MessageIDManager.SyncPlayerRollResultID, roll);
             g.Waiting = "move";
             if (Served(s))
             {
@@ -470,27 +891,11 @@ namespace Servers
             {
                 if (owner != null && owner.Owner != s)
                 {
-                    int toll = land.Toll[Math.Min(4, owner.Levels.Max())];
-                    Pay(g, s, owner.Owner, toll, NotifyPlayerMoneyChange.ChangeReason.PAY_TOLL, () => OfferPreempt(g, s, land, owner));
+                    int toll = owner.Outage > 0 ? 0 : owner.Storm > 0 ? Toll(land, owner) * 7 / 10 : Toll(land, owner);
+                    WithCard(g, s, land, toll, new[] { 30035, 30036, 30037 }, due => Pay(g, s, owner.Owner, due, NotifyPlayerMoneyChange.ChangeReason.PAY_TOLL, () => OfferPreempt(g, s, land, owner)));
                     return;
                 }
-                List<int> levels = new List<int>();
-                if (land.Type == 3)
-                {
-                    if (owner == null) levels.Add(0);
-                }
-                else if (owner == null)
-                {
-                    levels.AddRange(new[] { 0, 1, 2, 3 });
-                }
-                else if (owner.Levels.Count < 4)
-                {
-                    for (int lv = 1; lv <= 3; lv++) if (!owner.Levels.Contains(lv)) levels.Add(lv);
-                }
-                else if (!owner.Levels.Contains(4))
-                {
-                    levels.Add(4);
-                }
+                List<int> levels = Levels(land, owner);
                 if (levels.Count == 0)
                 {
                     After(g, Pause, () => EndTurn(g));
@@ -501,13 +906,41 @@ namespace Servers
                     After(g, Pause, () => Buy(g, s, land, new List<int> { levels[0] }));
                     return;
                 }
-                PromptPlayerOpt p = new PromptPlayerOpt();
-                p.opt = land.Type == 3 ? PromptPlayerOpt.PromptOpt.BUY_PARK : PromptPlayerOpt.PromptOpt.BUY_LAND;
-                p.player_id = s.A.Id;
-                p.land_id = land.Id;
-                p.discount = 10000;
-                p.land_lvs.AddRange(levels);
-                ToAll(g, MessageIDManager.PrompPlayerOptID, p);
+                Prompt(g, s, land.Type == 3 ? PromptPlayerOpt.PromptOpt.BUY_PARK : PromptPlayerOpt.PromptOpt.BUY_LAND, land.Id, 0, levels);
+                return;
+            }
+            if (land.Type == 9 && !Served(s) && _host.Data.ChanceCards.Count > 0)
+            {
+                // a chance card at random: shown to all, done when the player confirms it (or keeps a prop card)
+                List<int> cards = _host.Data.ChanceCards.Keys.ToList();
+                int want = _host.Chances.Count > 0 ? _host.Chances.Dequeue() : 0;
+                g.Event = cards.Contains(want) ? want : cards[_accounts.Rng.Next(cards.Count)];
+                NotifyPlayerTriggerEvent e = new NotifyPlayerTriggerEvent();
+                e.player_id = s.A.Id;
+                e.event_id = _host.Data.ChanceCards[g.Event];
+                e.land_id = land.Id;
+                e.item_id = g.Event;
+                ToAll(g, MessageIDManager.NotifyPlayerTriggerEventID, e);
+                return;
+            }
+            if (land.Type == 8 && !Served(s) && s.Cash >= StakeCash(g, 1))
+            {
+                g.Waiting = "mini";
+                g.Stake = s.Cash >= StakeCash(g, 2) ? 2 : 1;
+                g.Wins = 0;
+                NotifyPlayerStartMiniGame m = new NotifyPlayerStartMiniGame();
+                m.player_id = s.A.Id;
+                m.game_id = 1;
+                m.gameble_id = g.Stake;
+                m.times = 1;
+                ToAll(g, MessageIDManager.NotifyPlayerStartMiniGameID, m);
+                return;
+            }
+            if (!Served(s) && (land.Type == 1 || land.Type == 5 || (land.Type == 7 && g.Lands.Values.Any(o => o.Owner.Team == s.Team))))
+            {
+                // the start offers a build in an own city, the airport a flight next turn, the Olympics a city to hold them in
+                s.InAirport = land.Type == 5;
+                Prompt(g, s, land.Type == 1 ? PromptPlayerOpt.PromptOpt.ENTER_START : land.Type == 5 ? PromptPlayerOpt.PromptOpt.ENTER_AIRPORT : PromptPlayerOpt.PromptOpt.HOLD_OLYMPIC, land.Id).olympic_coeff = 2;
                 return;
             }
             if (land.Type == 4)
@@ -548,9 +981,46 @@ namespace Servers
             After(g, Pause, () => EndTurn(g));
         }
 
+        /// <summary>The next dice of the SERVERS_DICE setting, else two random dice.</summary>
+        private int[] Dice()
+        {
+            return _host.Dice.Count > 0 ? _host.Dice.Dequeue() : new[] { _accounts.Rng.Next(1, 7), _accounts.Rng.Next(1, 7) };
+        }
+
         private bool Served(Seat s)
         {
             return s.A.Bot || s.Left || s.Auto;
+        }
+
+        /// <summary>The levels a land offers its owner (or anyone while free): the plot and buildings, then the landmark; a park once.</summary>
+        private static List<int> Levels(Land land, LandOwner owner)
+        {
+            List<int> levels = new List<int>();
+            if (land.Type == 3)
+            {
+                if (owner == null) levels.Add(0);
+            }
+            else if (owner == null)
+            {
+                levels.AddRange(new[] { 0, 1, 2, 3 });
+            }
+            else if (owner.Levels.Count < 4)
+            {
+                for (int lv = 1; lv <= 3; lv++) if (!owner.Levels.Contains(lv)) levels.Add(lv);
+            }
+            else if (!owner.Levels.Contains(4))
+            {
+                levels.Add(4);
+            }
+            return levels;
+        }
+
+        /// <summary>The toll as the client shows it: a city's tolls of each built level, a park's first-level toll, times the land's factor.</summary>
+        private static int Toll(Land land, LandOwner owner)
+        {
+            int toll = land.Type == 3 ? land.Toll[1] : 0;
+            if (land.Type == 2) foreach (int lv in owner.Levels) toll += land.Toll[Math.Min(4, lv)];
+            return toll * owner.Factor;
         }
 
         /// <summary>What the buildings of a land cost at the map's prices.</summary>
@@ -620,16 +1090,17 @@ namespace Servers
         {
             Seat s = g.Active;
             int price = g.InitCash / 10;
-            if (opt == JailBreakType.JB_CARD || (opt == JailBreakType.JB_CASH && s.Cash < price)) return;
+            if ((opt == JailBreakType.JB_CARD && s.Chance != 30038) || (opt == JailBreakType.JB_CASH && s.Cash < price)) return;
+            if (opt == JailBreakType.JB_CARD) UseCard(g, s, s.Pos);
             g.Step++;
-            int d1 = _accounts.Rng.Next(1, 7);
-            int d2 = _accounts.Rng.Next(1, 7);
+            int[] d = Dice();
+            int d1 = d[0], d2 = d[1];
             if (opt == JailBreakType.JB_CASH)
             {
                 s.Cash -= price;
                 Money(g, s, null, price, NotifyPlayerMoneyChange.ChangeReason.JAIL_BREAK);
             }
-            else if (d1 != d2)
+            else if (d1 != d2 && opt == JailBreakType.JB_ROLL)
             {
                 SyncPlayerRollResult roll = new SyncPlayerRollResult();
                 roll.player_id = s.A.Id;
@@ -647,7 +1118,7 @@ namespace Servers
                 return;
             }
             s.Jailed = false;
-            Move(g, s, d1, d2, opt == JailBreakType.JB_CASH ? SyncPlayerRollResult.RollResultType.JAIL_MONEY : SyncPlayerRollResult.RollResultType.JAIL_ROLL);
+            Move(g, s, d1, d2, opt == JailBreakType.JB_CASH ? SyncPlayerRollResult.RollResultType.JAIL_MONEY : opt == JailBreakType.JB_CARD ? SyncPlayerRollResult.RollResultType.JAIL_CARD : SyncPlayerRollResult.RollResultType.JAIL_ROLL);
             NotifyPlayerJailBreak b = new NotifyPlayerJailBreak();
             b.player_id = s.A.Id;
             b.opt = opt;
@@ -670,11 +1141,22 @@ namespace Servers
                 Preempt(g, g.Active, g.LandAt(req.land_id));
                 return;
             }
+            LandOwner own;
+            if (req.type == LandOptType.HOLD_OLYMPIC && g.Lands.TryGetValue(req.land_id, out own) && own.Owner.Team == g.Active.Team && g.LandAt(g.Active.Pos).Type == 7)
+            {
+                HoldOlympic(g, req.land_id, own);
+                return;
+            }
+            if (req.type != LandOptType.BUY && req.type != LandOptType.PREEMPT)
+            {
+                if (g.Lands.TryGetValue(req.land_id, out own) && g.Event != 0) ChanceLand(g, g.Active, req.type, req.land_id, own, req.recipient);
+                return;
+            }
             if (req.type != LandOptType.BUY) return;
             Land land = g.LandAt(req.land_id);
             List<int> levels = new List<int>(req.land_level);
             if (land != null && land.Type == 3 && levels.Count == 0) levels.Add(0);
-            if (land == null || land.Id != g.Active.Pos) return;
+            if (land == null || (land.Id != g.Active.Pos && land.Id != g.BuildAt)) return;
             Buy(g, g.Active, land, levels);
         }
 
@@ -716,14 +1198,50 @@ namespace Servers
             After(g, Pause + 1, () => EndTurn(g));
         }
 
+        /// <summary>The Olympics move to the chosen city: its toll is raised by the factor, the city that held them before goes back to 1.</summary>
+        private void HoldOlympic(Match g, int landId, LandOwner owner)
+        {
+            g.Step++;
+            SyncLandsState sync = new SyncLandsState();
+            LandOwner before;
+            if (g.Olympic != 0 && g.Olympic != landId && g.Lands.TryGetValue(g.Olympic, out before))
+            {
+                before.Factor = 1;
+                SyncLandsState.UpdateLand off = new SyncLandsState.UpdateLand();
+                off.id = g.Olympic;
+                off.state = SyncLandsState.UpdateLand.LandState.CANCEL_OLYMPIC;
+                off.owner = before.Owner.A.Id;
+                off.coefficient = 1;
+                sync.lands.Add(off);
+            }
+            g.Olympic = landId;
+            owner.Factor = 2;
+            SyncLandsState.UpdateLand u = new SyncLandsState.UpdateLand();
+            u.id = landId;
+            u.state = SyncLandsState.UpdateLand.LandState.HOLD_OLYMPIC;
+            u.owner = owner.Owner.A.Id;
+            u.coefficient = owner.Factor;
+            sync.lands.Add(u);
+            ToAll(g, MessageIDManager.SyncLandStateID, sync);
+            After(g, Pause + 1, () => EndTurn(g));
+        }
+
         private void OnDisplayEnd(Connection c, PlayerDisplayEnd req)
         {
             Match g = Me(c).Match;
             if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "act") return;
+            LandOwner own;
+            if (req.type == PlayerDisplayEnd.DisplayType.START && g.LandAt(g.Active.Pos).Type == 1 && g.Lands.TryGetValue(req.land_id, out own) && own.Owner.Team == g.Active.Team && g.LandAt(req.land_id).Type == 2 && Levels(g.LandAt(req.land_id), own).Count > 0)
+            {
+                g.BuildAt = req.land_id;
+                Prompt(g, g.Active, PromptPlayerOpt.PromptOpt.BUY_LAND, req.land_id, 0, Levels(g.LandAt(req.land_id), own));
+                return;
+            }
             if (req.type == PlayerDisplayEnd.DisplayType.PREEMPT) EndTurn(g);
+            if (req.type == PlayerDisplayEnd.DisplayType.EVENT && g.Event != 0) ChanceEvent(g, g.Active, _host.Data.ChanceCards[g.Event]);
             if (req.type != PlayerDisplayEnd.DisplayType.TAX) return;
             Land land = g.LandAt(g.Active.Pos);
-            Pay(g, g.Active, null, land.Toll[0] > 0 ? land.Toll[0] : land.Price[0], NotifyPlayerMoneyChange.ChangeReason.PAY_TAX);
+            WithCard(g, g.Active, land, land.Toll[0] > 0 ? land.Toll[0] : land.Price[0], new[] { 30036, 30037 }, due => Pay(g, g.Active, null, due, NotifyPlayerMoneyChange.ChangeReason.PAY_TAX));
         }
 
         /// <summary>A seat pays another seat (or the bank), then the turn goes on (by default it ends). A player short of cash is asked
@@ -745,9 +1263,14 @@ namespace Servers
                 p.list_cash = amount;
                 p.strike_cash = amount;
                 p.discount = 10000;
-                // no bank lends here
-                p.loan_type = LoanType.CANNOT_LOAN;
-                p.double_loan_type = LoanType.CANNOT_LOAN;
+                // a loan of the cash lacking (or twice it) for a hundredth of it in the account's gold
+                int lack = amount - payer.Cash;
+                p.loan_cash = (uint)lack;
+                p.loan_value = (uint)Math.Max(1, lack / 100);
+                p.loan_type = payer.A.Gold >= p.loan_value ? LoanType.GOLD_LOAN : LoanType.CANNOT_LOAN;
+                p.double_loan_cash = (uint)(2 * lack);
+                p.double_loan_value = 2 * p.loan_value;
+                p.double_loan_type = payer.A.Gold >= p.double_loan_value ? LoanType.GOLD_LOAN : LoanType.CANNOT_LOAN;
                 g.Waiting = "cash";
                 ToAll(g, MessageIDManager.PrompPlayerOptID, p);
                 return;
@@ -794,7 +1317,7 @@ namespace Servers
                 After(g, Pause + 1, () => EndTurn(g));
                 return;
             }
-            if (req.step == StepsToCashStrapped.REQUEST_SELL_LAND)
+            if (req.step == StepsToCashStrapped.REQUEST_SELL_LAND || req.step == StepsToCashStrapped.REQUEST_LOAN)
             {
                 SyncPlayerStepsToCashStrapped sync = new SyncPlayerStepsToCashStrapped();
                 sync.player_id = s.A.Id;
@@ -808,6 +1331,41 @@ namespace Servers
                 g.Waiting = "act";
                 Pay(g, s, g.DueTo, g.Due, g.DueReason, g.DueThen);
             }
+        }
+
+        /// <summary>A loan as offered: the gold is taken from the account, the cash given in the match; then the payment is made.</summary>
+        private void OnLoan(Connection c, PlayerLoan req)
+        {
+            Match g = Me(c).Match;
+            if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "cash" || req.loan_type != LoanType.GOLD_LOAN) return;
+            Seat s = g.Active;
+            int lack = g.Due - s.Cash;
+            int value = Math.Max(1, lack / 100);
+            int cost = (int)req.loan_value;
+            int cash = cost == 2 * value ? 2 * lack : lack;
+            if (cost != value && cost != 2 * value || s.A.Gold < cost) return;
+            s.A.Gold -= cost;
+            SendMoney(s.A);
+            s.Cash += cash;
+            Money(g, null, s, cash, NotifyPlayerMoneyChange.ChangeReason.LOAN);
+            g.Waiting = "act";
+            Pay(g, s, g.DueTo, g.Due, g.DueReason, g.DueThen);
+        }
+
+        /// <summary>What leaving after bankruptcy costs: the honour a lost match takes.</summary>
+        private void OnDeductReq(Connection c, PlayerLeaveGameDeductReq req)
+        {
+            Match g = Me(c).Match;
+            PlayerLeaveGameDeductResp resp = new PlayerLeaveGameDeductResp();
+            if (g != null) resp.honour = -Math.Min(Me(c).Honour, Stake(g) / 100);
+            c.Send(MessageIDManager.PlayerLeaveGameDeductRespID, resp);
+        }
+
+        /// <summary>The winnings of the client's table for the match's difficulty.</summary>
+        private int Stake(Match g)
+        {
+            Dictionary<string, string> row = _host.Data.Winnings.Find(r => GameData.Int(r, "difficulty") == (int)g.Room.Difficulty);
+            return row == null ? 0 : GameData.Int(row, "get");
         }
 
         /// <summary>The lands a player short of cash sells go back to the bank for what their buildings cost; then the payment is made.</summary>
@@ -853,7 +1411,12 @@ namespace Servers
                 m.payee_cash = payee.Cash;
             }
             ToAll(g, MessageIDManager.NotifyPlayerMoneyChangeID, m);
-            foreach (Seat s in new[] { payer, payee })
+            Treasures(g, payer, payee);
+        }
+
+        private void Treasures(Match g, params Seat[] seats)
+        {
+            foreach (Seat s in seats)
             {
                 if (s == null) continue;
                 NotifyPlayerTreasure t = new NotifyPlayerTreasure();
@@ -877,6 +1440,7 @@ namespace Servers
                 if (i + n == g.Turns.Count)
                 {
                     g.Bout++;
+                    Weather(g);
                 }
                 Seat cand = g.Turns[(i + n) % g.Turns.Count];
                 if (!cand.Bankrupt) next = cand;
@@ -902,8 +1466,7 @@ namespace Servers
                 LevelResult(g, ranked[0], byBankrupt);
                 return;
             }
-            Dictionary<string, string> row = _host.Data.Winnings.Find(r => GameData.Int(r, "difficulty") == (int)g.Room.Difficulty);
-            int prize = row == null ? 0 : GameData.Int(row, "get");
+            int prize = Stake(g);
             NotifyGameResult result = new NotifyGameResult();
             result.wintype = byBankrupt ? NotifyGameResult.WinType.BANKRUPT : NotifyGameResult.WinType.MORE_TREASURE;
             for (int i = 0; i < ranked.Count; i++)
@@ -915,18 +1478,25 @@ namespace Servers
                 // the rewards as they are: multipliers of 100 percent
                 r.gold_coeff = 100;
                 r.honour_coeff = 100;
-                r.honour = 10 * (ranked.Count - 1 - i);
-                Gain(s.A, 25 * (ranked.Count - i), r.honour);
                 if (s.Team == winTeam)
                 {
                     r.res = NotifyGameResult.MemberResult.GameResult.WIN;
                     r.gold = prize;
                     s.A.Gold += prize;
+                    r.honour = prize / 100;
                 }
                 else
                 {
+                    // a loser's honour goes down by a hundredth of the winnings; the winnings in gold keep it
                     r.res = NotifyGameResult.MemberResult.GameResult.LOSE;
+                    r.honour = -Math.Min(s.A.Honour, prize / 100);
+                    if (!s.A.Bot && r.honour < 0)
+                    {
+                        r.honour_gold = prize;
+                        _keep[s.A] = new[] { prize, -r.honour };
+                    }
                 }
+                Gain(s.A, 25 * (ranked.Count - i), r.honour);
                 result.result.Add(r);
             }
             ToAll(g, MessageIDManager.NotifyGameResultID, result);
@@ -970,6 +1540,8 @@ namespace Servers
             else if (g.Waiting == "act") EndTurn(g);
             else if (g.Waiting == "cash") { g.Waiting = "act"; Pay(g, g.Active, g.DueTo, g.Due, g.DueReason, g.DueThen); }
             else if (g.Waiting == "move") After(g, 1, () => Arrive(g));
+            else if (g.Waiting == "fly" || g.Waiting == "mini") EndTurn(g);
+            else if (g.Waiting == "card") { g.Waiting = "act"; g.CardThen(true); }
         }
 
         /// <summary>A player who leaves keeps the seat, which the server then plays.</summary>

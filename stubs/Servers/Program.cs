@@ -2,7 +2,8 @@
 // (login plat game http) or from SERVERS_LOGIN_PORT, SERVERS_PLAT_PORT, SERVERS_GAME_PORT,
 // SERVERS_HTTP_PORT; the asset folder from SERVERS_UPDATE_DIR; the server notice from SERVERS_NOTICE;
 // the GM notice from SERVERS_GM_NOTICE; SERVERS_SCORE_BOARD=1 opens the score board; the mall's
-// rental length from SERVERS_RENT_SECONDS; the boards settle every SERVERS_SETTLE_SECONDS (default weekly).
+// rental length from SERVERS_RENT_SECONDS; the boards settle every SERVERS_SETTLE_SECONDS (default weekly);
+// dice and chance cards to draw first from SERVERS_DICE and SERVERS_CHANCE.
 using System;
 using System.Threading;
 
@@ -25,6 +26,7 @@ namespace Servers
                 if (long.TryParse(Environment.GetEnvironmentVariable("SERVERS_RENT_SECONDS"), out rent)) host.RentSeconds = rent;
                 double settle;
                 if (double.TryParse(Environment.GetEnvironmentVariable("SERVERS_SETTLE_SECONDS"), out settle)) host.SettleSeconds = settle;
+                host.SetDice(Environment.GetEnvironmentVariable("SERVERS_DICE"), Environment.GetEnvironmentVariable("SERVERS_CHANCE"));
                 host.Start();
                 Console.WriteLine("login " + host.LoginPort + ", platform " + host.PlatPort + ", game " + host.GamePort
                     + " on " + ServerHost.Address + "; http on " + host.HttpPort + " (set http_proxy=http://" + ServerHost.Address + ":" + host.HttpPort + ")");

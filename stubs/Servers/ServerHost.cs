@@ -29,6 +29,12 @@ namespace Servers
         public double SettleSeconds;
         /// <summary>Seconds between heartbeats on the platform connection; 0 sends none.</summary>
         public double HeartbeatSeconds = 5;
+        /// <summary>Dice the matches roll in order before random ones (SERVERS_DICE "3+4,1+1").</summary>
+        public readonly Queue<int[]> Dice = new Queue<int[]>();
+        /// <summary>Chance cards the chance cells draw in order before random ones (SERVERS_CHANCE "30004,30008").</summary>
+        public readonly Queue<int> Chances = new Queue<int>();
+        /// <summary>Scales the match's waits (tests shorten them).</summary>
+        public double MatchWaitScale = 1;
 
         private readonly Listener _login;
         private readonly Listener _plat;
@@ -57,6 +63,16 @@ namespace Servers
             _plat = new Listener("Plat", platPort, GameServer.Handlers, Sync, GameServer.OnClosed);
             _game = new Listener("Game", gamePort, GameServer.Handlers, Sync, GameServer.OnClosed);
             _http = new HttpServer(this, httpPort);
+        }
+
+        public void SetDice(string text, string chances = null)
+        {
+            foreach (string id in (chances ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)) Chances.Enqueue(int.Parse(id));
+            foreach (string pair in (text ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] d = pair.Split('+');
+                Dice.Enqueue(new[] { int.Parse(d[0]), int.Parse(d[1]) });
+            }
         }
 
         public void Start()
