@@ -3,7 +3,8 @@ using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// 场景切换。ChangeScene在之后的一帧完成切换：记下场景名，调用回调，再发出ChangeOver事件。
+/// 场景切换。ChangeScene用Application.LoadLevel加载场景（旧场景中未DontDestroyOnLoad的对象随之销毁；
+/// 界面管理登记的对象，如时装模型，保留），在之后的一帧完成切换：记下场景名，调用回调，再发出ChangeOver事件。
 /// </summary>
 public class SceneManager : MonoSingleton<SceneManager>
 {
@@ -29,6 +30,14 @@ public class SceneManager : MonoSingleton<SceneManager>
 
     private IEnumerator LoadScene(string sceneName, Action<string> callback)
     {
+        foreach (GameObject go in Singleton<UISystem>.Instance._UIObj.Values)
+        {
+            if (go != null)
+            {
+                DontDestroyOnLoad(go);
+            }
+        }
+        Application.LoadLevel(sceneName);
         yield return null;
         _nowSceneName = sceneName;
         if (callback != null)

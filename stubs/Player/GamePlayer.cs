@@ -15,7 +15,7 @@ public sealed class GamePlayer
     public void Start()
     {
         AndroidSDK.Install();
-        GameObject.Find("Boot").AddComponent<Boot>();
+        new GameObject("Boot").AddComponent<Boot>();
         GameScene.Install();
         Host.Step(FrameTime);
     }

@@ -61,6 +61,12 @@ namespace UnityEngine
             return Runtime.FindExisting(path, true) ?? (includeInactive ? Runtime.FindExisting(path, false) : null);
         }
 
+        /// <summary>
+        /// For the scene stand-in: the object at this scene path, the missing part made of blank placeholders
+        /// (a scene object whose content is not in the repository).
+        /// </summary>
+        public static GameObject MakeSceneObject(string path) { return Runtime.CreatePath(path); }
+
         /// <summary>Exceptions that game code threw inside engine callbacks (logged and passed over, as in Unity); the first 1000.</summary>
         public static readonly List<Exception> Exceptions = new List<Exception>();
 
@@ -328,6 +334,7 @@ namespace UnityEngine
             Time.s_DeltaTime = deltaTime;
             Time.s_Time += deltaTime;
             Time.s_RealTime += deltaTime;
+            if (s_PendingLevel != null) LoadLevelNow();
 
             string[] msg;
             while (s_Messages.TryDequeue(out msg)) DeliverMessage(msg[0], msg[1], msg[2]);
@@ -340,7 +347,6 @@ namespace UnityEngine
             RunCallback("LateUpdate");
             RunCoroutines(true);
             ProcessDestroys();
-            if (s_PendingLevel != null) LoadLevelNow();
             s_KeysDown.Clear();
         }
 
@@ -579,8 +585,11 @@ namespace UnityEngine
                 foreach (GameObject g in DepthFirst(child.gameObject)) yield return g;
         }
 
-        /// <summary>GameObject.Find without making anything: a bare name anywhere, or a path from a root.</summary>
-        internal static GameObject FindExisting(string path, bool activeOnly)
+        /// <summary>
+        /// GameObject.Find: the first segment anywhere, the rest below it; null when absent. With make, the rest
+        /// is made below a placeholder on the way (prefab content), as FindChild does.
+        /// </summary>
+        internal static GameObject FindExisting(string path, bool activeOnly, bool make = false)
         {
             if (string.IsNullOrEmpty(path)) return null;
             string[] parts = path.Trim('/').Split('/');
@@ -588,15 +597,15 @@ namespace UnityEngine
             {
                 foreach (GameObject go in DepthFirst(root))
                 {
-                    if (go.name != parts[0]) continue;
-                    Transform t = parts.Length == 1 ? go.transform : FindChild(go.transform, string.Join("/", parts, 1, parts.Length - 1), false);
+                    if (go.name != parts[0] || (make && !go.activeInHierarchy)) continue;
+                    Transform t = parts.Length == 1 ? go.transform : FindChild(go.transform, string.Join("/", parts, 1, parts.Length - 1), make);
                     if (t != null && (!activeOnly || t.gameObject.activeInHierarchy)) return t.gameObject;
                 }
             }
             return null;
         }
 
-        /// <summary>Makes the missing part of a scene path out of blank placeholder objects.</summary>
+        /// <summary>Makes the missing part of a scene path out of blank placeholder objects (Host.MakeSceneObject).</summary>
         internal static GameObject CreatePath(string path)
         {
             if (string.IsNullOrEmpty(path)) return null;

@@ -115,7 +115,7 @@ namespace UnityEngine
 
         public static void OpenURL(string url) { Runtime.Log(LogType.Log, "OpenURL " + url); }
 
-        /// <summary>At the end of the frame the scene's root objects go (except DontDestroyOnLoad ones), then Host.LevelLoaded runs.</summary>
+        /// <summary>At the start of the next frame the scene's root objects go (except DontDestroyOnLoad ones), then Host.LevelLoaded runs.</summary>
         public static void LoadLevel(string name) { Runtime.s_PendingLevel = name; }
     }
 
