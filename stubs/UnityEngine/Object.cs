@@ -199,13 +199,12 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// The active object at this path ("a/b/c", or a bare name anywhere). A path that does not exist is
-        /// made of blank placeholder objects, since the scenes are not in the repository.
+        /// The active object at this path ("a/b/c", or a bare name anywhere); null when no active object has it.
+        /// Below a placeholder (prefab content) a missing rest of the path is made, as FindChild does.
         /// </summary>
         public static GameObject Find(string name)
         {
-            GameObject go = Runtime.FindExisting(name, true) ?? Runtime.FindExisting(name, false);
-            return go ?? Runtime.CreatePath(name);
+            return Runtime.FindExisting(name, true) ?? Runtime.FindExisting(name, true, true);
         }
     }
 
