@@ -126,8 +126,25 @@ namespace Game.Tests
             return Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Me.Id).GamePlayerData.GetCash() == MySeat.Cash;
         }
 
+        /// <summary>
+        /// The result shows; confirming it leaves the match, and the server's notice that the players have
+        /// left their room (kept during the match) brings the mode select back; its back button the hall.
+        /// </summary>
+        void ConfirmResult(Match match)
+        {
+            Assert.True(WaitFor(() => match.Over && Singleton<GameModule>.Instance.GGameRule.notifyGameResult != null, 40));
+            Assert.True(WaitFor(() => Active("GameUI/SettleMent/SettleMentSingle/Sure"), 10));
+            Assert.True(game.Click("GameUI/SettleMent/SettleMentSingle/Sure"));
+            if (WaitFor(() => Active("GameUI/SettleMent/PropStrength/Cancel"), 2)) game.Click("GameUI/SettleMent/PropStrength/Cancel");
+            Assert.True(WaitFor(() => game.State == "ChooseGameTypeState", 6), game.State);
+            Assert.True(game.Click("ChooseGameTypeUI/Back1"));
+            Assert.True(WaitFor(() => game.State == "HallState" && game.IsOpen("HallUI"), 5));
+            Assert.False(game.IsOpen("RoomUI"));
+            Assert.False(game.IsOpen("GameUI"));
+        }
+
         [Fact]
-        public void AMatchFromTheRoomRollsMovesBuysAParkAndACityPaysTaxAndEndsInTheHall()
+        public void AMatchFromTheRoomRollsMovesBuysAParkAndACityPaysTaxAndEndsInTheHallAndASecondMatchFollows()
         {
             Host.Exceptions.Clear();
             EnterMatch();
@@ -197,17 +214,15 @@ namespace Game.Tests
             Assert.True(game.Click("GameUI/RevenueTips/RevenueTips/Sure"));
             Assert.True(WaitFor(() => MySeat.Cash == cash - due && !Active("GameUI/RevenueTips/RevenueTips"), 10));
 
-            // the result shows; confirming it leaves the match, and the server's notice that the
-            // players have left their room (kept during the match) brings the mode select back
-            Assert.True(WaitFor(() => match.Over && Singleton<GameModule>.Instance.GGameRule.notifyGameResult != null, 40));
-            Assert.True(WaitFor(() => Active("GameUI/SettleMent/SettleMentSingle/Sure"), 10));
-            Assert.True(game.Click("GameUI/SettleMent/SettleMentSingle/Sure"));
-            if (WaitFor(() => Active("GameUI/SettleMent/PropStrength/Cancel"), 2)) game.Click("GameUI/SettleMent/PropStrength/Cancel");
-            Assert.True(WaitFor(() => game.State == "ChooseGameTypeState", 6), game.State);
-            Assert.True(game.Click("ChooseGameTypeUI/Back1"));
-            Assert.True(WaitFor(() => game.State == "HallState" && game.IsOpen("HallUI"), 5));
-            Assert.False(game.IsOpen("RoomUI"));
-            Assert.False(game.IsOpen("GameUI"));
+            ConfirmResult(match);
+
+            // a second match in the same run loads its own board and is played to its result
+            EnterMatch();
+            match = MyMatch;
+            Seat seat = MySeat;
+            match.MaxBout = match.Bout;
+            Assert.True(WaitFor(() => { if (MyTurnToRoll()) Roll(); else if (match.Active == seat && match.Waiting == "act") Dismiss(); return match.Over; }, 90));
+            ConfirmResult(match);
             // the game screen's three PVE award boxes are disabled before their first frame (in the
             // prefab their panel is stored hidden; the blank placeholder has it shown), so their
             // OnDisable runs without the transform Start keeps: not a fault of the match

@@ -43,6 +43,7 @@ namespace Game.Tests
         [Fact]
         public void TheStoreOpensOnTheTabOfTheButtonThatOpenedIt()
         {
+            Host.Exceptions.Clear();
             game.Click("HallUI/Showcase/Button/Store");
             game.Run(1);
             Assert.True(game.IsOpen("StoreUI"));
@@ -58,6 +59,8 @@ namespace Game.Tests
             Assert.True(Store._ui.GoldTabUIToggle.value);
             Assert.Equal("10", game.Label("StoreUI/Draggable/GoldUIGrid/StoreItem(Clone)/NeedGold"));
             Close();
+            // the back button's handler runs to its end with the fashion screen not open
+            Assert.Empty(Host.Exceptions);
         }
 
         [Fact]
