@@ -1,6 +1,6 @@
 // Stand-in for the Unity player loop: object registry, component lifecycle (Awake/OnEnable/Start/Update/
-// LateUpdate/FixedUpdate/OnDisable/OnDestroy), coroutines, Invoke, deferred Destroy, Instantiate, and the
-// Host class through which the Player program and the tests drive frames.
+// LateUpdate/FixedUpdate/OnDisable/OnDestroy), coroutines, Invoke, deferred Destroy, Instantiate, level loads, and
+// the Host class through which the Player program and the tests drive frames.
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
