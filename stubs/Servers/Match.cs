@@ -451,11 +451,7 @@ namespace Servers
                 if (s.Cash < Ticket(g))
                 {
                     s.InAirport = false;
-                    NotifyShowTips tip = new NotifyShowTips();
-                    tip.tips = NotifyShowTips.ShowTips.LACK_OF_CASH;
-                    tip.player_id = s.A.Id;
-                    ToAll(g, MessageIDManager.NotifyShowTipsID, tip);
-                    After(g, Pause, () => EndTurn(g));
+                    ShortOfCash(g, s);
                     return;
                 }
                 Prompt(g, s, PromptPlayerOpt.PromptOpt.FLY_TO, s.Pos, Ticket(g));
@@ -1051,6 +1047,16 @@ namespace Servers
             ToAll(g, MessageIDManager.PrompPlayerOptID, p);
         }
 
+        /// <summary>Tells all that the seat is short of cash; its turn ends after the pause.</summary>
+        private void ShortOfCash(Match g, Seat s)
+        {
+            NotifyShowTips tip = new NotifyShowTips();
+            tip.tips = NotifyShowTips.ShowTips.LACK_OF_CASH;
+            tip.player_id = s.A.Id;
+            ToAll(g, MessageIDManager.NotifyShowTipsID, tip);
+            After(g, Pause, () => EndTurn(g));
+        }
+
         /// <summary>The active seat takes the city it stands on from its owner, paying the owner the price it was offered.</summary>
         private void Preempt(Match g, Seat s, Land land)
         {
@@ -1060,11 +1066,7 @@ namespace Servers
             int price = 2 * Asset(g, land.Id, owner);
             if (price > s.Cash)
             {
-                NotifyShowTips tip = new NotifyShowTips();
-                tip.tips = NotifyShowTips.ShowTips.LACK_OF_CASH;
-                tip.player_id = s.A.Id;
-                ToAll(g, MessageIDManager.NotifyShowTipsID, tip);
-                After(g, Pause, () => EndTurn(g));
+                ShortOfCash(g, s);
                 return;
             }
             Seat before = owner.Owner;
@@ -1168,11 +1170,7 @@ namespace Servers
             foreach (int lv in levels) cost += land.Price[Math.Max(0, Math.Min(4, lv))];
             if (cost > s.Cash || levels.Count == 0)
             {
-                NotifyShowTips tip = new NotifyShowTips();
-                tip.tips = NotifyShowTips.ShowTips.LACK_OF_CASH;
-                tip.player_id = s.A.Id;
-                ToAll(g, MessageIDManager.NotifyShowTipsID, tip);
-                After(g, Pause, () => EndTurn(g));
+                ShortOfCash(g, s);
                 return;
             }
             LandOwner owner;
