@@ -190,17 +190,24 @@ namespace Game.Tests
             });
         }
 
+        /// <summary>The card panel (a card drawn when none is held) and its first card not equipped, with that card's cell.</summary>
+        Prop FirstUnequippedCard(out string cell)
+        {
+            if (Server.Cards.Count == 0) Draw();
+            game.Click(Root + "SwitchPanel/Prop");
+            game.Run(1);
+            int index = Singleton<MainPlayer>.Instance.propsInBag.FindIndex(p => !p.GetIsEquiped());
+            cell = Bag + "Row" + (index / 4 + 1) + "/item" + (index % 4 + 1);
+            return Singleton<MainPlayer>.Instance.propsInBag[index];
+        }
+
         [Fact]
         public void EquippingAndUnequippingACardGoesThroughTheServerAndAFullBarIsRefused()
         {
             OnScreen(() =>
             {
-                if (Server.Cards.Count == 0) Draw();
-                game.Click(Root + "SwitchPanel/Prop");
-                game.Run(1);
-                int index = Singleton<MainPlayer>.Instance.propsInBag.FindIndex(p => !p.GetIsEquiped());
-                Prop prop = Singleton<MainPlayer>.Instance.propsInBag[index];
-                string cell = Bag + "Row" + (index / 4 + 1) + "/item" + (index % 4 + 1);
+                string cell;
+                Prop prop = FirstUnequippedCard(out cell);
                 int equipped = Singleton<MainPlayer>.Instance.propsEquiped.Count;
 
                 game.Click(cell);
@@ -256,12 +263,9 @@ namespace Game.Tests
             int[] before = HallAttributes(), card = null;
             OnScreen(() =>
             {
-                if (Server.Cards.Count == 0) Draw();
-                game.Click(Root + "SwitchPanel/Prop");
-                game.Run(1);
-                int index = Singleton<MainPlayer>.Instance.propsInBag.FindIndex(p => !p.GetIsEquiped());
-                Prop prop = Singleton<MainPlayer>.Instance.propsInBag[index];
-                game.Click(Bag + "Row" + (index / 4 + 1) + "/item" + (index % 4 + 1));
+                string cell;
+                Prop prop = FirstUnequippedCard(out cell);
+                game.Click(cell);
                 game.Run(0.5f);
                 card = Enumerable.Range(2, 7).Select(k => int.Parse(game.Label(Root + "Prop/ShowToEquip/property/Label" + k + "/Label"))).ToArray();
                 game.Click(Root + "Prop/ShowToEquip/Button_Equip");
