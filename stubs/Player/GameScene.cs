@@ -35,11 +35,11 @@ public static class GameScene
             new GameObject(anchor).transform.parent = money;
         }
         foreach (string path in new[] { "GameScene/Cards/Card1", "GameScene/Cards/Card2", "GameScene/Cards/Card3", "GameScene/Cards/Card4",
-            "GameSceneCamera", "Map", "GameRoles", "PlayerModelPos", "WinEffect" })
+            "Map", "GameRoles", "PlayerModelPos", "WinEffect" })
         {
             Host.MakeSceneObject(path);
         }
-        GameObject.Find("GameSceneCamera").AddComponent<Camera>();
+        Host.MakeSceneObject("GameSceneCamera").AddComponent<Camera>();
         for (int i = 1; i <= 8; i++)
         {
             Host.MakeSceneObject("GameScene/ChainEffPos/" + i);
