@@ -211,7 +211,13 @@ namespace Game.Tests
             return screen;
         }
 
-        public bool Exited(int ms) { return _process.WaitForExit(ms); }
+        /// <summary>True when the Player has exited within this time; its output is then read to the end.</summary>
+        public bool Exited(int ms)
+        {
+            if (!_process.WaitForExit(ms)) return false;
+            _process.WaitForExit();
+            return true;
+        }
 
         public string Log { get { lock (_err) return _err.ToString(); } }
 
