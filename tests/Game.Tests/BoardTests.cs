@@ -165,13 +165,11 @@ namespace Game.Tests
             game.Player.Run(0.5f, true);
             Assert.Equal(town.Name, game.Label("GameUI/CeilIntroduce/CityIntroduce/CityName"));
 
-            // the next three landings, rolled with chosen dice: a free park, a free city, the tax office
-            List<Land> plan = Plan(MySeat.Pos, new[] { 3, 2, 4 });
-            Assert.NotNull(plan);
-
+            // the next three landings, rolled with chosen dice: a free park, a free city, the tax office,
+            // each planned on this player's turn (the server's seat buys what it lands on)
             // job 92: the park dialog; confirming buys it at the map's price
             Assert.True(WaitFor(MyTurnToRoll, 40));
-            Land park = plan[0];
+            Land park = Plan(MySeat.Pos, new[] { 3, 2, 4 })[0];
             RollTo(park);
             Assert.True(WaitFor(() => Active("GameUI/ParkTips/OccupyPark"), 10));
             int cash = MySeat.Cash;
@@ -188,7 +186,7 @@ namespace Game.Tests
             // job 89: the city dialog names the city; the plot alone: its price from the map data is
             // what the dialog asks and what the server takes
             Assert.True(WaitFor(MyTurnToRoll, 40));
-            Land city = plan[1];
+            Land city = Plan(MySeat.Pos, new[] { 2, 4 })[0];
             RollTo(city);
             Assert.True(WaitFor(() => Active("GameUI/CityTips/OccupyBuild"), 10));
             cash = MySeat.Cash;
@@ -209,7 +207,7 @@ namespace Game.Tests
 
             // job 97: the tax dialog shows what is to be paid and what remains; confirming pays it
             Assert.True(WaitFor(MyTurnToRoll, 40));
-            Land tax = plan[2];
+            Land tax = Plan(MySeat.Pos, new[] { 4 })[0];
             RollTo(tax);
             Assert.True(WaitFor(() => Active("GameUI/RevenueTips/RevenueTips"), 10));
             cash = MySeat.Cash;

@@ -265,7 +265,8 @@ namespace Game.Tests
             Assert.Equal("Lv.3", game.Label(details + "InfoPage/Prop/item1/propicon/Lv"));
             Assert.Null(Host.Find(GameSession.Panel + "HallUI/Showcase/InfoPage"));
 
-            // The row's photo (the default picture of her gender: she has none), enlarged; its background closes it.
+            // The row's photo (the default picture of her gender: she has none), once shown, enlarged; its background closes it.
+            Assert.True(RunUntil(() => Host.Find(GameSession.Panel + row).GetComponent<RankItem>().mHeadTex.mainTexture != null));
             game.Click(row + "/mHeadTexBG");
             game.Run(0.5f);
             Assert.True(game.IsOpen("HeadPortraitsUI"));
@@ -295,6 +296,9 @@ namespace Game.Tests
             AndroidSDK.Picture = picture;
             try
             {
+                // as a user looks at the hall before going on, the photo requests of the hall's last opening are answered
+                // first (a late one would show the default photo over the new one)
+                game.Player.Run(2, true);
                 game.Click("HallUI/Set");
                 game.Run(1);
                 game.Click("SystemSettingsUI/PersonalInfo");
