@@ -446,11 +446,10 @@ namespace Servers
             }
             if (s.InAirport && !Served(s))
             {
-                // the turn after landing on the airport: a flight anywhere for the ticket, or back to the dice when short of it
+                // each turn in the airport: a flight anywhere for the ticket (the client offers no roll there), none when short of it
                 g.Waiting = "fly";
                 if (s.Cash < Ticket(g))
                 {
-                    s.InAirport = false;
                     ShortOfCash(g, s);
                     return;
                 }
@@ -700,7 +699,7 @@ namespace Servers
         }
 
         /// <summary>A prompt to every player about the given seat and land.</summary>
-        private PromptPlayerOpt Prompt(Match g, Seat s, PromptPlayerOpt.PromptOpt opt, int landId, int cash = 0, IEnumerable<int> levels = null)
+        private PromptPlayerOpt Prompt(Match g, Seat s, PromptPlayerOpt.PromptOpt opt, int landId, int cash = 0, IEnumerable<int> levels = null, int coeff = 0)
         {
             PromptPlayerOpt p = new PromptPlayerOpt();
             p.opt = opt;
@@ -709,6 +708,7 @@ namespace Servers
             p.list_cash = cash;
             p.strike_cash = cash;
             p.discount = 10000;
+            p.olympic_coeff = coeff;
             if (levels != null) p.land_lvs.AddRange(levels);
             ToAll(g, MessageIDManager.PrompPlayerOptID, p);
             return p;
@@ -804,12 +804,11 @@ namespace Servers
             g.Waiting = "move";
         }
 
-        /// <summary>A flight or an Olympics given up: told to all; the turn ends (the client ends it after the Olympics).</summary>
+        /// <summary>A flight or an Olympics given up: told to all; the turn ends (the client ends it after the Olympics); a seat stays in the airport.</summary>
         private void OnCancelOpt(Connection c, PlayerCancelOpt req)
         {
             Match g = Me(c).Match;
             if (g == null || g.Active != g.SeatOf(Me(c).Id) || (g.Waiting != "fly" && g.Waiting != "act")) return;
-            g.Active.InAirport = false;
             SyncPlayerCancelOpt sync = new SyncPlayerCancelOpt();
             sync.player_id = g.Active.A.Id;
             sync.opt = req.opt;
@@ -936,7 +935,7 @@ namespace Servers
             {
                 // the start offers a build in an own city, the airport a flight next turn, the Olympics a city to hold them in
                 s.InAirport = land.Type == 5;
-                Prompt(g, s, land.Type == 1 ? PromptPlayerOpt.PromptOpt.ENTER_START : land.Type == 5 ? PromptPlayerOpt.PromptOpt.ENTER_AIRPORT : PromptPlayerOpt.PromptOpt.HOLD_OLYMPIC, land.Id).olympic_coeff = 2;
+                Prompt(g, s, land.Type == 1 ? PromptPlayerOpt.PromptOpt.ENTER_START : land.Type == 5 ? PromptPlayerOpt.PromptOpt.ENTER_AIRPORT : PromptPlayerOpt.PromptOpt.HOLD_OLYMPIC, land.Id, 0, null, 2);
                 return;
             }
             if (land.Type == 4)

@@ -292,6 +292,7 @@ namespace Game.Tests
             // job 95: on the Olympics the player touches an own city: its toll doubles on both sides
             RollDiceTo(olympics);
             Assert.True(WaitFor(() => Active("GameUI/OlympicTips"), 10));
+            Assert.Equal("举办奥运会的城市获得2倍过路费", game.Label("GameUI/OlympicTips/Factor"));
             Assert.True(game.Player.Touch("Ceils/" + city.Id));
             Assert.True(WaitFor(() => MyMatch.Lands[city.Id].Factor == 2 && Action<CityAction>(city.Id).Factor == 2, 10));
             Assert.Equal(2 * city.Toll[0], Action<CityAction>(city.Id).GetCityToll());
@@ -310,9 +311,14 @@ namespace Game.Tests
             Assert.Equal(cash - stake + (MyMatch.Wins == 1 ? 2 * stake : 0), MySeat.Cash);
             Assert.True(WaitFor(CashShown, 5));
 
-            // job 94: the airport; next turn the player touches the start square and flies there for the ticket
+            // job 94: the airport; next turn the flight is cancelled (the turn ends for nothing), the turn after it is offered
+            // again: the player touches the start square and flies there for the ticket
             Land airport = Cell(5), start = Cell(1);
             RollDiceTo(airport);
+            Assert.True(WaitFor(() => MyMatch.Active == MySeat && MyMatch.Waiting == "fly" && Active("GameUI/AirPortTips/AirportTips"), 60));
+            cash = MySeat.Cash;
+            Assert.True(game.Click("GameUI/AirPortTips/AirportTips/Cancel"));
+            Assert.True(WaitFor(() => MyMatch.Active != MySeat && MySeat.Cash == cash && !Active("GameUI/AirPortTips/AirportTips"), 10));
             Assert.True(WaitFor(() => MyMatch.Active == MySeat && MyMatch.Waiting == "fly" && Active("GameUI/AirPortTips/AirportTips"), 60));
             cash = MySeat.Cash;
             Assert.True(game.Player.Touch("Ceils/" + start.Id));
@@ -332,6 +338,13 @@ namespace Game.Tests
             Assert.True(WaitFor(() => MyMatch.Lands[city.Id].Levels.Contains(1), 10));
             Assert.Equal(cash - city.Price[1], MySeat.Cash);
             Assert.True(WaitFor(() => CashShown() && Action<CityAction>(city.Id).IsBuild[1], 5));
+
+            // job 95: on the Olympics again the player cancels: the turn ends, the city keeps them
+            RollDiceTo(olympics);
+            Assert.True(WaitFor(() => Active("GameUI/OlympicTips"), 10));
+            Assert.True(game.Click("GameUI/OlympicTips/Cancel"));
+            Assert.True(WaitFor(() => MyMatch.Active != MySeat && !Active("GameUI/OlympicTips"), 10));
+            Assert.Equal(2, MyMatch.Lands[city.Id].Factor);
             MyMatch.MaxBout = MyMatch.Bout;
             LeaveMatch(MyMatch);
         }
