@@ -391,8 +391,8 @@ namespace Game.Tests
             Assert.Equal(0, MySeat.Chance);
             Assert.Equal(0, Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Me.Id).GamePlayerData.MyCardID);
 
-            // job 101: short of cash for the tax (the server's cash for this player lowered), the player takes the loan offered:
-            // the cash lacking for a hundredth of it in gold; the tax is then paid
+            // job 101: short of cash for the tax (the server's cash for this player lowered), the player takes the double loan
+            // offered: twice the cash lacking for a fiftieth of it in gold; the tax is then paid
             Assert.True(WaitFor(() => Active("GameUI/RevenueTips/RevenueTips"), 10));
             int due = tax.Price[0], gold = Me.Gold;
             lock (TestServers.Host.Sync) MySeat.Cash = due / 4;
@@ -401,10 +401,13 @@ namespace Game.Tests
             Assert.True(game.Click("GameUI/RevenueTips/RevenueTips/Sure"));
             Assert.True(WaitFor(() => Active("GameUI/BankruptTips/BankruptTips"), 10));
             Assert.True(game.Click("GameUI/BankruptTips/BankruptTips/DK"));
-            // the loan box shows the gold it costs on its button
-            Assert.True(WaitFor(() => game.Label("GameUI/BankruptTips/Loan/Sure/Price") == Singleton<UISystem>.Instance.GameUI.GetMoneyStr((due - due / 4) / 100), 10));
+            // the loan box shows the gold the chosen loan costs on its button
+            int lack = due - due / 4;
+            Assert.True(WaitFor(() => game.Label("GameUI/BankruptTips/Loan/Sure/Price") == Singleton<UISystem>.Instance.GameUI.GetMoneyStr(lack / 100), 10));
+            Assert.True(game.Click("GameUI/BankruptTips/Loan/Toggle/Loan_Double"));
+            Assert.Equal(Singleton<UISystem>.Instance.GameUI.GetMoneyStr(2 * (lack / 100)), game.Label("GameUI/BankruptTips/Loan/Sure/Price"));
             Assert.True(game.Click("GameUI/BankruptTips/Loan/Sure"));
-            Assert.True(WaitFor(() => Me.Gold == gold - (due - due / 4) / 100 && MySeat.Cash == 0, 10));
+            Assert.True(WaitFor(() => Me.Gold == gold - 2 * (lack / 100) && MySeat.Cash == lack, 10));
             Assert.True(WaitFor(CashShown, 5));
 
             // job 107: the match ends lost; the box offers to keep the honour for the winnings in gold, and keeping it pays them
