@@ -290,6 +290,7 @@ namespace Game.Tests
             // job 95: on the Olympics the player touches an own city: its toll doubles on both sides
             RollDiceTo(olympics);
             Assert.True(WaitFor(() => Active("GameUI/OlympicTips"), 10));
+            Assert.Equal("举办奥运会的城市获得2倍过路费", game.Label("GameUI/OlympicTips/Factor"));
             Assert.True(game.Player.Touch("Ceils/" + city.Id));
             Assert.True(WaitFor(() => MyMatch.Lands[city.Id].Factor == 2 && Action<CityAction>(city.Id).Factor == 2, 10));
             Assert.Equal(2 * city.Toll[0], Action<CityAction>(city.Id).GetCityToll());
@@ -308,9 +309,14 @@ namespace Game.Tests
             Assert.Equal(cash - stake + (MyMatch.Wins == 1 ? 2 * stake : 0), MySeat.Cash);
             Assert.True(WaitFor(CashShown, 5));
 
-            // job 94: the airport; next turn the player touches the start square and flies there for the ticket
+            // job 94: the airport; next turn the flight is cancelled (the turn ends for nothing), the turn after it is offered
+            // again: the player touches the start square and flies there for the ticket
             Land airport = Cell(5), start = Cell(1);
             RollDiceTo(airport);
+            Assert.True(WaitFor(() => MyMatch.Active == MySeat && MyMatch.Waiting == "fly" && Active("GameUI/AirPortTips/AirportTips"), 60));
+            cash = MySeat.Cash;
+            Assert.True(game.Click("GameUI/AirPortTips/AirportTips/Cancel"));
+            Assert.True(WaitFor(() => MyMatch.Active != MySeat && MySeat.Cash == cash && !Active("GameUI/AirPortTips/AirportTips"), 10));
             Assert.True(WaitFor(() => MyMatch.Active == MySeat && MyMatch.Waiting == "fly" && Active("GameUI/AirPortTips/AirportTips"), 60));
             cash = MySeat.Cash;
             Assert.True(game.Player.Touch("Ceils/" + start.Id));
@@ -330,6 +336,13 @@ namespace Game.Tests
             Assert.True(WaitFor(() => MyMatch.Lands[city.Id].Levels.Contains(1), 10));
             Assert.Equal(cash - city.Price[1], MySeat.Cash);
             Assert.True(WaitFor(() => CashShown() && Action<CityAction>(city.Id).IsBuild[1], 5));
+
+            // job 95: on the Olympics again the player cancels: the turn ends, the city keeps them
+            RollDiceTo(olympics);
+            Assert.True(WaitFor(() => Active("GameUI/OlympicTips"), 10));
+            Assert.True(game.Click("GameUI/OlympicTips/Cancel"));
+            Assert.True(WaitFor(() => MyMatch.Active != MySeat && !Active("GameUI/OlympicTips"), 10));
+            Assert.Equal(2, MyMatch.Lands[city.Id].Factor);
             MyMatch.MaxBout = MyMatch.Bout;
             LeaveMatch(MyMatch);
         }
@@ -376,8 +389,8 @@ namespace Game.Tests
             Assert.Equal(0, MySeat.Chance);
             Assert.Equal(0, Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Me.Id).GamePlayerData.MyCardID);
 
-            // job 101: short of cash for the tax (the server's cash for this player lowered), the player takes the loan offered:
-            // the cash lacking for a hundredth of it in gold; the tax is then paid
+            // job 101: short of cash for the tax (the server's cash for this player lowered), the player takes the double loan
+            // offered: twice the cash lacking for a fiftieth of it in gold; the tax is then paid
             Assert.True(WaitFor(() => Active("GameUI/RevenueTips/RevenueTips"), 10));
             int due = tax.Price[0], gold = Me.Gold;
             lock (TestServers.Host.Sync) MySeat.Cash = due / 4;
@@ -386,10 +399,13 @@ namespace Game.Tests
             Assert.True(game.Click("GameUI/RevenueTips/RevenueTips/Sure"));
             Assert.True(WaitFor(() => Active("GameUI/BankruptTips/BankruptTips"), 10));
             Assert.True(game.Click("GameUI/BankruptTips/BankruptTips/DK"));
-            // the loan box shows the gold it costs on its button
-            Assert.True(WaitFor(() => game.Label("GameUI/BankruptTips/Loan/Sure/Price") == Singleton<UISystem>.Instance.GameUI.GetMoneyStr((due - due / 4) / 100), 10));
+            // the loan box shows the gold the chosen loan costs on its button
+            int lack = due - due / 4;
+            Assert.True(WaitFor(() => game.Label("GameUI/BankruptTips/Loan/Sure/Price") == Singleton<UISystem>.Instance.GameUI.GetMoneyStr(lack / 100), 10));
+            Assert.True(game.Click("GameUI/BankruptTips/Loan/Toggle/Loan_Double"));
+            Assert.Equal(Singleton<UISystem>.Instance.GameUI.GetMoneyStr(2 * (lack / 100)), game.Label("GameUI/BankruptTips/Loan/Sure/Price"));
             Assert.True(game.Click("GameUI/BankruptTips/Loan/Sure"));
-            Assert.True(WaitFor(() => Me.Gold == gold - (due - due / 4) / 100 && MySeat.Cash == 0, 10));
+            Assert.True(WaitFor(() => Me.Gold == gold - 2 * (lack / 100) && MySeat.Cash == lack, 10));
             Assert.True(WaitFor(CashShown, 5));
 
             // job 107: the match ends lost; the box offers to keep the honour for the winnings in gold, and keeping it pays them
