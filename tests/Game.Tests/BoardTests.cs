@@ -404,5 +404,79 @@ namespace Game.Tests
             Assert.True(WaitFor(() => Me.Honour == 100 && Me.Gold == gold - prize, 10));
             LeaveMatch(match);
         }
+
+        /// <summary>Lands on a chance cell with the given card drawn, confirms it and waits for the event's panel.</summary>
+        void DrawChance(int card, Land cell, string panel)
+        {
+            TestServers.Host.Chances.Enqueue(card);
+            RollDiceTo(cell);
+            Assert.True(WaitFor(() => Active("GameUI/ChanceTips/Card/NormalButton"), 10));
+            Assert.True(game.Click("GameUI/ChanceTips/Card/NormalButton/Sure"));
+            Assert.True(WaitFor(() => Active("GameUI/ChanceTips/" + panel), 10));
+        }
+
+        [Fact]
+        public void ChanceEventsChosenOnTheBoardAnExchangeAnEarthquakeARootAndADonation()
+        {
+            Host.Exceptions.Clear();
+            EnterMatch();
+            Seat rival = MyMatch.Seats.First(o => o != MySeat);
+            List<Land> lands = MyMatch.Board.Lands;
+            GameRule rule = Singleton<GameModule>.Instance.GGameRule;
+            PlayerController me = rule.GetPlayerByID(Me.Id), them = rule.GetPlayerByID(rival.A.Id);
+            // the rival, played by the server, is steered by the servers' dice onto free cells in turn, which it buys
+            int[] route = { 5, 7, 9, 11, 13 };
+            int next = 0;
+            Action rivalOn = () => { int n = Steps(rival.Pos, lands[route[next++]].Id); TestServers.Host.Dice.Enqueue(new[] { n / 2, n - n / 2 }); };
+            Func<bool> assetsShown = () => me.GamePlayerData.GetTotalAssets() == MyMatch.Treasure(MySeat) && them.GamePlayerData.GetTotalAssets() == MyMatch.Treasure(rival);
+            if (MyMatch.Active == rival) rivalOn();
+            // a city bought with all the levels its dialog offers
+            RollDiceTo(lands[2]);
+            Assert.True(WaitFor(() => Active("GameUI/CityTips/OccupyBuild"), 10));
+            Assert.True(game.Click("GameUI/CityTips/OccupyBuild/Sure"));
+            Assert.True(WaitFor(() => MyMatch.Lands.ContainsKey(lands[2].Id), 10));
+            rivalOn();
+
+            // job 99: the exchange: an own city touched, then the rival's: their owners swap on both sides
+            Land mine = lands[2], theirs = lands[5];
+            DrawChance(30007, lands[12], "ExchangeCity");
+            Assert.True(game.Player.Touch("Ceils/" + mine.Id));
+            game.Player.Run(0.5f, true);
+            Assert.True(game.Player.Touch("Ceils/" + theirs.Id));
+            Assert.True(WaitFor(() => MyMatch.Lands[mine.Id].Owner == rival && MyMatch.Lands[theirs.Id].Owner == MySeat, 10));
+            rivalOn();
+            Assert.True(WaitFor(() => Action<CityAction>(mine.Id).GetOwner() == them && Action<CityAction>(theirs.Id).GetOwner() == me && assetsShown(), 5));
+            RollDiceTo(lands[17]);
+            rivalOn();
+            Dismiss();
+
+            // the earthquake on the city given to the rival: its top building falls on both sides, and the rival's assets with it
+            DrawChance(30004, lands[28], "EarthQuake");
+            LandOwner quaked = MyMatch.Lands[mine.Id];
+            Assert.Equal(new[] { 0, 1, 2, 3 }, quaked.Levels.OrderBy(l => l).ToArray());
+            Assert.True(game.Player.Touch("Ceils/" + mine.Id));
+            Assert.True(WaitFor(() => quaked.Levels.Count == 3, 10));
+            rivalOn();
+            Assert.True(WaitFor(() => Enumerable.Range(0, 5).All(l => Action<CityAction>(mine.Id).IsBuild[l] == quaked.Levels.Contains(l)) && assetsShown(), 5));
+
+            // the root: the rival's portrait chosen; it stays where it is on its next turn
+            DrawChance(30010, lands[3], "Root");
+            int pos = rival.Pos;
+            Assert.True(game.Click("GameUI/PlayerMsg/PlayerMsg" + them.GamePlayerData.GameUIPosition + "/PlayerIcon"));
+            Assert.True(WaitFor(() => rival.Rooted, 10));
+            Assert.True(WaitFor(() => game.Player.Labels().Contains(new KeyValuePair<string, string>(GameSession.Panel + "GameUI/PlayerTips/PlayerTips(Clone)/TipsContent", "此间乐，不思蜀")), 5));
+            Assert.True(WaitFor(() => MyTurnToRoll() && !rival.Rooted, 30));
+            Assert.Equal(pos, rival.Pos);
+
+            // the donation: an own city touched, then the rival's portrait: the city is the rival's on both sides
+            DrawChance(30006, lands[12], "DonateCity");
+            Assert.True(game.Player.Touch("Ceils/" + theirs.Id));
+            Assert.True(WaitFor(() => ChanceAction.isDonate, 5));
+            Match match = MyMatch;
+            match.MaxBout = match.Bout;
+            Assert.True(game.Click("GameUI/PlayerMsg/PlayerMsg" + them.GamePlayerData.GameUIPosition + "/PlayerIcon"));
+            Assert.True(WaitFor(() => match.Lands[theirs.Id].Owner == rival && Action<CityAction>(theirs.Id).GetOwner() == them && assetsShown(), 10));
+            LeaveMatch(match);
+        }
     }
 }
