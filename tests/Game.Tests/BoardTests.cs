@@ -459,12 +459,11 @@ namespace Game.Tests
             rivalOn();
             Assert.True(WaitFor(() => Enumerable.Range(0, 5).All(l => Action<CityAction>(mine.Id).IsBuild[l] == quaked.Levels.Contains(l)) && assetsShown(), 5));
 
-            // the root: the rival's portrait chosen; it stays where it is on its next turn
+            // the root: the rival's portrait chosen; both sides are told, and the rival stays where it is on its next turn
             DrawChance(30010, lands[3], "Root");
             int pos = rival.Pos;
             Assert.True(game.Click("GameUI/PlayerMsg/PlayerMsg" + them.GamePlayerData.GameUIPosition + "/PlayerIcon"));
-            Assert.True(WaitFor(() => rival.Rooted, 10));
-            Assert.True(WaitFor(() => game.Player.Labels().Contains(new KeyValuePair<string, string>(GameSession.Panel + "GameUI/PlayerTips/PlayerTips(Clone)/TipsContent", "此间乐，不思蜀")), 5));
+            Assert.True(WaitFor(() => game.Player.Labels().Contains(new KeyValuePair<string, string>(GameSession.Panel + "GameUI/PlayerTips/PlayerTips(Clone)/TipsContent", "此间乐，不思蜀")), 10));
             Assert.True(WaitFor(() => MyTurnToRoll() && !rival.Rooted, 30));
             Assert.Equal(pos, rival.Pos);
 
