@@ -45,6 +45,9 @@ namespace Game.Tests
         /// <summary>Hall → mode select → a level → "个人好友作战" → room → start; then the order card.</summary>
         void EnterMatch()
         {
+            // dice or cards an earlier test queued and did not use
+            TestServers.Host.Dice.Clear();
+            TestServers.Host.Chances.Clear();
             Assert.True(game.Click("HallUI/Friends/Button/Enter"));
             game.Run(2);
             Assert.Equal("ChooseGameTypeState", game.State);
