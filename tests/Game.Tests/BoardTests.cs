@@ -42,14 +42,14 @@ namespace Game.Tests
             return go != null && go.activeInHierarchy;
         }
 
-        /// <summary>Hall → mode select → a level → "个人好友作战" → room → start; then the order card.</summary>
-        void EnterMatch()
+        /// <summary>Hall → mode select → a level → "个人好友作战" (or the team game) → room → start; then the order card.</summary>
+        void EnterMatch(string type = "IndividualGame")
         {
             Assert.True(game.Click("HallUI/Friends/Button/Enter"));
             game.Run(2);
             Assert.Equal("ChooseGameTypeState", game.State);
             Assert.True(game.Click("ChooseGameTypeUI/GameDiffculty/LevelPanel/Normal"));
-            Assert.True(game.Click("ChooseGameTypeUI/GameDiffculty/LevelPanel/ChooseGametype/IndividualGame"));
+            Assert.True(game.Click("ChooseGameTypeUI/GameDiffculty/LevelPanel/ChooseGametype/" + type));
             Assert.True(WaitFor(() => game.IsOpen("RoomUI"), 5));
             Assert.True(game.Click("RoomUI/Button/Begin"));
             Assert.True(WaitFor(() => game.State == "GameState" && game.IsOpen("GameUI") && Active("GameUI/OrderCard/1"), 15));
@@ -403,6 +403,94 @@ namespace Game.Tests
             Assert.True(game.Click("GameUI/SettleMent/KeepHonour/Yes"));
             Assert.True(WaitFor(() => Me.Honour == 100 && Me.Gold == gold - prize, 10));
             LeaveMatch(match);
+        }
+
+        [Fact]
+        public void ALandmarkACityTakenFromTheRivalAndALandSoldForTheTax()
+        {
+            Host.Exceptions.Clear();
+            EnterMatch();
+            Seat rival = MyMatch.Seats.First(o => o != MySeat);
+            List<Land> lands = MyMatch.Board.Lands;
+            Land home = lands[2], prey = lands[10], tax = Cell(4);
+            GameUIControl ui = Singleton<UISystem>.Instance.GameUI;
+            // the rival's first roll brings it onto a city, which it buys
+            lock (TestServers.Host.Sync) if (MyMatch.Active == rival && MyMatch.Waiting == "roll") TestServers.Host.Dice.Enqueue(new[] { 4, 6 });
+            RollDiceTo(home);
+            if (rival.Pos == lands[0].Id) TestServers.Host.Dice.Enqueue(new[] { 4, 6 });
+            Assert.True(WaitFor(() => Active("GameUI/CityTips/OccupyBuild"), 10));
+            Assert.True(game.Click("GameUI/CityTips/OccupyBuild/Sure"));
+            Assert.True(WaitFor(() => MyMatch.Lands.ContainsKey(home.Id) && MyMatch.Lands[home.Id].Levels.Count == 4, 10));
+
+            // job 91: on the rival's city, after its toll, the dialog asks twice what the plot cost and shows the toll; confirmed, the city and the money change hands
+            Assert.True(WaitFor(() => MyMatch.Lands.ContainsKey(prey.Id) && MyMatch.Lands[prey.Id].Owner == rival, 60));
+            RollDiceTo(prey);
+            Assert.True(WaitFor(() => Active("GameUI/CityTips/ForceOccupy"), 10));
+            Assert.Equal(ui.GetMoneyStr(2 * prey.Price[0]), game.Label("GameUI/CityTips/ForceOccupy/Sure/Price"));
+            Assert.Equal(ui.GetMoneyStr(prey.Toll[0]), game.Label("GameUI/CityTips/ForceOccupy/RoadToll/Price"));
+            int mine = MySeat.Cash, theirs = rival.Cash;
+            Assert.True(game.Click("GameUI/CityTips/ForceOccupy/Sure"));
+            PlayerController me = Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Me.Id), them = Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(rival.A.Id);
+            Assert.True(WaitFor(() => MyMatch.Lands[prey.Id].Owner == MySeat && Action<CityAction>(prey.Id).GetOwner() == me, 10));
+            Assert.Equal(mine - 2 * prey.Price[0], MySeat.Cash);
+            Assert.Equal(theirs + 2 * prey.Price[0], rival.Cash);
+            Assert.True(WaitFor(() => CashShown() && them.GamePlayerData.GetCash() == rival.Cash, 5));
+
+            // job 101: short of cash for the tax (the server's cash lowered), the player sells that city, touched on the board: its price pays the tax
+            RollDiceTo(tax);
+            Assert.True(WaitFor(() => Active("GameUI/RevenueTips/RevenueTips"), 10));
+            int due = tax.Price[0];
+            lock (TestServers.Host.Sync) MySeat.Cash = due - 1;
+            Assert.True(game.Click("GameUI/RevenueTips/RevenueTips/Sure"));
+            Assert.True(WaitFor(() => Active("GameUI/BankruptTips/BankruptTips"), 10));
+            Assert.True(game.Click("GameUI/BankruptTips/BankruptTips/BMFC"));
+            Assert.True(WaitFor(() => Active("GameUI/BankruptTips/BankruptTips/Sure"), 10));
+            Assert.True(game.Player.Touch("Ceils/" + prey.Id));
+            Assert.True(WaitFor(() => Host.Find(GameSession.Panel + "GameUI/BankruptTips/BankruptTips/Sure").GetComponent<BoxCollider>().enabled, 5));
+            Assert.True(game.Click("GameUI/BankruptTips/BankruptTips/Sure"));
+            Assert.True(WaitFor(() => !MyMatch.Lands.ContainsKey(prey.Id) && MySeat.Cash == prey.Price[0] - 1, 10));
+            Assert.True(WaitFor(() => CashShown() && Action<CityAction>(prey.Id).GetOwner() == null, 5));
+
+            // job 90: back on the city with its three buildings, the landmark is offered at the map's price and built
+            RollDiceTo(home);
+            Assert.True(WaitFor(() => Active("GameUI/CityTips/LandMark"), 10));
+            Assert.Equal(ui.GetMoneyStr(home.Price[4]), game.Label("GameUI/CityTips/LandMark/Sure/Price"));
+            int cash = MySeat.Cash;
+            Match match = MyMatch;
+            match.MaxBout = match.Bout;
+            Assert.True(game.Click("GameUI/CityTips/LandMark/Sure"));
+            Assert.True(WaitFor(() => match.Lands[home.Id].Levels.Contains(4) && Action<CityAction>(home.Id).IsBuild[4], 10));
+            Assert.Equal(cash - home.Price[4], MySeat.Cash);
+            LeaveMatch(match);
+        }
+
+        [Fact]
+        public void ABankruptcyInATeamMatchAndTheQuitAfterItsPenaltyIsShown()
+        {
+            Host.Exceptions.Clear();
+            lock (TestServers.Host.Sync) Me.Honour = 100;
+            EnterMatch("TeamGame");
+            Seat seat = MySeat;
+            Assert.Equal(4, MyMatch.Seats.Count);
+
+            // job 101: a fine drawn on a chance cell, more than the cash (the server's lowered): the player goes bankrupt, as all see
+            TestServers.Host.Chances.Enqueue(30002);
+            RollDiceTo(Cell(9));
+            Assert.True(WaitFor(() => Active("GameUI/ChanceTips/Card/NormalButton"), 10));
+            lock (TestServers.Host.Sync) seat.Cash = 5000;
+            Assert.True(game.Click("GameUI/ChanceTips/Card/NormalButton/Sure"));
+            Assert.True(WaitFor(() => Active("GameUI/BankruptTips/BankruptTips"), 10));
+            Assert.True(game.Click("GameUI/BankruptTips/BankruptTips/PC"));
+            Assert.True(WaitFor(() => seat.Bankrupt && game.Label("GameUI/OthersBankrupt/lb") == string.Format(ConstString.PLAYERBANKRUPT, Me.Name), 10));
+
+            // job 102: quitting shows first what it costs (the honour a lost match takes, a hundredth of the table's 2000 winnings); confirmed, back to the mode select
+            Assert.True(game.Click("GameUI/BankruptTips/BankruptQuitGame/Quit"));
+            Assert.True(WaitFor(() => game.Label("GameUI/BankruptQuitTips/Grid/Honor/HonorLabel") == "-20", 10));
+            Assert.True(game.Click("GameUI/BankruptQuitTips/Yes"));
+            Assert.True(WaitFor(() => game.State == "ChooseGameTypeState" && seat.Left, 10));
+            Assert.True(game.Click("ChooseGameTypeUI/Back1"));
+            Assert.True(WaitFor(() => game.State == "HallState", 5));
+            Assert.DoesNotContain(Host.Exceptions, e => !e.ToString().Contains("AwardItem.OnDisable"));
         }
     }
 }
