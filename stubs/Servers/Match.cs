@@ -1289,9 +1289,18 @@ namespace Servers
         private void Bankrupt(Match g, Seat s)
         {
             s.Bankrupt = true;
-            List<int> sold = new List<int>();
-            foreach (KeyValuePair<int, LandOwner> e in g.Lands) if (e.Value.Owner == s) sold.Add(e.Key);
-            foreach (int id in sold) g.Lands.Remove(id);
+            // its lands go back to the bank, as all are told
+            SyncLandsState sync = new SyncLandsState();
+            foreach (KeyValuePair<int, LandOwner> e in g.Lands.Where(o => o.Value.Owner == s).ToList())
+            {
+                g.Lands.Remove(e.Key);
+                SyncLandsState.UpdateLand u = new SyncLandsState.UpdateLand();
+                u.id = e.Key;
+                u.state = SyncLandsState.UpdateLand.LandState.SOLD;
+                u.owner = s.A.Id;
+                sync.lands.Add(u);
+            }
+            if (sync.lands.Count > 0) ToAll(g, MessageIDManager.SyncLandStateID, sync);
             NotifyPlayerBankrupt b = new NotifyPlayerBankrupt();
             b.player_id = s.A.Id;
             ToAll(g, MessageIDManager.NotifyPlayerBankruptID, b);
