@@ -81,9 +81,9 @@ namespace Game.Tests
 
         void Open()
         {
-            Assert.True(game.Click("HallUI/Friends/MySelf/mGiftBtn"));
+            // my row's gift button answers once the friend board has come; till then a user taps again
+            Assert.True(game.RunUntil(() => game.Click("HallUI/Friends/MySelf/mGiftBtn") && game.IsOpen("NewEmailUI"), 10));
             game.Run(1);
-            Assert.True(game.IsOpen("NewEmailUI"));
         }
 
         void Tab(string tab)
