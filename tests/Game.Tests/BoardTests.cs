@@ -343,11 +343,13 @@ namespace Game.Tests
             // job 95: on the Olympics again the player cancels: the turn ends, the city keeps them
             RollDiceTo(olympics);
             Assert.True(WaitFor(() => Active("GameUI/OlympicTips"), 10));
+            // the match ends with this bout (set before the turn ends, which may begin the next bout)
+            Match match = MyMatch;
+            match.MaxBout = match.Bout;
             Assert.True(game.Click("GameUI/OlympicTips/Cancel"));
-            Assert.True(WaitFor(() => MyMatch.Active != MySeat && !Active("GameUI/OlympicTips"), 10));
-            Assert.Equal(2, MyMatch.Lands[city.Id].Factor);
-            MyMatch.MaxBout = MyMatch.Bout;
-            LeaveMatch(MyMatch);
+            Assert.True(WaitFor(() => (match.Over || match.Active != MySeat) && !Active("GameUI/OlympicTips"), 10));
+            Assert.Equal(2, match.Lands[city.Id].Factor);
+            LeaveMatch(match);
         }
 
         [Fact]
