@@ -1263,7 +1263,7 @@ namespace Servers
                 // a loan of the cash lacking (or twice it) for a hundredth of it in the account's gold
                 int lack = amount - payer.Cash;
                 p.loan_cash = (uint)lack;
-                p.loan_value = (uint)Math.Max(1, lack / 100);
+                p.loan_value = (uint)LoanGold(lack);
                 p.loan_type = payer.A.Gold >= p.loan_value ? LoanType.GOLD_LOAN : LoanType.CANNOT_LOAN;
                 p.double_loan_cash = (uint)(2 * lack);
                 p.double_loan_value = 2 * p.loan_value;
@@ -1339,6 +1339,12 @@ namespace Servers
             }
         }
 
+        /// <summary>What a loan of the cash lacking costs in gold: a hundredth of it, at least 1.</summary>
+        private static int LoanGold(int lack)
+        {
+            return Math.Max(1, lack / 100);
+        }
+
         /// <summary>A loan as offered: the gold is taken from the account, the cash given in the match; then the payment is made.</summary>
         private void OnLoan(Connection c, PlayerLoan req)
         {
@@ -1346,7 +1352,7 @@ namespace Servers
             if (g == null || g.Active != g.SeatOf(Me(c).Id) || g.Waiting != "cash" || req.loan_type != LoanType.GOLD_LOAN) return;
             Seat s = g.Active;
             int lack = g.Due - s.Cash;
-            int value = Math.Max(1, lack / 100);
+            int value = LoanGold(lack);
             int cost = (int)req.loan_value;
             int cash = cost == 2 * value ? 2 * lack : lack;
             if (cost != value && cost != 2 * value || s.A.Gold < cost) return;
@@ -1363,8 +1369,14 @@ namespace Servers
         {
             Match g = Me(c).Match;
             PlayerLeaveGameDeductResp resp = new PlayerLeaveGameDeductResp();
-            if (g != null) resp.honour = -Math.Min(Me(c).Honour, Stake(g) / 100);
+            if (g != null) resp.honour = LostHonour(g, Me(c));
             c.Send(MessageIDManager.PlayerLeaveGameDeductRespID, resp);
+        }
+
+        /// <summary>The honour a lost match takes: a hundredth of the winnings, no more than the account has.</summary>
+        private int LostHonour(Match g, Account a)
+        {
+            return -Math.Min(a.Honour, Stake(g) / 100);
         }
 
         /// <summary>The winnings of the client's table for the match's difficulty.</summary>
@@ -1495,7 +1507,7 @@ namespace Servers
                 {
                     // a loser's honour goes down by a hundredth of the winnings; the winnings in gold keep it
                     r.res = NotifyGameResult.MemberResult.GameResult.LOSE;
-                    r.honour = -Math.Min(s.A.Honour, prize / 100);
+                    r.honour = LostHonour(g, s.A);
                     if (!s.A.Bot && r.honour < 0)
                     {
                         r.honour_gold = prize;
