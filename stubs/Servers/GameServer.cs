@@ -315,11 +315,10 @@ namespace Servers
                     AddProps(p, n => GameData.Int(row, n));
                 }
             }
-            List<Dictionary<string, string>> grows = GameData.Rows(System.IO.Path.Combine(_host.ResourcesDir, "XML", "itemGrow.xml"));
             foreach (Item card in a.Cards.FindAll(i => cards && i.is_equipon == 1))
             {
                 Dictionary<string, string> row = ItemRow(card.id);
-                Dictionary<string, string> grow = grows.Find(r => GameData.Int(r, "next_level") == card.level);
+                Dictionary<string, string> grow = _host.Data.ItemGrows.Find(r => GameData.Int(r, "next_level") == card.level);
                 int add = grow == null ? 0 : GameData.Int(grow, "quality" + GameData.Int(row, "item_quanlity"));
                 AddProps(p, n => GameData.Int(row, n) == 0 ? 0 : GameData.Int(row, n) + add);
             }
@@ -559,7 +558,6 @@ namespace Servers
         /// </summary>
         internal void Settle()
         {
-            List<Dictionary<string, string>> rows = GameData.Rows(System.IO.Path.Combine(_host.ResourcesDir, "XML", "RankAwardClient.xml"));
             string[] boards = { "世界荣誉榜", "世界魅力榜", "好友荣誉榜", "好友魅力榜", "积分榜" };
             foreach (Account a in _accounts.ById.Values)
             {
@@ -578,7 +576,7 @@ namespace Servers
                             rank++;
                         }
                     }
-                    Dictionary<string, string> row = rows.Find(r => GameData.Int(r, "rankType") == type && InRange(GameData.Str(r, "rank"), rank));
+                    Dictionary<string, string> row = _host.Data.RankAwards.Find(r => GameData.Int(r, "rankType") == type && InRange(GameData.Str(r, "rank"), rank));
                     string body = boards[type - 1] + "第" + rank + "名的奖励";
                     if (row != null && GameData.Int(row, "get_gold") > 0)
                     {
@@ -873,7 +871,7 @@ namespace Servers
         {
             a.Exp += exp;
             a.Honour += honour;
-            foreach (Dictionary<string, string> row in GameData.Rows(System.IO.Path.Combine(_host.ResourcesDir, "XML", "role.xml")))
+            foreach (Dictionary<string, string> row in _host.Data.Roles)
             {
                 if (a.Exp >= GameData.Int(row, "total_exp") && GameData.Int(row, "level") > a.Level)
                 {
