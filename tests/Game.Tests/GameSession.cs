@@ -20,8 +20,6 @@ namespace Game.Tests
             // Run steps game time many times faster than real time, and the client counts a missed
             // heartbeat for every 8 s of game time: beat often enough that it never misses three.
             host.HeartbeatSeconds = 0.2;
-            // the match's own waits (a turn's end, a server-played seat) need not take a phone's real time
-            host.MatchWaitScale = 0.5;
             host.Start();
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + host.HttpPort);
             return host;
