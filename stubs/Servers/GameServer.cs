@@ -603,11 +603,7 @@ namespace Servers
             MailEntry m = NewMail(null, type, "排行榜奖励", body, stuff);
             m.SenderName = "系统";
             a.Mail.Add(m);
-            if (a.Plat != null)
-            {
-                a.Plat.SendEmpty(MessageIDManager.RecvMailNoticeID);
-            }
-            SendMailCount(a);
+            MailCame(a);
         }
 
         private void SendRoleInfo(Connection c, uint accid, uint replyId)

@@ -784,11 +784,7 @@ namespace Servers
                 if (!f.Friends.Contains(a.Id))
                 {
                     f.Mail.Add(NewMail(a, MailType.Type.FRIEND_MAIL, a.Name + "请求加您为好友", string.Empty, 0));
-                    if (f.Plat != null)
-                    {
-                        f.Plat.SendEmpty(MessageIDManager.RecvMailNoticeID);
-                    }
-                    SendMailCount(f);
+                    MailCame(f);
                 }
             }
             resp.b_info = BaseInfoOf(f);
@@ -1029,11 +1025,7 @@ namespace Servers
                 to.Mail.Add(m);
             }
             c.Send(MessageIDManager.SendMailResponseID, resp);
-            if (to.Plat != null)
-            {
-                to.Plat.SendEmpty(MessageIDManager.RecvMailNoticeID);
-            }
-            SendMailCount(to);
+            MailCame(to);
         }
 
         /// <summary>A new unread mail from this sender (null: the system).</summary>
@@ -1062,6 +1054,16 @@ namespace Servers
             r.stuff_count = (int)flowers;
             r.sentdate = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
             return r;
+        }
+
+        /// <summary>Tells the player (when signed in) that mail has come, and the number unread.</summary>
+        private void MailCame(Account a)
+        {
+            if (a.Plat != null)
+            {
+                a.Plat.SendEmpty(MessageIDManager.RecvMailNoticeID);
+            }
+            SendMailCount(a);
         }
 
         /// <summary>Pushes the number of unread mails to the player.</summary>
