@@ -24,6 +24,8 @@ namespace Servers
         public bool Loaded;
         public bool Bankrupt;
         public bool Left;
+        /// <summary>The honour that leaving after bankruptcy cost has been taken; the result takes none again.</summary>
+        public bool Paid;
         /// <summary>Auto-play on: the server plays the seat as it plays an empty one.</summary>
         public bool Auto;
         public bool Jailed;
@@ -1507,7 +1509,7 @@ namespace Servers
                 {
                     // a loser's honour goes down by a hundredth of the winnings; the winnings in gold keep it
                     r.res = NotifyGameResult.MemberResult.GameResult.LOSE;
-                    r.honour = LostHonour(g, s.A);
+                    r.honour = s.Paid ? 0 : LostHonour(g, s.A);
                     if (!s.A.Bot && r.honour < 0)
                     {
                         r.honour_gold = prize;
@@ -1571,6 +1573,12 @@ namespace Servers
             Seat s = g.SeatOf(a.Id);
             s.Left = true;
             a.Match = null;
+            // the quit after bankruptcy costs what its box quoted
+            if (s.Bankrupt && !s.Paid)
+            {
+                s.Paid = true;
+                Gain(a, 0, LostHonour(g, a));
+            }
             if (g.Active == s) Resume(g);
             if (g.Seats.TrueForAll(o => o.A.Bot || o.Left))
             {

@@ -557,7 +557,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ABankruptcyInATeamMatchAndTheQuitAfterItsPenaltyIsShown()
+        public void ABankruptcyInATeamMatchAndTheQuitAfterItsPenaltyIsShownAndTaken()
         {
             Host.Exceptions.Clear();
             lock (TestServers.Host.Sync) Me.Honour = 100;
@@ -582,6 +582,8 @@ namespace Game.Tests
             Assert.True(WaitFor(() => game.State == "ChooseGameTypeState" && seat.Left, 10));
             Assert.True(game.Click("ChooseGameTypeUI/Back1"));
             Assert.True(WaitFor(() => game.State == "HallState", 5));
+            // ...and takes it, though only the server's seats play on
+            Assert.True(WaitFor(() => Singleton<MainPlayer>.Instance.Honour == 80, 5));
             Assert.DoesNotContain(Host.Exceptions, e => !e.ToString().Contains("AwardItem.OnDisable"));
         }
     }
