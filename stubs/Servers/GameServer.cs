@@ -42,7 +42,7 @@ namespace Servers
             Handlers.On<DoLevelGuideRequest>(MessageIDManager.DoLevelGuideRequestID, OnLevelGuide);
             // the guided item steps do what the plain request does, then the guide goes on past the step
             // that shows their button (the draw's confirm at 5, the equip button at 9), also when sent from the step before it
-            Handlers.On<DoExtractItemRequest>(MessageIDManager.DoExtractItemRequestID, (c, m) => { ExtractItemRequest r = new ExtractItemRequest(); r.extracttype = m.extracttype; OnExtract(c, r); GuideStep(c, GuideType.GT_ITEM, Math.Max(m.scene_schedule, 5)); });
+            Handlers.On<DoExtractItemRequest>(MessageIDManager.DoExtractItemRequestID, (c, m) => { ExtractItemRequest r = new ExtractItemRequest(); r.extracttype = m.extracttype; OnExtract(c, r, true); GuideStep(c, GuideType.GT_ITEM, Math.Max(m.scene_schedule, 5)); });
             Handlers.On<DoInstallItemGuideRequest>(MessageIDManager.DoInstallItemGuideRequestID, (c, m) => { OnEquipCard(c, m.uuid, 1); GuideStep(c, GuideType.GT_ITEM, Math.Max(m.scene_schedule, 9)); });
             Handlers.On<DoIntensifyItemGuideRequest>(MessageIDManager.DoIntensifyItemGuideRequestID, (c, m) => { IntensifyItemRequest r = new IntensifyItemRequest(); r.intensify_uuid = m.intensify_uuid; r.consume_uuid_list.AddRange(m.consume_uuid_list); OnIntensify(c, r); GuideStep(c, GuideType.GT_ITEM, m.scene_schedule); });
             Handlers.On<DoIntensifyItemSkillGuideRequest>(MessageIDManager.DoIntensifyItemSkillGuideRequestID, (c, m) => { IntensifyItemSkillRequest r = new IntensifyItemSkillRequest(); r.item_uuid = m.item_uuid; r.skill_id = m.skill_id; OnIntensifySkill(c, r); GuideStep(c, GuideType.GT_SKILL_INTENSIVE, m.scene_schedule); });

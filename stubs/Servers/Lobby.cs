@@ -14,7 +14,7 @@ namespace Servers
             Handlers.On<InstallItemRequest>(MessageIDManager.InstallItemRequestID, (c, m) => OnEquipCard(c, m.uuid, 1));
             Handlers.On<UninstallItemRequest>(MessageIDManager.UninstallItemRequestID, (c, m) => OnEquipCard(c, m.uuid, 0));
             Handlers.On<IntensifyItemRequest>(MessageIDManager.IntensifyItemRequestID, OnIntensify);
-            Handlers.On<ExtractItemRequest>(0x806, OnExtract);
+            Handlers.On<ExtractItemRequest>(0x806, (c, m) => OnExtract(c, m, false));
             Handlers.On<GetExtractItemInfoRequest>(MessageIDManager.GetExtractItemInfoRequestID, OnExtractInfo);
             Handlers.On<ItemSoltsUnlockRequest>(MessageIDManager.ItemSoltsUnlockRequestID, OnUnlockSlots);
             Handlers.On<IntensifyItemSkillRequest>(MessageIDManager.IntensityItemSkillRequestID, OnIntensifySkill);
@@ -152,19 +152,7 @@ namespace Servers
             int levels = 0;
             foreach (Item f in fed)
             {
-                if (f.id == GlobalConst.LITTLEEXPPROPID)
-                {
-                    exp += GlobalConst.LITTLESTRENGTHGETEXP;
-                }
-                else if (f.id == GlobalConst.LARGEEXPPROPID)
-                {
-                    exp += GlobalConst.LARGESTRENGTHGETEXP;
-                }
-                else
-                {
-                    float rate = f.level <= 1 ? GlobalConst.LEVELONESTRENGTHGETEXP : GlobalConst.STRENGTHGETEXP;
-                    exp += (int)((ItemExp(f.level, GameData.Int(ItemRow(f.id), "item_quanlity"), "_total") + f.exp) * rate);
-                }
+                exp += FedExp(f);
                 levels += Math.Max(1, f.level);
             }
             int gold = levels * GlobalConst.STRENGTHNEEDGOLD;
@@ -179,17 +167,7 @@ namespace Servers
             }
             else
             {
-                Dictionary<string, string> row = ItemRow(card.id);
-                int quality = GameData.Int(row, "item_quanlity");
-                int max = GameData.Int(row, "item_maxlevel");
-                card.exp += exp;
-                int need = ItemExp(card.level, quality, string.Empty);
-                while (card.level < max && need > 0 && card.exp >= need)
-                {
-                    card.exp -= need;
-                    card.level++;
-                    need = ItemExp(card.level, quality, string.Empty);
-                }
+                Raise(card, exp);
                 foreach (Item f in fed)
                 {
                     a.Cards.Remove(f);
@@ -207,6 +185,65 @@ namespace Servers
                 CountForTasks(a, "item_upgrade_reach");
             }
             c.Send(MessageIDManager.IntensifyItemResponseID, r);
+        }
+
+        /// <summary>The exp a fed card gives: an exp card its fixed exp, another card 80% (level 1) or 75% of its exp.</summary>
+        private int FedExp(Item f)
+        {
+            if (f.id == GlobalConst.LITTLEEXPPROPID)
+            {
+                return GlobalConst.LITTLESTRENGTHGETEXP;
+            }
+            if (f.id == GlobalConst.LARGEEXPPROPID)
+            {
+                return GlobalConst.LARGESTRENGTHGETEXP;
+            }
+            float rate = f.level <= 1 ? GlobalConst.LEVELONESTRENGTHGETEXP : GlobalConst.STRENGTHGETEXP;
+            return (int)((ItemExp(f.level, GameData.Int(ItemRow(f.id), "item_quanlity"), "_total") + f.exp) * rate);
+        }
+
+        /// <summary>Adds exp to a card and raises its level by the item exp table up to the card's max level.</summary>
+        private void Raise(Item card, int exp)
+        {
+            Dictionary<string, string> row = ItemRow(card.id);
+            int quality = GameData.Int(row, "item_quanlity");
+            int max = GameData.Int(row, "item_maxlevel");
+            card.exp += exp;
+            int need = ItemExp(card.level, quality, string.Empty);
+            while (card.level < max && need > 0 && card.exp >= need)
+            {
+                card.exp -= need;
+                card.level++;
+                need = ItemExp(card.level, quality, string.Empty);
+            }
+        }
+
+        /// <summary>
+        /// The item guide's draw of count items: a card, then count - 1 of a card that its strengthen consumes,
+        /// the first pair of the item table's cards (a skill book can't be fed) where count - 1 fed at level 1
+        /// raise the first to the level that the guide's step-17 tip names ("强化到了5级"); null when none does.
+        /// </summary>
+        private List<uint> GuideCards(int count)
+        {
+            List<int> cards = _host.Data.ItemIds.FindAll(id => GameData.Int(ItemRow((uint)id), "skill1_id") != 0);
+            foreach (int main in cards)
+            {
+                foreach (int fed in cards)
+                {
+                    Item card = new Item();
+                    card.id = (uint)main;
+                    card.level = 1;
+                    Item f = new Item();
+                    f.id = (uint)fed;
+                    f.level = 1;
+                    Raise(card, (count - 1) * FedExp(f));
+                    if (card.level == 5)
+                    {
+                        return new List<uint> { card.id, f.id };
+                    }
+                }
+            }
+            return null;
         }
 
         private Dictionary<string, string> SkillRow(uint skillId, uint level)
@@ -286,9 +323,10 @@ namespace Servers
         /// <summary>
         /// A draw from the client's extract table: free while that type's free draws remain, else its
         /// price; each item is a random row of the item table. Cards go to the bag (pushed as AddItem),
-        /// skill books to the special items (pushed as UpdateSpecialItem).
+        /// skill books to the special items (pushed as UpdateSpecialItem). The item guide's draw (guide)
+        /// is the one its box offers, at the price, and gives the cards of GuideCards.
         /// </summary>
-        private void OnExtract(Connection c, ExtractItemRequest req)
+        private void OnExtract(Connection c, ExtractItemRequest req, bool guide)
         {
             Account a = Me(c);
             if (req.extracttype == 5)
@@ -298,7 +336,8 @@ namespace Servers
             }
             Dictionary<string, string> row = _host.Data.Extract.Find(r => GameData.Int(r, "type") == (int)req.extracttype) ?? (_host.Data.Extract.Count > 0 ? _host.Data.Extract[0] : new Dictionary<string, string>());
             int result = 0;
-            if (FreeDrawsLeft(a, row) > 0)
+            List<uint> ids = guide ? GuideCards(Math.Max(1, GameData.Int(row, "item_num"))) : null;
+            if (!guide && FreeDrawsLeft(a, row) > 0)
             {
                 int used;
                 a.FreeDrawsUsed.TryGetValue((uint)GameData.Int(row, "type"), out used);
@@ -316,7 +355,7 @@ namespace Servers
                 int n = Math.Max(1, GameData.Int(row, "item_num"));
                 for (int i = 0; i < n; i++)
                 {
-                    Item card = NewCard((uint)_host.Data.ItemIds[_accounts.Rng.Next(_host.Data.ItemIds.Count)]);
+                    Item card = NewCard(ids != null ? ids[Math.Min(i, 1)] : (uint)_host.Data.ItemIds[_accounts.Rng.Next(_host.Data.ItemIds.Count)]);
                     drawn.Add(card);
                     if (card.skill_list.Count == 0)
                     {
