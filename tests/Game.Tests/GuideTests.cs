@@ -107,13 +107,20 @@ namespace Game.Tests
             game.Run(0.5f);
         }
 
+        string Cell(ulong uuid)
+        {
+            int index = Singleton<MainPlayer>.Instance.propsInBag.FindIndex(p => p.uniqueID == uuid);
+            return Root + "AllItems/UIStrech/Girl/Row" + (index / 4 + 1) + "/item" + (index % 4 + 1);
+        }
+
         /// <summary>
         /// A player new to the item cards who takes the draw box's confirm at the gift step and the equip
         /// button at the choice step: each is done once and the guide goes on past it (the box and the
-        /// equip button are not shown again); the gift pays the draw.
+        /// equip button are not shown again); the gift pays the draw, whose first card, fed the four
+        /// others, reaches the level 5 that the last tip names, and the guide ends in the hall.
         /// </summary>
         [Fact]
-        public void TheItemGuideDrawsAndEquipsOnceAndGoesOnPastEach()
+        public void TheItemGuideDrawsEquipsAndStrengthensOnceAndEndsInTheHall()
         {
             uint server, client = Step;
             lock (TestServers.Host.Sync)
@@ -129,13 +136,14 @@ namespace Game.Tests
                 game.Click(Root + "SwitchPanel/GetCard");
                 game.Run(1);
                 Do(Root + "CardTypePanel/GetPropCardItem1", 3);
-                int gold = Me.Gold, cards = Me.Cards.Count + Me.Specials.Values.Sum();
+                int gold = Me.Gold, cards = Me.Cards.Count;
                 Do(Root + "CardTypePanel/GetPropCardItem1", 4);
                 Assert.Equal("赠送您5000金币，以用于抽奖的花费！", game.Label("ShadeUI/Tips/Label"));
                 Do("MessageTwochooseUI/Confirm", 6);
                 Assert.False(game.IsOpen("MessageTwochooseUI"));
-                Assert.Equal(cards + 5, Me.Cards.Count + Me.Specials.Values.Sum());
-                Assert.True(Me.Gold >= gold);
+                ulong[] drawn = Me.Cards.Skip(cards).Select(c => c.uuid).ToArray();
+                Assert.Equal(5, drawn.Length);
+                Assert.Equal(gold, Me.Gold);
 
                 Do("ShadeUI/Tips/BG", 7);
                 Do(Root + "SwitchPanel/Prop", 8);
@@ -145,6 +153,21 @@ namespace Game.Tests
                 Do(Root + "Prop/ShowToEquip/Button_Equip", 10);
                 Assert.Null(UnityEngine.Host.Find(GameSession.Panel + Root + "Prop/ShowToEquip"));
                 Assert.Equal("恭喜您已经学会了装备道具，下面我们来强化道具！", game.Label("ShadeUI/Tips/Label"));
+
+                Do("ShadeUI/Tips/BG", 11);
+                Do(Root + "SwitchPanel/Strengthen", 12);
+                Do("ShadeUI/Tips/BG", 13);
+                Do(Cell(drawn[0]), 14);
+                Do("ShadeUI/Tips/BG", 15);
+                for (int i = 1; i < 4; i++) game.Click(Cell(drawn[i]));
+                Do(Cell(drawn[4]), 16);
+                Do(Root + "StrengthenPanel/PropUI/Equippeditem/StrengthProp/Button_Strengthen", 17);
+                Assert.StartsWith("道具道具被成功强化到了5级", game.Label("ShadeUI/Tips/Label"));
+                Assert.Equal(5, Me.Cards.Single(c => drawn.Contains(c.uuid)).level);
+                Do("ShadeUI/Tips/BG", 18);
+                Assert.Equal(18u, Me.GuideSchedule[Item]);
+                Assert.True(game.IsOpen("HallUI"));
+                Assert.False(game.IsOpen("PropUI"));
             }
             finally
             {
