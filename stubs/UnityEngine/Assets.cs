@@ -73,7 +73,8 @@ namespace UnityEngine
             GameObject prefab = MakePrefab(name);
             // A .prefab file names what the code looks up or reads, one object per line:
             // "<child path, or . for the root> <component>... <member>=<value>...", a member being a field or
-            // property of the component named before it (a value naming an object is its path); the rest stays blank.
+            // property of the component named before it (a value naming an object is its path), or active=false
+            // before any component for an object the prefab holds inactive; the rest stays blank.
             if (file != null)
                 foreach (string line in File.ReadAllLines(file))
                 {
@@ -85,6 +86,7 @@ namespace UnityEngine
                     {
                         int eq = parts[i].IndexOf('=');
                         if (eq < 0) c = child.GetComponent(FindType(parts[i]));
+                        else if (c == null && parts[i] == "active=false") child.SetActive(false);
                         else SetMember(c, parts[i].Substring(0, eq), parts[i].Substring(eq + 1), prefab);
                     }
                 }

@@ -340,5 +340,44 @@ namespace Game.Tests
             Assert.False(game.IsOpen("FashionUI"));
             Assert.True(game.IsOpen("HallUI"));
         }
+
+        [Fact]
+        public void TheDecorateOrOtherTabListsTheRestOfTheShelfToTryOnAndBuy()
+        {
+            Account me = Me;
+            FashionModule fashion = Singleton<FashionModule>.Instance;
+            // a boy's part-4 items are on the decorate tab, a girl's part-2 items on the other tab
+            bool boy = me.Gender == 1;
+            game.Click("HallUI/Showcase/Button/Fashion");
+            game.Run(1);
+            game.Click("FashionUI/FashionUIPage/Closet/Toggle/" + (boy ? "Decorate" : "Other"));
+            RunUntil(() => (boy ? fashion.MyDecorateAvatar : fashion.MyOtherAvatar).Count > 0);
+            List<ShopAvatar> shelf = boy ? fashion.MyDecorateAvatar : fashion.MyOtherAvatar;
+            FashionUI ui = Singleton<UISystem>.Instance.FashionUI._ui;
+            UIGrid grid = boy ? ui.FashionDecorateItemsGril : ui.FashionOtherItemsGril;
+            Assert.All(shelf, a => Assert.Equal(boy ? 4 : 2, a.Part));
+            for (int i = 0; i < shelf.Count; i++)
+            {
+                Assert.Equal(shelf[i].Price.ToString(), Cell(grid, i).transform.FindChild("pay/Money").GetComponent<UILabel>().text);
+            }
+
+            // tried on, totalled, bought: the item comes to the wardrobe
+            int pick = shelf.FindIndex(a => !me.Wardrobe.Exists(i => i.id == a.AvatarID));
+            Cell(grid, pick).SendMessage("OnClick");
+            Assert.Equal(new[] { shelf[pick] }, fashion.NeedBuyAvatar.ToArray());
+            Assert.Equal(shelf[pick].PayNO.ToString(), game.Label("FashionUI/FashionUIPage/Closet/NeedPay/Gold/Number"));
+            int gold = me.Gold;
+            uint bought = (uint)shelf[pick].AvatarID;
+            game.Click("FashionUI/FashionUIPage/Closet/Button/Buy");
+            game.Click("FashionUI/BuyAvatar/Button/Buy");
+            RunUntil(() => Singleton<MyChestModule>.Instance.ChestAvatarsList.Exists(a => a.AvatarID == bought));
+            Assert.Equal(gold - shelf[pick].PayNO, me.Gold);
+            Assert.Contains(me.Wardrobe, i => i.id == bought);
+
+            game.Click("FashionUI/BuySucceed/Button/ContinueShopping");
+            game.Click("FashionUI/FashionUIPage/Back");
+            game.Run(1);
+            Assert.True(game.IsOpen("HallUI"));
+        }
     }
 }
