@@ -301,7 +301,7 @@ namespace Servers
         }
 
         /// <summary>
-        /// The attributes of the equipped avatars (the client's avatar table) and cards (XML/item's
+        /// The attributes of the equipped avatars not run out (the client's avatar table) and cards (XML/item's
         /// non-zero attributes, each grown by XML/itemGrow at the card's level and quality), summed.
         /// </summary>
         private Properties PropsOf(Account a, bool avatars = true, bool cards = true)
@@ -310,7 +310,9 @@ namespace Servers
             foreach (Item item in a.Wardrobe)
             {
                 Dictionary<string, string> row;
-                if (avatars && item.is_equipon == 1 && _host.Data.AvatarRows.TryGetValue((int)item.id, out row))
+                long deadline;
+                bool expired = a.Deadlines.TryGetValue(item.uuid, out deadline) && deadline <= DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                if (avatars && item.is_equipon == 1 && !expired && _host.Data.AvatarRows.TryGetValue((int)item.id, out row))
                 {
                     AddProps(p, n => GameData.Int(row, n));
                 }
@@ -336,7 +338,7 @@ namespace Servers
             p.roll_precision += (uint)v("roll_precision");
         }
 
-        /// <summary>Pushes the attributes after the equipped cards changed.</summary>
+        /// <summary>Pushes the attributes after the equipped cards or avatars changed.</summary>
         private void SendProps(Account a)
         {
             UpdatePlayerProperties u = new UpdatePlayerProperties();

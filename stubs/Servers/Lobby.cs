@@ -738,6 +738,7 @@ namespace Servers
                 resp.avatar_list.Add(info);
             }
             c.Send(MessageIDManager.LoadAvatarResponseID, resp);
+            SendProps(a);
         }
 
         private int PartOf(uint avatarId)

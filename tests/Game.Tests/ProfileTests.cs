@@ -216,6 +216,77 @@ namespace Game.Tests
             Assert.True(game.IsOpen("HallUI"));
         }
 
+        /// <summary>An avatar of my gender not held, with this attribute, rented to me for a day.</summary>
+        Item RentedWith(string attribute)
+        {
+            Item item = new Item();
+            item.id = (uint)TestServers.Host.Data.AvatarRows.First(r => GameData.Int(r.Value, "Gender") == Me.Gender
+                && GameData.Int(r.Value, attribute) > 0 && !Me.Wardrobe.Exists(w => w.id == r.Key)).Key;
+            item.uuid = TestServers.Host.Accounts.NewUuid();
+            item.dur_time = 24 * 3600;
+            Me.Wardrobe.Add(item);
+            Me.Deadlines[item.uuid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + item.dur_time;
+            return item;
+        }
+
+        int Att(Item item, string attribute) { return GameData.Int(TestServers.Host.Data.AvatarRows[(int)item.id], attribute); }
+
+        [Fact]
+        public void ASavedOutfitShowsItsAttributesAtOnceAndAWornItemRunOutNoLongerCounts()
+        {
+            // Worn: a rented hair that adds honour; held, not worn: a body that gives a build discount.
+            Item hair, body;
+            List<Item> worn;
+            lock (TestServers.Host.Sync)
+            {
+                worn = Me.Wardrobe.FindAll(i => i.is_equipon == 1);
+                hair = RentedWith("increase_honor");
+                body = RentedWith("build_discount");
+                foreach (Item i in worn) if (Att(i, "Part") == Att(hair, "Part")) i.is_equipon = 0;
+                hair.is_equipon = 1;
+            }
+            try
+            {
+                SignInAgain();
+                BackInTheHall();
+                game.Click("HallUI/Showcase/Button/Fashion");
+                game.Run(1);
+                string honourLabel = "FashionUI/FashionUIPage/PropertySheet/item7/Number1", buildLabel = "FashionUI/FashionUIPage/PropertySheet/item4/Number1";
+                int honour = int.Parse(game.Label(honourLabel)), build = int.Parse(game.Label(buildLabel));
+                int oldBody;
+                lock (TestServers.Host.Sync)
+                {
+                    oldBody = Me.Wardrobe.Where(i => i.is_equipon == 1 && Att(i, "Part") == Att(body, "Part")).Sum(i => Att(i, "build_discount"));
+                    // the hair's rental runs out while I play
+                    Me.Deadlines[hair.uuid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 1;
+                }
+
+                MyChestModule chest = Singleton<MyChestModule>.Instance;
+                ChestCell(chest.ChestAvatarsList.FindIndex(a => a.Uuid == body.uuid)).SendMessage("OnClick");
+                game.Click("FashionUI/FashionUIPage/Closet/Button/Pay");
+                Assert.True(RunUntil(() => Hint == "保存成功！"));
+                Assert.Equal(1, body.is_equipon);
+                Assert.True(RunUntil(() => game.Label(buildLabel) == (build - oldBody + Att(body, "build_discount")).ToString()));
+                Assert.Equal((honour - Att(hair, "increase_honor")).ToString(), game.Label(honourLabel));
+
+                game.Click("FashionUI/FashionUIPage/Back");
+                game.Run(1);
+                Assert.True(game.IsOpen("HallUI"));
+            }
+            finally
+            {
+                lock (TestServers.Host.Sync)
+                {
+                    Me.Wardrobe.Remove(hair);
+                    Me.Wardrobe.Remove(body);
+                    foreach (Item i in Me.Wardrobe) i.is_equipon = worn.Contains(i) ? 1 : 0;
+                }
+                game.BackToHall();
+                SignInAgain();
+                BackInTheHall();
+            }
+        }
+
         /// <summary>The rows (paths under the panel) of a board whose name label reads this name.</summary>
         List<string> Rows(string board, string name)
         {
