@@ -383,6 +383,7 @@ namespace Servers
                     e.id = card.id;
                     e.level = (int)card.level;
                     e.exp = card.exp;
+                    e.skill_list.AddRange(card.skill_list);
                     f.f_item.Add(e);
                 }
             }

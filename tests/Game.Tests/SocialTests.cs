@@ -404,6 +404,17 @@ namespace Game.Tests
             }
             Account honest = Player(1, honour: top, charm: 0);
             Account charming = Player(0, honour: 0, charm: top);
+            // she wears a card whose skill is at level 2
+            Item card = new Item();
+            ItemSkill skill = new ItemSkill();
+            skill.id = 101;
+            skill.level = 2;
+            skill.state = 1;
+            card.skill_list.Add(skill);
+            card.id = 10001;
+            card.level = 1;
+            card.is_equipon = 1;
+            lock (Host.Sync) charming.Cards.Add(card);
 
             Board("World");
             string honourSprite = Host_Sprite("HallUI/Friends/Button/Honor/Background");
@@ -423,6 +434,27 @@ namespace Game.Tests
             Assert.Equal(charming.Name, Names(WorldBoard, "mNameLB").First());
             row = Rows(WorldBoard, charming.Name, "mNameLB").First();
             Assert.Equal(top.ToString(), game.Label(row + "/mCharmLB"));
+
+            // Job 17: her profile's fighting power is her hall's (the attributes summed, 100 a skill level), her card's skill tab its skill
+            game.Click(row);
+            const string details = "HallUI/HallFriendDetailsUI(Clone)/HallFriendDetails/";
+            Assert.True(game.RunUntil(() => game.Label(details + "InfoPage/message/Name") == charming.Name, 10));
+            game.Click(details + "InfoPage/Button");
+            int attributes = Enumerable.Range(1, 7).Sum(i => int.Parse(game.Label(details + "AttributePage/Property/item" + i + "/Number1")));
+            Assert.Equal((attributes + 200).ToString(), game.Label(details + "fightingnum"));
+            game.Click(details + "AttributePage/Button");
+            game.Click(details + "InfoPage/Prop/item1");
+            game.Run(0.5f);
+            game.Click("HallUI/ShowToEquip/Toggle/skillone");
+            Assert.Equal("Lv.2", game.Label("HallUI/ShowToEquip/StrengthSkill/Showskilldescribed/currentlvtonextlv/currentlv"));
+            Assert.Equal("过路费减免4%", game.Label("HallUI/ShowToEquip/StrengthSkill/Showskilldescribed/currentlvtonextlv/currentlvproperty"));
+            game.Click("HallUI/ShowToEquip/Close");
+            game.Run(0.5f);
+            // my own row on the friend board closes the profile
+            Board("Friend");
+            game.Click("HallUI/Friends/MySelf");
+            game.Run(0.5f);
+            Assert.Null(game.Label(details + "InfoPage/message/Name"));
         }
 
         [Fact]
