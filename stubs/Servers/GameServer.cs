@@ -283,6 +283,12 @@ namespace Servers
             {
                 FriendData.FriendInfo fi = new FriendData.FriendInfo();
                 fi.b_info = BaseInfoOf(_accounts.Get(id));
+                long sent;
+                if (a.HpSent.TryGetValue(id, out sent))
+                {
+                    // when stamina can be given again, as the give's reply tells it
+                    fi.b_info.hp_sentdate = sent + HpGiveSeconds;
+                }
                 ci.b_friends.friends.infos.Add(fi);
             }
             resp.char_info = ci;

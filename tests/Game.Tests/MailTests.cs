@@ -412,6 +412,15 @@ namespace Game.Tests
             game.Click("HallUI/Friends/Toggle/Friend");
             game.Run(1);
             Assert.False(BoardRow(board, pal).mGiveawayHPOBJ.activeSelf);
+
+            // and after signing in again (the settings' log-out and in), the sign-in's friend list tells it
+            Singleton<UISystem>.Instance.ShowGameUI("SystemSettingsUI");
+            game.BackToHall();
+            game.Click("HallUI/Friends/Toggle/World");
+            game.Run(0.5f);
+            game.Click("HallUI/Friends/Toggle/Friend");
+            game.Run(1);
+            Assert.False(BoardRow(board, pal).mGiveawayHPOBJ.activeSelf);
         }
     }
 }
