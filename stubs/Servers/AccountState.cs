@@ -19,6 +19,8 @@ namespace Servers
         public uint Status = 1;
         /// <summary>The attachment's count: flowers, HP, gold, diamonds or chips by the type.</summary>
         public uint Stuff;
+        /// <summary>Card and avatar mail: the cards, or the avatars (dur_time: rented that long), it gives.</summary>
+        public readonly List<Item> Items = new List<Item>();
         /// <summary>Flower and reply mail: the conversation, shared by the mails of both sides.</summary>
         public MailThread Thread;
     }

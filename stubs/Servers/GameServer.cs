@@ -561,7 +561,9 @@ namespace Servers
 
         /// <summary>
         /// Settles the boards of XML/RankAwardClient (rankType 1 world honour, 2 world charm, 3 and 4 the
-        /// same among one's friends, 5 score): each account gets its rank's gold and diamonds by system mail.
+        /// same among one's friends, 5 score): each account gets its rank's gold, diamonds and stamina by
+        /// system mail, and each card (get_cardID_n, num, level) and avatar of its gender (get_avatarID_n,
+        /// num, days) by card and avatar mail.
         /// </summary>
         internal void Settle()
         {
@@ -593,6 +595,43 @@ namespace Servers
                     {
                         SystemMail(a, MailType.Type.SYSTEM_DIAMOND_MAIL, body, (uint)GameData.Int(row, "get_diamond"));
                     }
+                    if (row != null && GameData.Int(row, "get_hp") > 0)
+                    {
+                        SystemMail(a, MailType.Type.HP_MAIL, body, (uint)GameData.Int(row, "get_hp"));
+                    }
+                    for (int n = 1; row != null && n <= 2; n++)
+                    {
+                        List<Item> cards = new List<Item>(), avatars = new List<Item>();
+                        for (int i = 0; GameData.Int(row, "get_cardID_" + n) > 0 && i < GameData.Int(row, "get_cardNum_" + n); i++)
+                        {
+                            cards.Add(NewCard((uint)GameData.Int(row, "get_cardID_" + n), GameData.Int(row, "get_cardLevel_" + n)));
+                        }
+                        // "male id;female id": the one of the account's gender
+                        foreach (string id in GameData.Str(row, "get_avatarID_" + n).Split(';'))
+                        {
+                            Dictionary<string, string> avatar;
+                            int avatarId;
+                            if (!int.TryParse(id, out avatarId) || !_host.Data.AvatarRows.TryGetValue(avatarId, out avatar) || GameData.Int(avatar, "Gender") != a.Gender)
+                            {
+                                continue;
+                            }
+                            for (int i = 0; i < GameData.Int(row, "get_avatarNum_" + n); i++)
+                            {
+                                Item item = new Item();
+                                item.id = (uint)avatarId;
+                                item.dur_time = (uint)(GameData.Int(row, "get_avatarDate_" + n) * 24 * 3600);
+                                avatars.Add(item);
+                            }
+                        }
+                        if (cards.Count > 0)
+                        {
+                            SystemMail(a, MailType.Type.SYSTEM_CARD_MAIL, body, (uint)cards.Count, cards);
+                        }
+                        if (avatars.Count > 0)
+                        {
+                            SystemMail(a, MailType.Type.SYSTEM_AVATAR_MAIL, body, (uint)avatars.Count, avatars);
+                        }
+                    }
                 }
             }
         }
@@ -605,10 +644,11 @@ namespace Servers
             return int.TryParse(ends[0], out low) && int.TryParse(ends[ends.Length - 1], out high) && rank >= low && rank <= high;
         }
 
-        private void SystemMail(Account a, MailType.Type type, string body, uint stuff)
+        private void SystemMail(Account a, MailType.Type type, string body, uint stuff, List<Item> items = null)
         {
             MailEntry m = NewMail(null, type, "排行榜奖励", body, stuff);
             m.SenderName = "系统";
+            m.Items.AddRange(items ?? new List<Item>());
             a.Mail.Add(m);
             MailCame(a);
         }

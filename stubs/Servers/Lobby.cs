@@ -220,13 +220,13 @@ namespace Servers
             return row == null ? 1 : GameData.Int(row, "unlock_level");
         }
 
-        /// <summary>A new card at level 1 with the skills its item row names.</summary>
-        private Item NewCard(uint id)
+        /// <summary>A new card at this level (1 unless named) with the skills its item row names.</summary>
+        private Item NewCard(uint id, int level = 1)
         {
             Item card = new Item();
             card.uuid = _accounts.NewUuid();
             card.id = id;
-            card.level = 1;
+            card.level = Math.Max(1, level);
             Dictionary<string, string> row = ItemRow(id);
             foreach (string column in new[] { "skill1_id", "skill2_id", "skill3_id" })
             {
@@ -601,13 +601,13 @@ namespace Servers
             c.Send(MessageIDManager.BuyCommodityResponseID, resp);
         }
 
-        /// <summary>A new wardrobe item of this avatar, rented for the host's rental length from now.</summary>
-        private Item Rent(Account a, uint avatarId)
+        /// <summary>A new wardrobe item of this avatar, rented from now for these seconds (0: the host's rental length).</summary>
+        private Item Rent(Account a, uint avatarId, long seconds = 0)
         {
             Item item = new Item();
             item.uuid = _accounts.NewUuid();
             item.id = avatarId;
-            item.dur_time = (uint)_host.RentSeconds;
+            item.dur_time = (uint)(seconds > 0 ? seconds : _host.RentSeconds);
             item.remain_time = (int)item.dur_time;
             a.Wardrobe.Add(item);
             a.Deadlines[item.uuid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + item.dur_time;
@@ -1111,6 +1111,7 @@ namespace Servers
                 info.body = m.Body;
                 info.attachment = new Attachment();
                 info.attachment.stuff_count = m.Stuff;
+                info.attachment.items.AddRange(m.Items);
                 resp.mail_list.Add(info);
                 if (resp.mail_list.Count == MailPage)
                 {
@@ -1181,6 +1182,22 @@ namespace Servers
                     UpdateChips chips = new UpdateChips();
                     chips.chips = (int)a.Chips;
                     c.Send(MessageIDManager.UpdateChipsID, chips);
+                    break;
+                case MailType.Type.SYSTEM_CARD_MAIL:
+                    // pushed with their level (AddItem would show the table's level)
+                    a.Cards.AddRange(m.Items);
+                    OperateLevelItem cards = new OperateLevelItem();
+                    cards.type = OperateLevelItem.OperateType.ADD_ITEM;
+                    cards.item.AddRange(m.Items);
+                    c.Send(MessageIDManager.OperateLevelItemID, cards);
+                    break;
+                case MailType.Type.SYSTEM_AVATAR_MAIL:
+                    AddAvatar avatars = new AddAvatar();
+                    foreach (Item item in m.Items)
+                    {
+                        avatars.itemlist.Add(Rent(a, item.id, item.dur_time));
+                    }
+                    c.Send(MessageIDManager.AddAvatarID, avatars);
                     break;
             }
             c.Send(MessageIDManager.FetchMailAttachmentResponseID, resp);

@@ -237,9 +237,16 @@ namespace Game.Tests
         public void SettlingTheBoardsMailsEachRankItsRewardAndTheAwardIsTaken()
         {
             Clear();
+            int honour = Me.Honour;
+            // first on the world honour board, whose first place also gives an outfit
+            lock (TestServers.Host.Sync) Me.Honour = TestServers.Host.Accounts.ById.Values.Max(a => a.Honour) + 1;
             TestServers.Host.SettleBoards();
+            lock (TestServers.Host.Sync) Me.Honour = honour;
             MailEntry diamonds = Me.Mail.First(m => m.Type == MailType.Type.SYSTEM_DIAMOND_MAIL);
+            MailEntry card = Me.Mail.First(m => m.Type == MailType.Type.SYSTEM_CARD_MAIL);
+            MailEntry outfit = Me.Mail.First(m => m.Type == MailType.Type.SYSTEM_AVATAR_MAIL);
             Assert.Contains(Me.Mail, m => m.Type == MailType.Type.SYSTEM_GOLD_MAIL && m.Body.StartsWith("好友荣誉榜第"));
+            Assert.Contains(Me.Mail, m => m.Type == MailType.Type.HP_MAIL && m.SenderId == 0);
             int before = Me.Diamond;
             Open();
             Tab("SystemMail");
@@ -251,6 +258,21 @@ namespace Game.Tests
             Assert.Equal(before + (int)diamonds.Stuff, Me.Diamond);
             Assert.Equal(Me.Diamond, Singleton<MainPlayer>.Instance.DiamondNumber);
             game.Click(Box + "GetRewardsPage/EnterButton");
+
+            // the card goes into the card bag, the outfit into the wardrobe for the row's 7 days
+            foreach (MailEntry m in new[] { card, outfit })
+            {
+                Tap(Row(m.Id));
+                game.Run(0.5f);
+                game.Click(Box + "SystemMailDetails/GetAwardButton");
+                game.Run(1);
+                Assert.Equal("获得奖励", game.Label(Box + "GetRewardsPage/TaskDesc"));
+                game.Click(Box + "GetRewardsPage/EnterButton");
+            }
+            Assert.Contains(Me.Cards, c => c.uuid == card.Items[0].uuid && c.id == 10001);
+            Assert.Contains(Singleton<MainPlayer>.Instance.propsInBag, p => p.uniqueID == card.Items[0].uuid);
+            Item worn = Me.Wardrobe.Single(w => w.id == outfit.Items[0].id && w.dur_time == 7 * 24 * 3600);
+            Assert.Contains(Singleton<MyChestModule>.Instance.ChestAvatarsList, c => c.Uuid == worn.uuid);
             Close();
             Clear();
         }
