@@ -82,6 +82,7 @@ namespace Game.Tests
         void Open()
         {
             // my row's gift button answers once the friend board has come; till then a user taps again
+            game.Click("HallUI/Friends/Toggle/Friend");
             Assert.True(game.RunUntil(() => game.Click("HallUI/Friends/MySelf/mGiftBtn") && game.IsOpen("NewEmailUI"), 10));
             game.Run(1);
         }
