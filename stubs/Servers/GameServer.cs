@@ -465,10 +465,32 @@ namespace Servers
 
         private void OnLevelGuideList(Connection c, LevelGuideListRequest req)
         {
+            SendLevelGuides(c, Opened(Me(c)));
+            SendSignIn(c, Me(c));
+        }
+
+        /// <summary>The pass flags, and new_pass: the level whose settlement (and reward) the client shows at its end.</summary>
+        private void SendLevelGuides(Connection c, LevelGuideType newPass)
+        {
             LevelGuideListResp resp = new LevelGuideListResp();
             resp.info.AddRange(Me(c).LevelGuides);
+            resp.new_pass = newPass;
             c.Send(MessageIDManager.LevelGuideListRespID, resp);
-            SendSignIn(c, Me(c));
+        }
+
+        /// <summary>The step at which each tutorial level (LevelGuideType 1..5) is won; the client starts each later level at the step after the one before.</summary>
+        private static readonly uint[] LevelGuideEnds = { 10, 15, 20, 25, 36 };
+
+        /// <summary>The level a step is in.</summary>
+        private static LevelGuideType LevelOf(uint step)
+        {
+            return (LevelGuideType)Math.Min(5, Array.FindAll(LevelGuideEnds, e => e < step).Length + 1);
+        }
+
+        /// <summary>The level opened: the one after the last level passed in turn (whose winning step the tutorial's guide slot keeps), none after the fifth.</summary>
+        private static LevelGuideType Opened(Account a)
+        {
+            return a.GuideSchedule[(int)GuideType.GT_GAMEPLAY_REPEAT] >= LevelGuideEnds[4] ? LevelGuideType.MAX_LEVEL_GUIDE : LevelOf(a.GuideSchedule[(int)GuideType.GT_GAMEPLAY_REPEAT] + 1);
         }
 
         /// <summary>Names the step after the one the client reached and records it as the client does (a guide is done once its last step is recorded).</summary>
@@ -497,12 +519,33 @@ namespace Servers
             c.Send(MessageIDManager.DoGuideResponseID, resp);
         }
 
+        /// <summary>
+        /// Names the next step and the level it is in (the replay from the settings sends no type). The
+        /// opened level's winning step passes it, opens the next and pays its XML/LevelGuide row; the list
+        /// sent again names it, so that the client shows its settlement.
+        /// </summary>
         private void OnLevelGuide(Connection c, DoLevelGuideRequest req)
         {
+            Account a = Me(c);
+            uint next = req.scene_schedule + 1;
             DoLevelGuideResponse resp = new DoLevelGuideResponse();
-            resp.type = req.type;
-            resp.next_schedule = (int)req.scene_schedule + 1;
+            resp.type = LevelOf(next);
+            resp.next_schedule = (int)next;
             c.Send(MessageIDManager.DoLevelGuideResponseID, resp);
+            if (next != LevelGuideEnds[(int)resp.type - 1] || resp.type != Opened(a))
+            {
+                return;
+            }
+            a.LevelGuides[(int)resp.type - 1] = 1;
+            a.GuideSchedule[(int)GuideType.GT_GAMEPLAY_REPEAT] = next;
+            Dictionary<string, string> row = GameData.Rows(System.IO.Path.Combine(_host.ResourcesDir, "XML", "LevelGuide.xml")).Find(r => GameData.Int(r, "type") == (int)resp.type);
+            if (row != null)
+            {
+                a.Gold += GameData.Int(row, "gold_reward");
+                a.Diamond += GameData.Int(row, "diamond_reward");
+                Gain(a, 0, GameData.Int(row, "honour_reward"));
+            }
+            SendLevelGuides(c, resp.type);
         }
 
         private void OnItemInfoNotify(Connection c, ItemInfoNotifyRequest req)

@@ -199,5 +199,39 @@ namespace Game.Tests
             Assert.Contains("GameUI/PlayerMsg/PlayerMsg3/Playername: AFU", screen);
             Assert.Contains("GameUI/PlayerMsg/PlayerMsg3/Msg/Cash: 200万", screen);
         }
+
+        /// <summary>
+        /// A new player's first level from the settings, played to its win: the settlement shows the level's
+        /// XML/LevelGuide reward, which the account gets, and the next level is the one opened.
+        /// </summary>
+        [Fact]
+        public void TheFirstTutorialLevelPlayedToItsWinPaysItsSettlementAndOpensTheNext()
+        {
+            string account = "tutor" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string[] screens = StartTests.RunPlayer(account, Directory.CreateTempSubdirectory("player").FullName, SignIn +
+                "screen\nclick P/HallUI/Set\nwait 1\nclick P/SystemSettingsUI/NewbieGuide\nwait 4\n" +
+                "click P/GameUI/NewGuide/NewGuideTips1/bg\nclick P/GameUI/NewGuide/NewGuideTips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 2\n" +
+                "click P/GameUI/NewGuide/NewGuide1Tips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 3\n" +
+                "click P/GameUI/RollButton/GuidePressedTip/NextButton\npress P/GameUI/RollButton/Roll 0.35\nwait 8\n" +
+                // build on 深圳, roll the 4 to the rival's city, take it over and raise a landmark that the rival's 10 lands on
+                "click P/GameUI/CityTips/OccupyBuild/Sure\nwait 3\nclick P/GameUI/NewGuide/NewGuideTips2/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 1\n" +
+                "press P/GameUI/RollButton/Roll 0.12\nwait 6\nclick P/GameUI/CityTips/ForceOccupy/Sure\nwait 3\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 2\n" +
+                "click P/GameUI/CityTips/LandMark/Sure\nwait 10\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 1\nclick P/GameUI/SettleMent/WinEffShade\nwait 1\nscreen\n" +
+                "click P/GameUI/SettleMent/SettleMentGuide/Sure\nwait 5\nscreen\nquit\n");
+            Account a = TestServers.Host.Accounts.ByKey[account];
+            Assert.StartsWith("HallState", screens[0]);
+            Assert.Contains("Goldnumber: " + (a.Gold - 1000).ToString("N0"), screens[0]);
+            Assert.Contains("Diamondnumber: " + (a.Diamond - 5), screens[0]);
+            // level 1's row: 1000 gold (factor 1) and 10 honour, the rival losing as much
+            Assert.Contains("GameUI/SettleMent/SettleMentGuide/Player1/Gold: 1000", screens[1]);
+            Assert.Contains("GameUI/SettleMent/SettleMentGuide/Player1/Honour: 10", screens[1]);
+            Assert.Contains("GameUI/SettleMent/SettleMentGuide/Player2/Gold: -1000", screens[1]);
+            // its confirm leaves the board with the reward in the top bar
+            Assert.StartsWith("PVEChooseLevelState", screens[2]);
+            Assert.Contains("Goldnumber: " + a.Gold.ToString("N0"), screens[2]);
+            Assert.Contains("Diamondnumber: " + a.Diamond, screens[2]);
+            Assert.Equal(10, a.Honour);
+            Assert.Equal(10u, a.GuideSchedule[(int)telnorix.proto.msg.GuideType.GT_GAMEPLAY_REPEAT]);
+        }
     }
 }
