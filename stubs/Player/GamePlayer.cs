@@ -30,10 +30,22 @@ public sealed class GamePlayer
         }
     }
 
+    /// <summary>What the last click or press answered: ok, no such object, or why the tap was refused.</summary>
+    public string Answer { get; private set; }
+
+    /// <summary>The active object at this path when a tap reaches it: NGUI's camera raycast misses an object whose colliders are all disabled.</summary>
+    GameObject Tapped(string path)
+    {
+        GameObject go = Find(path);
+        Collider[] colliders = go == null ? null : go.GetComponents<Collider>();
+        Answer = go == null ? "no such object" : colliders.Length > 0 && Array.TrueForAll(colliders, c => !c.enabled) ? "refused: its collider is disabled" : "ok";
+        return Answer == "ok" ? go : null;
+    }
+
     /// <summary>A tap on the object at this path: NGUI's camera sends it OnPress(true), OnPress(false), then OnClick.</summary>
     public bool Click(string path)
     {
-        GameObject go = Find(path);
+        GameObject go = Tapped(path);
         if (go == null) return false;
         go.SendMessage("OnPress", true);
         go.SendMessage("OnPress", false);
@@ -44,7 +56,7 @@ public sealed class GamePlayer
     /// <summary>The object at this path pressed, held for this many seconds of game time, and released.</summary>
     public bool Press(string path, float seconds, bool realTime = false)
     {
-        GameObject go = Find(path);
+        GameObject go = Tapped(path);
         if (go == null) return false;
         go.SendMessage("OnPress", true);
         Run(seconds, realTime);
@@ -145,8 +157,8 @@ public sealed class GamePlayer
         if (parts.Length == 0) return true;
         switch (parts[0])
         {
-            case "click": Console.WriteLine(parts.Length > 1 && Click(parts[1]) ? "ok" : "no such object"); break;
-            case "press": Console.WriteLine(parts.Length > 2 && Press(parts[1], float.Parse(parts[2], System.Globalization.CultureInfo.InvariantCulture), true) ? "ok" : "no such object"); break;
+            case "click": Console.WriteLine(parts.Length > 1 && Click(parts[1]) ? "ok" : parts.Length > 1 ? Answer : "no such object"); break;
+            case "press": Console.WriteLine(parts.Length > 2 && Press(parts[1], float.Parse(parts[2], System.Globalization.CultureInfo.InvariantCulture), true) ? "ok" : parts.Length > 2 ? Answer : "no such object"); break;
             case "slide": Console.WriteLine(parts.Length > 2 && Slide(parts[1], float.Parse(parts[2], System.Globalization.CultureInfo.InvariantCulture)) ? "ok" : "no such object"); break;
             case "touch": Console.WriteLine(parts.Length > 1 && Touch(parts[1]) ? "ok" : "no such object"); break;
             case "type": Console.WriteLine(parts.Length > 1 && Type(parts[1], parts.Length > 2 ? parts[2] : "") ? "ok" : "no such object"); break;

@@ -97,6 +97,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ALockedLevelsStartButtonTakesNoTap()
+        {
+            EnterPve();
+            Assert.True(game.Click(Pve + "ChooseDiffculty/Tollgateitem/Tollgateitem(Clone)#2"));
+            game.Run(0.2f);
+            int hp = Me.Hp;
+            Assert.False(game.Click(Pve + "BeginGameBtn"));
+            Assert.Equal("refused: its collider is disabled", game.Player.Answer);
+            game.Run(1);
+            Assert.Equal("PVEChooseLevelState", game.State);
+            Assert.Equal(hp, Me.Hp);
+            BackToHall();
+        }
+
+        [Fact]
         public void StartingALevelWithoutTheStaminaItCostsShowsTheServersHintAndStaysOnTheSelect()
         {
             EnterPve();
