@@ -296,14 +296,14 @@ namespace Game.Tests
             AndroidSDK.Picture = picture;
             try
             {
-                // as a user looks at the hall before going on, the photo requests of the hall's last opening are answered
-                // first (a late one would show the default photo over the new one)
-                game.Player.Run(2, true);
                 game.Click("HallUI/Set");
                 game.Run(1);
                 game.Click("SystemSettingsUI/PersonalInfo");
                 game.Run(0.5f);
                 Assert.True(game.IsOpen("PersonalInfoSettingUI"));
+                // as a user looks at the screen before picking a picture in the gallery, the photo requests of the hall
+                // and of this screen's opening are answered first (a late one would show the default photo over the new one)
+                game.Player.Run(2, true);
                 game.Click("PersonalInfoSettingUI/Icon/IconTex");
                 Assert.True(RunUntil(() => Me.Icon == md5));
                 Assert.Equal(md5, Player.Icon);
