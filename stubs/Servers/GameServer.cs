@@ -313,12 +313,11 @@ namespace Servers
         private Properties PropsOf(Account a, bool avatars = true, bool cards = true)
         {
             Properties p = new Properties();
+            List<Item> runOut = RunOut(a);
             foreach (Item item in a.Wardrobe)
             {
                 Dictionary<string, string> row;
-                long deadline;
-                bool expired = a.Deadlines.TryGetValue(item.uuid, out deadline) && deadline <= DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-                if (avatars && item.is_equipon == 1 && !expired && _host.Data.AvatarRows.TryGetValue((int)item.id, out row))
+                if (avatars && item.is_equipon == 1 && !runOut.Contains(item) && _host.Data.AvatarRows.TryGetValue((int)item.id, out row))
                 {
                     AddProps(p, n => GameData.Int(row, n));
                 }
