@@ -49,8 +49,8 @@ namespace Servers
         /// <summary>Rows of XML/ItemExp (exp a card needs per level and quality) and XML/ItemSkill (skill levels and their costs).</summary>
         public readonly List<Dictionary<string, string>> ItemExp;
         public readonly List<Dictionary<string, string>> ItemSkills;
-        /// <summary>Rows of XML/itemGrow (a card's attributes by level), XML/role (levels) and XML/RankAwardClient (board rewards).</summary>
-        public readonly List<Dictionary<string, string>> ItemGrows, Roles, RankAwards;
+        /// <summary>Rows of XML/itemGrow (a card's attributes by level), XML/role (levels), XML/RankAwardClient (board rewards) and XML/LevelGuide (tutorial levels).</summary>
+        public readonly List<Dictionary<string, string>> ItemGrows, Roles, RankAwards, LevelGuides;
         /// <summary>Rows of XML/EnterGame (entry terms and starting cash per difficulty) and XML/singlegetgold (winnings).</summary>
         public readonly List<Dictionary<string, string>> EnterGame;
         public readonly List<Dictionary<string, string>> Winnings;
@@ -109,6 +109,7 @@ namespace Servers
             ItemGrows = Rows(Path.Combine(resourcesDir, "XML", "itemGrow.xml"));
             Roles = Rows(Path.Combine(resourcesDir, "XML", "role.xml"));
             RankAwards = Rows(Path.Combine(resourcesDir, "XML", "RankAwardClient.xml"));
+            LevelGuides = Rows(Path.Combine(resourcesDir, "XML", "LevelGuide.xml"));
             foreach (Dictionary<string, string> row in Rows(Path.Combine(resourcesDir, "XML", "client_store_Android.xml")))
             {
                 Store[Int(row, "item_id")] = row;

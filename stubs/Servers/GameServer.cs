@@ -546,7 +546,7 @@ namespace Servers
             }
             a.LevelGuides[(int)resp.type - 1] = 1;
             a.GuideSchedule[(int)GuideType.GT_GAMEPLAY_REPEAT] = next;
-            Dictionary<string, string> row = GameData.Rows(System.IO.Path.Combine(_host.ResourcesDir, "XML", "LevelGuide.xml")).Find(r => GameData.Int(r, "type") == (int)resp.type);
+            Dictionary<string, string> row = _host.Data.LevelGuides.Find(r => GameData.Int(r, "type") == (int)resp.type);
             if (row != null)
             {
                 a.Gold += GameData.Int(row, "gold_reward");
