@@ -777,6 +777,7 @@ public class PropUIControl : UIBase
         {
             bag[i].is_choose = false;
         }
+        PropItemUI.viceProps.Clear();
         Isfull = false;
         if (_ui != null && CurrentStrengthProp != null)
         {

@@ -270,7 +270,6 @@ namespace Servers
             FillRoom(room, resp.others_info);
             RoomPosInfo(room, resp.room_pos_info);
             c.Send(MessageIDManager.GameMatchRespID, resp);
-            SendRoomState(room, a, ActionType.AT_CANCEL);
         }
 
         /// <summary>One flag a seat, in seat order: 1 open, 0 closed.</summary>
@@ -297,6 +296,9 @@ namespace Servers
             room.Seats[pos] = a;
             room.Ready[pos] = false;
             a.Room = room;
+            // Whether the master can start goes first: the match reply and the roommate notice redraw
+            // the seats, and with them the start button, from what the client knows by then.
+            SendRoomState(room, a, ActionType.AT_CANCEL);
             RoommateInfoNotify n = new RoommateInfoNotify();
             n.acc_id = a.Id;
             n.info = OthersInfo(room, a);
@@ -553,7 +555,6 @@ namespace Servers
             FillRoom(room, join.others_info);
             RoomPosInfo(room, join.room_pos_info);
             c.Send(MessageIDManager.GameMatchRespID, join);
-            SendRoomState(room, a, ActionType.AT_CANCEL);
         }
     }
 }

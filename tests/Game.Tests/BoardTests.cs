@@ -54,6 +54,8 @@ namespace Game.Tests
             Assert.True(game.Click("ChooseGameTypeUI/GameDiffculty/LevelPanel/Normal"));
             Assert.True(game.Click("ChooseGameTypeUI/GameDiffculty/LevelPanel/ChooseGametype/" + type));
             Assert.True(WaitFor(() => game.IsOpen("RoomUI"), 5));
+            // a lone host's start button, once the room has drawn it
+            game.Run(1);
             Assert.True(game.Click("RoomUI/Button/Begin"));
             Assert.True(WaitFor(() => game.State == "GameState" && game.IsOpen("GameUI") && Active("GameUI/OrderCard/1"), 15));
             Assert.True(game.Click("GameUI/OrderCard/1"));

@@ -307,6 +307,8 @@ namespace Game.Tests
                 Assert.Equal(card.level, mainProp.GetCurLevel());
                 Assert.Equal(card.exp, mainProp.GetCurExp());
                 Assert.True(card.exp > 0 || card.level > 1);
+                // the panel is drawn again with no card chosen, ready for the next strengthen
+                Assert.Equal("0", Singleton<UISystem>.Instance.PropUI._ui.Gold_Cost.text);
             });
         }
 
