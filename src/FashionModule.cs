@@ -674,17 +674,9 @@ public partial class FashionModule
             }
             else if ((!MyClothingAvatar[indexNum].IsChoose)&&NeedBuyAvatar.Contains(MyClothingAvatar[indexNum]))
             {
-                // The entry is matched by ShopGridID. Grid ids are only unique within one
-                // category, so an item from another category with the same grid number would also
-                // match here.
-                for (int i = 0; i < NeedBuyAvatar.Count; i++)
-                {
-                    if (NeedBuyAvatar[i].ShopGridID == gridNum)
-                    {
-                        NeedBuyAvatar.Remove(NeedBuyAvatar[i]);
-                        NeedBuyAvatarID.Remove(MyClothingAvatar[indexNum].AvatarID);
-                    }
-                }
+                // The item itself is removed: grid ids repeat in each category.
+                NeedBuyAvatar.Remove(MyClothingAvatar[indexNum]);
+                NeedBuyAvatarID.Remove(MyClothingAvatar[indexNum].AvatarID);
             }
             // This is called without a null check, so the clothing view must already be
             // subscribed.
@@ -703,14 +695,8 @@ public partial class FashionModule
             }
             else if ((!MyDecorateAvatar[indexNum].IsChoose) && NeedBuyAvatar.Contains(MyDecorateAvatar[indexNum]))
             {
-                for (int i = 0; i < NeedBuyAvatar.Count; i++)
-                {
-                    if (NeedBuyAvatar[i].ShopGridID == gridNum)
-                    {
-                        NeedBuyAvatar.Remove(NeedBuyAvatar[i]);
-                        NeedBuyAvatarID.Remove(MyDecorateAvatar[indexNum].AvatarID);
-                    }
-                }
+                NeedBuyAvatar.Remove(MyDecorateAvatar[indexNum]);
+                NeedBuyAvatarID.Remove(MyDecorateAvatar[indexNum].AvatarID);
             }
             UpdateDecorateItem();
 
@@ -727,14 +713,8 @@ public partial class FashionModule
             }
             else if ((!MyOtherAvatar[indexNum].IsChoose) && NeedBuyAvatar.Contains(MyOtherAvatar[indexNum]))
             {
-                for (int i = 0; i < NeedBuyAvatar.Count ; i++)
-                {
-                    if (NeedBuyAvatar[i].ShopGridID == gridNum)
-                    {
-                        NeedBuyAvatar.Remove(NeedBuyAvatar[i]);
-                        NeedBuyAvatarID.Remove(MyOtherAvatar[indexNum].AvatarID);
-                    }
-                }
+                NeedBuyAvatar.Remove(MyOtherAvatar[indexNum]);
+                NeedBuyAvatarID.Remove(MyOtherAvatar[indexNum].AvatarID);
             }
 
             UpdateOtherItem();

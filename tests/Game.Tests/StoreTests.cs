@@ -361,9 +361,14 @@ namespace Game.Tests
                 Assert.Equal(shelf[i].Price.ToString(), Cell(grid, i).transform.FindChild("pay/Money").GetComponent<UILabel>().text);
             }
 
-            // tried on, totalled, bought: the item comes to the wardrobe
+            // tried on, totalled, bought: the item comes to the wardrobe; the clothing tab's cell of
+            // the same number, chosen and taken off again, leaves the list and is not bought
             int pick = shelf.FindIndex(a => !me.Wardrobe.Exists(i => i.id == a.AvatarID));
             Cell(grid, pick).SendMessage("OnClick");
+            game.Click("FashionUI/FashionUIPage/Closet/Toggle/Clothing");
+            RunUntil(() => fashion.MyClothingAvatar.Count > pick);
+            Cell(ui.FashionClothingItemsGril, pick).SendMessage("OnClick");
+            Cell(ui.FashionClothingItemsGril, pick).SendMessage("OnClick");
             Assert.Equal(new[] { shelf[pick] }, fashion.NeedBuyAvatar.ToArray());
             Assert.Equal(shelf[pick].PayNO.ToString(), game.Label("FashionUI/FashionUIPage/Closet/NeedPay/Gold/Number"));
             int gold = me.Gold;
@@ -374,7 +379,13 @@ namespace Game.Tests
             Assert.Equal(gold - shelf[pick].PayNO, me.Gold);
             Assert.Contains(me.Wardrobe, i => i.id == bought);
 
+            // a second purchase in the same visit lists only the new choice
             game.Click("FashionUI/BuySucceed/Button/ContinueShopping");
+            Cell(ui.FashionClothingItemsGril, 0).SendMessage("OnClick");
+            game.Click("FashionUI/FashionUIPage/Closet/Button/Buy");
+            game.Run(0.5f);
+            Assert.Equal(1, ui.BuyList.transform.childCount);
+            game.Click("FashionUI/BuyAvatar/Button/Close");
             game.Click("FashionUI/FashionUIPage/Back");
             game.Run(1);
             Assert.True(game.IsOpen("HallUI"));
