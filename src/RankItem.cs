@@ -148,8 +148,8 @@ public class RankItem : MonoBehaviour
 
     private bool _isFrend;
     /// <summary>
-    /// Guards against adding the repeating timer twice when SetInfo is called again on a reused
-    /// row.
+    /// Guards against adding the repeating timer twice when SetCountDownTime is called again while
+    /// it runs; SetInfo removes the timer and clears it.
     /// </summary>
     private bool isBeginCountDown=false;
     /// <summary>
@@ -157,8 +157,9 @@ public class RankItem : MonoBehaviour
     /// </summary>
     public void SetInfo(BaseInfo vDta, int vRankNum,bool isFriend, bool vIsMySelf = false, RankSortType type = RankSortType.SortHonour,RankType _rankType = RankType.RankFriend)
     {
-        // Rows are reused, so the flag is cleared here and a new countdown can start for the new
-        // player.
+        // Rows are reused, so the running timer is removed and the flag cleared here, and a new
+        // countdown can start for the new player.
+        Scheduler.Instance.RemoveTimer(OnTimer);
         isBeginCountDown = false;
         _isFrend = isFriend;
         if (vIsMySelf)

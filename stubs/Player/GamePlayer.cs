@@ -105,6 +105,16 @@ public sealed class GamePlayer
         return true;
     }
 
+    /// <summary>The UIScrollView at this path dragged to its lower end (down) or upper end and let go.</summary>
+    public bool Drag(string path, bool down)
+    {
+        GameObject go = Find(path);
+        UIScrollView view = go == null ? null : go.GetComponent<UIScrollView>();
+        if (view == null) return false;
+        view.DragFinished(down);
+        return true;
+    }
+
     /// <summary>Text typed into the UIInput at this path.</summary>
     public bool Type(string path, string text)
     {
@@ -160,13 +170,14 @@ public sealed class GamePlayer
             case "click": Console.WriteLine(parts.Length > 1 && Click(parts[1]) ? "ok" : parts.Length > 1 ? Answer : "no such object"); break;
             case "press": Console.WriteLine(parts.Length > 2 && Press(parts[1], float.Parse(parts[2], System.Globalization.CultureInfo.InvariantCulture), true) ? "ok" : parts.Length > 2 ? Answer : "no such object"); break;
             case "slide": Console.WriteLine(parts.Length > 2 && Slide(parts[1], float.Parse(parts[2], System.Globalization.CultureInfo.InvariantCulture)) ? "ok" : "no such object"); break;
+            case "drag": Console.WriteLine(parts.Length < 3 || (parts[2] != "down" && parts[2] != "up") ? "drag <path> down|up" : Drag(parts[1], parts[2] == "down") ? "ok" : "no such object"); break;
             case "touch": Console.WriteLine(parts.Length > 1 && Touch(parts[1]) ? "ok" : "no such object"); break;
             case "type": Console.WriteLine(parts.Length > 1 && Type(parts[1], parts.Length > 2 ? parts[2] : "") ? "ok" : "no such object"); break;
             case "key": Key(parts[1]); break;
             case "wait": Run(float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture), true); break;
             case "screen": Console.Write(Screen()); break;
             case "quit": Host.Quit(); return false;
-            default: Console.WriteLine("commands: click <path>, press <path> <seconds>, touch <path>, slide <path> <value>, type <path> <text>, key <KeyCode>, wait <seconds>, screen, quit"); break;
+            default: Console.WriteLine("commands: click <path>, press <path> <seconds>, touch <path>, slide <path> <value>, drag <path> down|up, type <path> <text>, key <KeyCode>, wait <seconds>, screen, quit"); break;
         }
         return true;
     }

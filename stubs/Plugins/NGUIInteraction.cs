@@ -197,13 +197,20 @@ public class UISlider : UIProgressBar
 {
 }
 
-// Nothing is dragged here: positions stay, and the drag-finished hooks are only held.
+// Nothing is dragged here: positions stay; a drag that ends at the lower or upper end calls its hook.
 public class UIScrollView : MonoBehaviour
 {
     public delegate void OnDragNotification();
 
     public OnDragNotification onDragFinishedDown;
     public OnDragNotification onDragFinishedUP;
+
+    /// <summary>A drag let go at the list's lower end (down) or upper end: the project's NGUI calls that end's hook.</summary>
+    public void DragFinished(bool down)
+    {
+        OnDragNotification hook = down ? onDragFinishedDown : onDragFinishedUP;
+        if (hook != null) hook();
+    }
 
     public void ResetPosition() { }
     public void Scroll(float delta) { }

@@ -121,7 +121,7 @@ namespace Game.Tests
             Tab("SystemMail");
             Assert.Equal(10, Rows.Count);
             Assert.All(Rows, r => Assert.Equal(MailType.Type.SYSTEM_GOLD_MAIL, r.type));
-            Mailbox._ui.EmailItemsUIScrollView.onDragFinishedDown();
+            Assert.True(game.Player.Drag(GameSession.Panel + Box + "Items/EmailItems", true));
             game.Run(1);
             Assert.Equal(12, Rows.Count);
             Assert.Equal(12, Rows.Select(r => r.mail_id).Distinct().Count());
@@ -435,6 +435,10 @@ namespace Game.Tests
             game.Click("HallUI/Friends/Toggle/Friend");
             game.Run(1);
             Assert.False(BoardRow(board, pal).mGiveawayHPOBJ.activeSelf);
+            // its countdown runs at one second a second over the switches
+            long left = BoardRow(board, pal)._second;
+            game.Run(3);
+            Assert.InRange(left - BoardRow(board, pal)._second, 2, 4);
 
             // and after signing in again (the settings' log-out and in), the sign-in's friend list tells it
             Singleton<UISystem>.Instance.ShowGameUI("SystemSettingsUI");
