@@ -263,7 +263,7 @@ public class MyChestModule : Singleton<MyChestModule>
                         {
                             for (int k = 0; k < ChestAvatarsList.Count; k++)
                             {
-                                if (ChestAvatarsList[k].AvatarID == 111111)
+                                if (ChestAvatarsList[k].AvatarID == 333333)
                                 {
                                     ChestAvatarsList[k].IsEquipOn = IsEquipOn;
                                     EquipOnList.Add(ChestAvatarsList[k]);
@@ -275,7 +275,7 @@ public class MyChestModule : Singleton<MyChestModule>
                         {
                             for (int k = 0; k < ChestAvatarsList.Count; k++)
                             {
-                                if (ChestAvatarsList[k].AvatarID == 333333)
+                                if (ChestAvatarsList[k].AvatarID == 111111)
                                 {
                                     ChestAvatarsList[k].IsEquipOn = IsEquipOn;
                                     EquipOnList.Add(ChestAvatarsList[k]);
@@ -287,7 +287,7 @@ public class MyChestModule : Singleton<MyChestModule>
                         {
                             for (int k = 0; k < ChestAvatarsList.Count; k++)
                             {
-                                if (ChestAvatarsList[k].AvatarID == 222222)
+                                if (ChestAvatarsList[k].AvatarID == 444444)
                                 {
                                     ChestAvatarsList[k].IsEquipOn = IsEquipOn;
                                     EquipOnList.Add(ChestAvatarsList[k]);
@@ -299,7 +299,7 @@ public class MyChestModule : Singleton<MyChestModule>
                         {
                             for (int k = 0; k < ChestAvatarsList.Count; k++)
                             {
-                                if (ChestAvatarsList[k].AvatarID == 444444)
+                                if (ChestAvatarsList[k].AvatarID == 222222)
                                 {
                                     ChestAvatarsList[k].IsEquipOn = IsEquipOn;
                                     EquipOnList.Add(ChestAvatarsList[k]);
@@ -339,7 +339,7 @@ public class MyChestModule : Singleton<MyChestModule>
                     {
                         for (int k = 0; k < Singleton<MainPlayer>.Instance.MyAvtar.Count; k++)
                         {
-                            if (Singleton<MainPlayer>.Instance.MyAvtar[k].id == 111111)
+                            if (Singleton<MainPlayer>.Instance.MyAvtar[k].id == 333333)
                             {
                                 Singleton<MainPlayer>.Instance.MyAvtar[k].is_equipon = IsEquipOn;
                                 break;
@@ -350,7 +350,7 @@ public class MyChestModule : Singleton<MyChestModule>
                     {
                         for (int k = 0; k < Singleton<MainPlayer>.Instance.MyAvtar.Count; k++)
                         {
-                            if (Singleton<MainPlayer>.Instance.MyAvtar[k].id == 333333)
+                            if (Singleton<MainPlayer>.Instance.MyAvtar[k].id == 111111)
                             {
                                 Singleton<MainPlayer>.Instance.MyAvtar[k].is_equipon = IsEquipOn;
                                 break;
@@ -361,7 +361,7 @@ public class MyChestModule : Singleton<MyChestModule>
                     {
                         for (int k = 0; k < Singleton<MainPlayer>.Instance.MyAvtar.Count; k++)
                         {
-                            if (Singleton<MainPlayer>.Instance.MyAvtar[k].id == 222222)
+                            if (Singleton<MainPlayer>.Instance.MyAvtar[k].id == 444444)
                             {
                                 Singleton<MainPlayer>.Instance.MyAvtar[k].is_equipon = IsEquipOn;
                                 break;
@@ -372,7 +372,7 @@ public class MyChestModule : Singleton<MyChestModule>
                     {
                         for (int k = 0; k < Singleton<MainPlayer>.Instance.MyAvtar.Count; k++)
                         {
-                            if (Singleton<MainPlayer>.Instance.MyAvtar[k].id == 444444)
+                            if (Singleton<MainPlayer>.Instance.MyAvtar[k].id == 222222)
                             {
                                 Singleton<MainPlayer>.Instance.MyAvtar[k].is_equipon = IsEquipOn;
                                 break;

@@ -180,6 +180,14 @@ namespace Servers
                 item.is_equipon = 1;
                 a.Wardrobe.Add(item);
             }
+            // the gender's default hair and body (the client's GlobalConst), held for good: the client puts them back on a part whose piece runs out
+            foreach (int id in a.Gender == GlobalConst.GENDER_MALE ? new[] { GlobalConst.DEFAULT_MALEHAIR, GlobalConst.DEFAULT_MALEBODY } : new[] { GlobalConst.DEFAULT_FEMALEHAIR, GlobalConst.DEFAULT_FEMALEBODY })
+            {
+                Item item = new Item();
+                item.uuid = _accounts.NewUuid();
+                item.id = (uint)id;
+                a.Wardrobe.Add(item);
+            }
             EnterPlatResp player = new EnterPlatResp();
             FillPlayer(a, player);
             resp.acc_id = a.Id;

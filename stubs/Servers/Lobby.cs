@@ -565,14 +565,14 @@ namespace Servers
             c.Send(MessageIDManager.SLLOrderNumResponseID, resp);
         }
 
-        /// <summary>The mall shelf: the avatars of the client's avatar table for the player's gender, by part (type 2 body and hair, 3 pets, 4 the rest).</summary>
+        /// <summary>The mall shelf: the avatars of the client's avatar table for the player's gender, by the client's tabs (type 2 clothing: parts 1-4, 3 decorate: 11, 12 and 15, 4 other: 13 and 16).</summary>
         private List<int> MallShelf(Account a, uint type)
         {
             List<int> shelf = new List<int>();
             foreach (KeyValuePair<int, Dictionary<string, string>> e in _host.Data.AvatarRows)
             {
                 int part = GameData.Int(e.Value, "Part");
-                int t = part == DataLookupsDefine.AVATAR_PART_BODY || part == DataLookupsDefine.AVATAR_PART_HAIR ? 2 : part == DataLookupsDefine.AVATAR_PART_PET ? 3 : 4;
+                int t = part >= 1 && part <= 4 ? 2 : part == 11 || part == 12 || part == 15 ? 3 : part == 13 || part == 16 ? 4 : 0;
                 if (t == type && GameData.Int(e.Value, "Gender") == (int)a.Gender)
                 {
                     shelf.Add(e.Key);

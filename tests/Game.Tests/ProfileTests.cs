@@ -287,6 +287,45 @@ namespace Game.Tests
             }
         }
 
+        [Fact]
+        public void AWornItemRunOutAtSignInGivesItsPartTheDefaultBack()
+        {
+            // Worn: a rented hair that ran out a minute ago; held for good: my gender's default hair.
+            uint def = (uint)(Me.Gender == GlobalConst.GENDER_MALE ? GlobalConst.DEFAULT_MALEHAIR : GlobalConst.DEFAULT_FEMALEHAIR);
+            int part = GameData.Int(TestServers.Host.Data.AvatarRows[(int)def], "Part");
+            Item hair = new Item();
+            List<Item> worn;
+            lock (TestServers.Host.Sync)
+            {
+                worn = Me.Wardrobe.FindAll(i => i.is_equipon == 1);
+                foreach (Item i in worn) if (Att(i, "Part") == part) i.is_equipon = 0;
+                hair.uuid = TestServers.Host.Accounts.NewUuid();
+                hair.id = (uint)TestServers.Host.Data.AvatarRows.First(r => GameData.Int(r.Value, "Part") == part && r.Key != def).Key;
+                hair.dur_time = 3600;
+                hair.is_equipon = 1;
+                Me.Wardrobe.Add(hair);
+                Me.Deadlines[hair.uuid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 60;
+            }
+            try
+            {
+                SignInAgain();
+                BackInTheHall();
+                Assert.True(RunUntil(() => game.IsOpen("EquipDueUI")));
+                Assert.True(RunUntil(() => Singleton<MyChestModule>.Instance.EquipOnList.Exists(a => a.AvatarID == def)));
+            }
+            finally
+            {
+                lock (TestServers.Host.Sync)
+                {
+                    Me.Wardrobe.Remove(hair);
+                    foreach (Item i in Me.Wardrobe) i.is_equipon = worn.Contains(i) ? 1 : 0;
+                }
+                game.BackToHall();
+                SignInAgain();
+                BackInTheHall();
+            }
+        }
+
         /// <summary>The rows (paths under the panel) of a board whose name label reads this name.</summary>
         List<string> Rows(string board, string name)
         {

@@ -342,37 +342,39 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheDecorateOrOtherTabListsTheRestOfTheShelfToTryOnAndBuy()
+        public void TheDecorateAndOtherTabsListTryOnAndBuyTheirOwnParts()
         {
             Account me = Me;
             FashionModule fashion = Singleton<FashionModule>.Instance;
-            // a boy's part-4 items are on the decorate tab, a girl's part-2 items on the other tab
-            bool boy = me.Gender == 1;
+            FashionUI ui = Singleton<UISystem>.Instance.FashionUI._ui;
+            lock (TestServers.Host.Sync) me.Gold = Singleton<MainPlayer>.Instance.GoldNumber = 20000;
             game.Click("HallUI/Showcase/Button/Fashion");
             game.Run(1);
-            game.Click("FashionUI/FashionUIPage/Closet/Toggle/" + (boy ? "Decorate" : "Other"));
-            RunUntil(() => (boy ? fashion.MyDecorateAvatar : fashion.MyOtherAvatar).Count > 0);
-            List<ShopAvatar> shelf = boy ? fashion.MyDecorateAvatar : fashion.MyOtherAvatar;
-            FashionUI ui = Singleton<UISystem>.Instance.FashionUI._ui;
-            UIGrid grid = boy ? ui.FashionDecorateItemsGril : ui.FashionOtherItemsGril;
-            Assert.All(shelf, a => Assert.Equal(boy ? 4 : 2, a.Part));
-            for (int i = 0; i < shelf.Count; i++)
-            {
-                Assert.Equal(shelf[i].Price.ToString(), Cell(grid, i).transform.FindChild("pay/Money").GetComponent<UILabel>().text);
-            }
+            // decorate: hats, wings and glasses; the session's boy has more than a page of 16, the drag at its end brings the rest
+            game.Click("FashionUI/FashionUIPage/Closet/Toggle/Decorate");
+            RunUntil(() => fashion.MyDecorateAvatar.Count > 0);
+            ui.FashionDecorateItemsDrag.onDragFinishedDown();
+            RunUntil(() => fashion.MyDecorateAvatar.Count > 16);
+            Assert.All(fashion.MyDecorateAvatar, a => Assert.Contains(a.Part, new[] { 11, 12, 15 }));
+            Cell(ui.FashionDecorateItemsGril, 0).SendMessage("OnClick");
+            // other: backgrounds and dice
+            game.Click("FashionUI/FashionUIPage/Closet/Toggle/Other");
+            RunUntil(() => fashion.MyOtherAvatar.Count > 0);
+            Assert.All(fashion.MyOtherAvatar, a => Assert.Contains(a.Part, new[] { 13, 16 }));
+            Assert.Equal(fashion.MyOtherAvatar[0].Price.ToString(), Cell(ui.FashionOtherItemsGril, 0).transform.FindChild("pay/Money").GetComponent<UILabel>().text);
+            Cell(ui.FashionOtherItemsGril, 0).SendMessage("OnClick");
 
-            // tried on, totalled, bought: the item comes to the wardrobe
-            int pick = shelf.FindIndex(a => !me.Wardrobe.Exists(i => i.id == a.AvatarID));
-            Cell(grid, pick).SendMessage("OnClick");
-            Assert.Equal(new[] { shelf[pick] }, fashion.NeedBuyAvatar.ToArray());
-            Assert.Equal(shelf[pick].PayNO.ToString(), game.Label("FashionUI/FashionUIPage/Closet/NeedPay/Gold/Number"));
-            int gold = me.Gold;
-            uint bought = (uint)shelf[pick].AvatarID;
+            // both tried on, totalled and bought: they come to the wardrobe
+            ShopAvatar[] picked = { fashion.MyDecorateAvatar[0], fashion.MyOtherAvatar[0] };
+            Assert.Equal(picked, fashion.NeedBuyAvatar.ToArray());
+            int price = picked[0].PayNO + picked[1].PayNO;
+            Assert.Equal(price.ToString(), game.Label("FashionUI/FashionUIPage/Closet/NeedPay/Gold/Number"));
             game.Click("FashionUI/FashionUIPage/Closet/Button/Buy");
+            Assert.Equal("2件", game.Label("FashionUI/BuyAvatar/Total"));
             game.Click("FashionUI/BuyAvatar/Button/Buy");
-            RunUntil(() => Singleton<MyChestModule>.Instance.ChestAvatarsList.Exists(a => a.AvatarID == bought));
-            Assert.Equal(gold - shelf[pick].PayNO, me.Gold);
-            Assert.Contains(me.Wardrobe, i => i.id == bought);
+            RunUntil(() => Singleton<MyChestModule>.Instance.ChestAvatarsList.Exists(a => a.AvatarID == picked[1].AvatarID));
+            Assert.Equal(20000 - price, me.Gold);
+            Assert.All(picked, p => Assert.Contains(me.Wardrobe, i => i.id == p.AvatarID));
 
             game.Click("FashionUI/BuySucceed/Button/ContinueShopping");
             game.Click("FashionUI/FashionUIPage/Back");
