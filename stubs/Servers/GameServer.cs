@@ -308,11 +308,17 @@ namespace Servers
 
         /// <summary>
         /// The attributes of the equipped avatars not run out (the client's avatar table) and cards (XML/item's
-        /// non-zero attributes, each grown by XML/itemGrow at the card's level and quality), summed.
+        /// non-zero attributes, each grown by XML/itemGrow at the card's level and quality), summed; the final
+        /// ones add the level's XML/role row.
         /// </summary>
         private Properties PropsOf(Account a, bool avatars = true, bool cards = true)
         {
             Properties p = new Properties();
+            Dictionary<string, string> level = _host.Data.Roles.Find(r => GameData.Int(r, "level") == a.Level);
+            if (avatars && cards && level != null)
+            {
+                AddProps(p, n => GameData.Int(level, n));
+            }
             List<Item> runOut = RunOut(a);
             foreach (Item item in a.Wardrobe)
             {
@@ -529,8 +535,9 @@ namespace Servers
 
         /// <summary>
         /// Names the next step and the level it is in (the replay from the settings sends no type). The
-        /// opened level's winning step passes it, opens the next and pays its XML/LevelGuide row; the list
-        /// sent again names it, so that the client shows its settlement.
+        /// opened level's winning step passes it, opens the next and pays its XML/LevelGuide row (the honour
+        /// times the level's factor, as its settlement shows it); the list sent again names it, so that the
+        /// client shows its settlement.
         /// </summary>
         private void OnLevelGuide(Connection c, DoLevelGuideRequest req)
         {
@@ -551,7 +558,7 @@ namespace Servers
             {
                 a.Gold += GameData.Int(row, "gold_reward");
                 a.Diamond += GameData.Int(row, "diamond_reward");
-                Gain(a, 0, GameData.Int(row, "honour_reward"));
+                Gain(a, 0, GameData.Int(row, "honour_reward") * new GameUIControl().GetFactorByType(resp.type));
             }
             SendLevelGuides(c, resp.type);
         }
@@ -952,10 +959,12 @@ namespace Servers
 
         /// <summary>
         /// Adds exp and honour and pushes them: the level is the highest of XML/role whose total_exp the
-        /// exp reaches, and each level reached gives its row's award (2 gold, 3 diamonds) and increase_hp.
+        /// exp reaches, and each level reached gives its row's award (2 gold, 3 diamonds) and increase_hp;
+        /// a new level pushes the attributes that its row raises, before the level that opens the popup.
         /// </summary>
         internal void Gain(Account a, int exp, int honour)
         {
+            int was = a.Level;
             a.Exp += exp;
             a.Honour += honour;
             foreach (Dictionary<string, string> row in _host.Data.Roles)
@@ -976,6 +985,10 @@ namespace Servers
             UpdateHp hp = new UpdateHp();
             hp.hp = a.Hp;
             a.Plat.Send(MessageIDManager.UpdateHpID, hp);
+            if (a.Level != was)
+            {
+                SendProps(a);
+            }
             UpdateExpLevel e = new UpdateExpLevel();
             e.exp = a.Exp;
             e.level = a.Level;

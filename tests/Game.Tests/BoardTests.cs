@@ -148,6 +148,7 @@ namespace Game.Tests
         public void AMatchFromTheRoomRollsMovesBuysAParkAndACityPaysTaxAndEndsInTheHall()
         {
             Host.Exceptions.Clear();
+            int fighting = int.Parse(game.Label("HallUI/Showcase/fightingnum"));
             EnterMatch();
             // two seats: this player and the one the server plays, with the level's starting cash
             Assert.Equal(2, MyMatch.Seats.Count);
@@ -234,6 +235,10 @@ namespace Game.Tests
             // the result shows; confirming it leaves the match, and the server's notice that the
             // players have left their room (kept during the match) brings the mode select back
             LeaveMatch(match, level);
+            // job 21: the hall's fighting power rises by the seven gains that the popup named
+            Func<RoleLevelData, int> sum = r => r.escape_prob + r.discount_special_fee + r.goodcards_prob + r.build_discount + r.roll_precision + r.buy_discount + r.increase_honor;
+            RoleLevelConfig roles = Boot.Instance.RoleLevelData;
+            Assert.Equal(fighting + sum(roles.GetRoleLevelData(level + 1)) - sum(roles.GetRoleLevelData(level)), int.Parse(game.Label("HallUI/Showcase/fightingnum")));
         }
 
         /// <summary>
@@ -260,10 +265,7 @@ namespace Game.Tests
             Assert.True(WaitFor(() => game.State == "HallState" && game.IsOpen("HallUI"), 5));
             Assert.False(game.IsOpen("RoomUI"));
             Assert.False(game.IsOpen("GameUI"));
-            // the game screen's three PVE award boxes are disabled before their first frame (in the
-            // prefab their panel is stored hidden; the blank placeholder has it shown), so their
-            // OnDisable runs without the transform Start keeps: not a fault of the match
-            Assert.DoesNotContain(Host.Exceptions, e => !e.ToString().Contains("AwardItem.OnDisable"));
+            Assert.Empty(Host.Exceptions);
         }
 
         [Fact]
@@ -586,7 +588,7 @@ namespace Game.Tests
             Assert.True(WaitFor(() => game.State == "HallState", 5));
             // ...and takes it, though only the server's seats play on
             Assert.True(WaitFor(() => Singleton<MainPlayer>.Instance.Honour == 80, 5));
-            Assert.DoesNotContain(Host.Exceptions, e => !e.ToString().Contains("AwardItem.OnDisable"));
+            Assert.Empty(Host.Exceptions);
         }
     }
 }

@@ -225,10 +225,11 @@ namespace Game.Tests
 
         /// <summary>
         /// A new player's first level from the settings, played to its win: the settlement shows the level's
-        /// XML/LevelGuide reward, which the account gets, and the next level is the one opened.
+        /// XML/LevelGuide reward, which the account gets, and the next level is the one opened; played from the
+        /// tutorial list, it pays what its settlement shows, and the list marks it passed.
         /// </summary>
         [Fact]
-        public void TheFirstTutorialLevelPlayedToItsWinPaysItsSettlementAndOpensTheNext()
+        public void TheFirstTutorialLevelsPlayedToTheirWinsPayTheirSettlementsAndOpenTheNext()
         {
             string account = "tutor" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string[] screens = StartTests.RunPlayer(account, Directory.CreateTempSubdirectory("player").FullName, SignIn +
@@ -240,21 +241,35 @@ namespace Game.Tests
                 "click P/GameUI/CityTips/OccupyBuild/Sure\nwait 3\nclick P/GameUI/NewGuide/NewGuideTips2/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 1\n" +
                 "press P/GameUI/RollButton/Roll 0.12\nwait 6\nclick P/GameUI/CityTips/ForceOccupy/Sure\nwait 3\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 2\n" +
                 "click P/GameUI/CityTips/LandMark/Sure\nwait 10\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 1\nclick P/GameUI/SettleMent/WinEffShade\nwait 1\nscreen\n" +
-                "click P/GameUI/SettleMent/SettleMentGuide/Sure\nwait 5\nscreen\nquit\n");
+                "click P/GameUI/SettleMent/SettleMentGuide/Sure\nwait 5\nscreen\n" +
+                // level 2 from the list: a roll of 11 that the roll skill's tips follow, then the 6, 4 and 7 that buy three colours
+                "click P/PVEUI/ChooseMap/MapMode/NewbieGuideBtn\nwait 1\nclick P/PVEUI/NewbieGuideDiffculty/NewbieGuideitem/UIGrid/NewbieGuideLVItem(Clone)#2\nwait 4\n" +
+                "click P/GameUI/NewGuide/NewGuideTip3/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuideTip4/bg\nwait 2\npress P/GameUI/RollButton/Roll 0.35\nwait 8\n" +
+                "click P/GameUI/NewGuide/NewGuideRollSkillTips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuideRollSkillTips2/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuideRollSkillTips3/bg\nwait 1\n" +
+                "press P/GameUI/RollButton/Roll 0.35\nwait 8\nclick P/GameUI/CityTips/OccupyBuild/Sure\nwait 4\nclick P/GameUI/NewGuide/NewGuide2Step12_1/bg\nwait 2\n" +
+                "click P/GameUI/NewGuide/NewGuide/bg\nwait 1\npress P/GameUI/RollButton/Roll 0.12\nwait 8\nclick P/GameUI/CityTips/OccupyBuild/Sure\nwait 4\n" +
+                "click P/GameUI/NewGuide/NewGuide/bg\nwait 1\npress P/GameUI/RollButton/Roll 0.5\nwait 8\nclick P/GameUI/CityTips/OccupyBuild/Sure\nwait 8\nscreen\n" +
+                "click P/GameUI/SettleMent/SettleMentGuide/Sure\nwait 5\nclick P/PVEUI/ChooseMap/MapMode/NewbieGuideBtn\nwait 1\nscreen\nquit\n");
             Account a = TestServers.Host.Accounts.ByKey[account];
             Assert.StartsWith("HallState", screens[0]);
-            Assert.Contains("Goldnumber: " + (a.Gold - 1000).ToString("N0"), screens[0]);
-            Assert.Contains("Diamondnumber: " + (a.Diamond - 5), screens[0]);
+            Assert.Contains("Goldnumber: " + (a.Gold - 1000 - 3000).ToString("N0"), screens[0]);
+            Assert.Contains("Diamondnumber: " + (a.Diamond - 5 - 5), screens[0]);
             // level 1's row: 1000 gold (factor 1) and 10 honour, the rival losing as much
             Assert.Contains("GameUI/SettleMent/SettleMentGuide/Player1/Gold: 1000", screens[1]);
             Assert.Contains("GameUI/SettleMent/SettleMentGuide/Player1/Honour: 10", screens[1]);
             Assert.Contains("GameUI/SettleMent/SettleMentGuide/Player2/Gold: -1000", screens[1]);
             // its confirm leaves the board with the reward in the top bar
             Assert.StartsWith("PVEChooseLevelState", screens[2]);
-            Assert.Contains("Goldnumber: " + a.Gold.ToString("N0"), screens[2]);
-            Assert.Contains("Diamondnumber: " + a.Diamond, screens[2]);
-            Assert.Equal(10, a.Honour);
-            Assert.Equal(10u, a.GuideSchedule[(int)telnorix.proto.msg.GuideType.GT_GAMEPLAY_REPEAT]);
+            Assert.Contains("Goldnumber: " + (a.Gold - 3000).ToString("N0"), screens[2]);
+            Assert.Contains("Diamondnumber: " + (a.Diamond - 5), screens[2]);
+            // job 116: level 2, the one opened, shows 1000 gold and 10 honour X3 and pays both so; the list
+            // no longer shows its 5 diamonds, as it does not level 1's
+            Assert.Contains("GameUI/SettleMent/SettleMentGuide/Player1/Gold: 1000", screens[3]);
+            Assert.Contains("GameUI/SettleMent/SettleMentGuide/Player1/Honour: 10", screens[3]);
+            Assert.Contains("GameUI/SettleMent/SettleMentGuide/Player1/HonourFactor/FactorNum: X3", screens[3]);
+            Assert.Equal(10 + 30, a.Honour);
+            Assert.Equal(15u, a.GuideSchedule[(int)telnorix.proto.msg.GuideType.GT_GAMEPLAY_REPEAT]);
+            Assert.Equal(3, screens[4].Split("/_awardNumberLB: 5").Length - 1);
         }
     }
 }

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The PVE level select (jobs 108-110, 112) and the tutorial list of the guide (116-117).</summary>
+    /// <summary>The PVE level select (jobs 108-110, 112), a won level's reward boxes (111) and the tutorial list of the guide (116-117).</summary>
     [Collection("game")]
     public class PveTests
     {
@@ -186,6 +186,40 @@ namespace Game.Tests
             Assert.True(game.Click("GameUI/SingleModeQuit/SingleModeQuitChooseTips/Yes"));
             Assert.True(game.RunUntil(() => game.State == "PVEChooseLevelState", 20), game.State);
             BackToHall();
+        }
+
+        [Fact]
+        public void AWonLevelsSettlementOffersThreeBoxesOfWhichTheRandomPickOpensOne()
+        {
+            // job 111: the level ends after this turn with this player (played by the server) the richest
+            Host.Exceptions.Clear();
+            EnterPve();
+            Level(0).SendMessage("OnClick");
+            game.Run(0.2f);
+            Assert.True(game.Click(Pve + "BeginGameBtn"));
+            Assert.True(game.RunUntil(() => game.State == "GameState" && game.IsOpen("GameUI") && (OrderCard() || Singleton<GameModule>.Instance.GGameRule.levelPassCondition != null), 60), game.State);
+            if (OrderCard()) game.Click("GameUI/OrderCard/1");
+            Assert.True(game.RunUntil(() => Me.Match != null && Me.Match.Active != null, 30));
+            lock (TestServers.Host.Sync)
+            {
+                Me.Match.MaxBout = 0;
+                Me.Match.SeatOf(Me.Id).Cash = 100000000;
+            }
+            Assert.True(game.Click("GameUI/PlayerMsg/PlayerMsg1/PlayerIcon"));
+            Assert.True(game.Click("GameUI/SeeInformation/Showcase11/PlayerMessage/SetAuto"));
+            // the conditions as they ended, then the settlement
+            Assert.True(game.RunUntil(() => Singleton<GameModule>.Instance.GGameRule.notifyLevelGameResult != null && Host.Find(GameSession.Panel + "GameUI/PVE/PVEPassConditions/CloseButton") != null, 60));
+            Assert.True(game.Click("GameUI/PVE/PVEPassConditions/CloseButton"));
+            Assert.True(game.Click("GameUI/SettleMent/PVESettlement/PVESettlementSureButton"));
+            game.Run(0.5f);
+            Assert.True(game.Click("GameUI/PVE/PVEPassAwards/RandomButton"));
+            // the picked box shakes open and its item fades in; then the close button shows
+            AwardItem opened = Singleton<UISystem>.Instance.GameUI._ui.PVEAwardItems.Single(i => i.selected);
+            Assert.True(game.RunUntil(() => opened.item_Tex.color.a > 0.5f && Host.Find(GameSession.Panel + "GameUI/PVE/PVEPassAwards/CloseButton") != null, 6));
+            Assert.True(game.Click("GameUI/PVE/PVEPassAwards/CloseButton"));
+            Assert.True(game.RunUntil(() => game.State == "PVEChooseLevelState", 20), game.State);
+            BackToHall();
+            Assert.Empty(Host.Exceptions);
         }
     }
 }
