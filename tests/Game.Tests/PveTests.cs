@@ -193,6 +193,8 @@ namespace Game.Tests
         {
             // job 111: the level ends after this turn with this player (played by the server) the richest
             Host.Exceptions.Clear();
+            MainPlayer player = Singleton<MainPlayer>.Instance;
+            int held = player.propsInBag.Count + player.MyAvtar.Count;
             EnterPve();
             Level(0).SendMessage("OnClick");
             game.Run(0.2f);
@@ -220,6 +222,8 @@ namespace Game.Tests
             Assert.True(game.RunUntil(() => game.State == "PVEChooseLevelState", 20), game.State);
             BackToHall();
             Assert.Empty(Host.Exceptions);
+            // the card or avatar won comes to the bag or the wardrobe
+            Assert.Equal(held + 1, player.propsInBag.Count + player.MyAvtar.Count);
         }
     }
 }
