@@ -163,16 +163,22 @@ namespace Game.Tests
             return card != null && card.activeInHierarchy;
         }
 
-        [Fact]
-        public void ALevelShowsItsPassConditionsDuringPlay()
+        /// <summary>Level 101 started from the select, its order card taken.</summary>
+        void StartFirstLevel()
         {
-            // job 111: level 101 names two conditions; during play the server tells how each stands and the panel lists them
             EnterPve();
             Level(0).SendMessage("OnClick");
             game.Run(0.2f);
             Assert.True(game.Click(Pve + "BeginGameBtn"));
             Assert.True(game.RunUntil(() => game.State == "GameState" && game.IsOpen("GameUI") && (OrderCard() || Singleton<GameModule>.Instance.GGameRule.levelPassCondition != null), 60), game.State);
             if (OrderCard()) game.Click("GameUI/OrderCard/1");
+        }
+
+        [Fact]
+        public void ALevelShowsItsPassConditionsDuringPlay()
+        {
+            // job 111: level 101 names two conditions; during play the server tells how each stands and the panel lists them
+            StartFirstLevel();
             Assert.True(game.RunUntil(() => Singleton<GameModule>.Instance.GGameRule.levelPassCondition != null, 30));
             Assert.True(game.Click("GameUI/PVE/PVEPassConditionsButton"));
             game.Run(0.5f);
@@ -195,12 +201,7 @@ namespace Game.Tests
             Host.Exceptions.Clear();
             MainPlayer player = Singleton<MainPlayer>.Instance;
             int held = player.propsInBag.Count + player.MyAvtar.Count;
-            EnterPve();
-            Level(0).SendMessage("OnClick");
-            game.Run(0.2f);
-            Assert.True(game.Click(Pve + "BeginGameBtn"));
-            Assert.True(game.RunUntil(() => game.State == "GameState" && game.IsOpen("GameUI") && (OrderCard() || Singleton<GameModule>.Instance.GGameRule.levelPassCondition != null), 60), game.State);
-            if (OrderCard()) game.Click("GameUI/OrderCard/1");
+            StartFirstLevel();
             Assert.True(game.RunUntil(() => Me.Match != null && Me.Match.Active != null, 30));
             lock (TestServers.Host.Sync)
             {
