@@ -458,7 +458,6 @@ public class PropModule : Singleton<PropModule>
 				Singleton<MainPlayer>.Instance.propsInBagID.Remove(latercurrent.consume_uuid_list[j]);
 			}
 			Singleton<UISystem>.Instance.PropUI.SetViceFalse();
-			PropItemUI.viceProps.Clear();
 			Singleton<UISystem>.Instance.PropUI.AutoRefreshRowOfBag();
 			Singleton<UISystem>.Instance.PropUI.delegateUpdateShow();
 			

@@ -177,13 +177,11 @@ public class RankItem : MonoBehaviour
             if (isFriend)
             {
                 mAddfriendBtn.SetActive(false);
-                // Past the end time the gift button shows and any timer left over from the row's
-                // earlier player is removed.
+                // Past the end time the gift button shows.
                 if (CommonFunction.IsEndTime(vDta.hp_sentdate))
                 {
                     mGiveawayHPOBJ.SetActive(true);
                     mCountTime.SetActive(false);
-                    Scheduler.Instance.RemoveTimer(OnTimer);
                 }
                 else
                 {
@@ -193,7 +191,6 @@ public class RankItem : MonoBehaviour
             }
             else
             {
-                Scheduler.Instance.RemoveTimer(OnTimer);
                 mCountTime.SetActive(false);
                 mAddfriendBtn.SetActive(true);
                 mGiveawayHPOBJ.SetActive(false);

@@ -891,26 +891,10 @@ namespace Servers
                     break;
                 case 6:
                 case 11:
-                    AddItem cards = new AddItem();
-                    for (int i = 0; i < num; i++)
-                    {
-                        Item card = NewCard(goods);
-                        a.Cards.Add(card);
-                        AddItem.NewItem e = new AddItem.NewItem();
-                        e.uuid = card.uuid;
-                        e.item_id = card.id;
-                        cards.itemlist.Add(e);
-                    }
-                    c.Send(MessageIDManager.AddItemID, cards);
+                    GiveCards(a, goods, num);
                     break;
                 case 7:
-                    AddAvatar avatar = new AddAvatar();
-                    Item item = new Item();
-                    item.uuid = _accounts.NewUuid();
-                    item.id = goods;
-                    a.Wardrobe.Add(item);
-                    avatar.itemlist.Add(item);
-                    c.Send(MessageIDManager.AddAvatarID, avatar);
+                    GiveAvatar(a, goods);
                     break;
                 case 10:
                     a.Chips += (uint)num;
@@ -919,6 +903,34 @@ namespace Servers
                     c.Send(MessageIDManager.UpdateChipsID, chips);
                     break;
             }
+        }
+
+        /// <summary>New cards of this id (level 1, with their skills), pushed to a player online.</summary>
+        private void GiveCards(Account a, uint id, int num)
+        {
+            AddItem cards = new AddItem();
+            for (int i = 0; i < num; i++)
+            {
+                Item card = NewCard(id);
+                a.Cards.Add(card);
+                AddItem.NewItem e = new AddItem.NewItem();
+                e.uuid = card.uuid;
+                e.item_id = card.id;
+                cards.itemlist.Add(e);
+            }
+            if (a.Plat != null) a.Plat.Send(MessageIDManager.AddItemID, cards);
+        }
+
+        /// <summary>An avatar of this id, held for good, pushed to a player online.</summary>
+        private void GiveAvatar(Account a, uint id)
+        {
+            AddAvatar avatar = new AddAvatar();
+            Item item = new Item();
+            item.uuid = _accounts.NewUuid();
+            item.id = id;
+            a.Wardrobe.Add(item);
+            avatar.itemlist.Add(item);
+            if (a.Plat != null) a.Plat.Send(MessageIDManager.AddAvatarID, avatar);
         }
 
         /// <summary>

@@ -190,28 +190,9 @@ namespace Servers
                     if (items.Count > 0)
                     {
                         r.drop_item = items[_accounts.Rng.Next(items.Count)];
-                        // pushed as the task awards push a card (at level 1, with its skills) or an avatar
-                        if (r.drop_item.type == 3)
-                        {
-                            Item card = NewCard(r.drop_item.id);
-                            a.Cards.Add(card);
-                            AddItem added = new AddItem();
-                            AddItem.NewItem e = new AddItem.NewItem();
-                            e.uuid = card.uuid;
-                            e.item_id = card.id;
-                            added.itemlist.Add(e);
-                            if (a.Plat != null) a.Plat.Send(MessageIDManager.AddItemID, added);
-                        }
-                        else
-                        {
-                            Item got = new Item();
-                            got.uuid = _accounts.NewUuid();
-                            got.id = r.drop_item.id;
-                            a.Wardrobe.Add(got);
-                            AddAvatar avatar = new AddAvatar();
-                            avatar.itemlist.Add(got);
-                            if (a.Plat != null) a.Plat.Send(MessageIDManager.AddAvatarID, avatar);
-                        }
+                        // given and pushed as the task awards are
+                        if (r.drop_item.type == 3) GiveCards(a, r.drop_item.id, 1);
+                        else GiveAvatar(a, r.drop_item.id);
                     }
                 }
                 if (r.result == 1 && !a.Clearance.Contains((uint)g.Room.Level))
