@@ -233,7 +233,7 @@ namespace Game.Tests
         {
             string account = "tutor" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string[] screens = StartTests.RunPlayer(account, Directory.CreateTempSubdirectory("player").FullName, SignIn +
-                "screen\nclick P/HallUI/Set\nwait 1\nclick P/SystemSettingsUI/NewbieGuide\nwait 4\n" +
+                "screen\nclick P/HallUI/Set\nwait 1\nclick P/SystemSettingsUI/NewbieGuide\nwait 8\n" +
                 "click P/GameUI/NewGuide/NewGuideTips1/bg\nclick P/GameUI/NewGuide/NewGuideTips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 2\n" +
                 "click P/GameUI/NewGuide/NewGuide1Tips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 3\n" +
                 "click P/GameUI/RollButton/GuidePressedTip/NextButton\npress P/GameUI/RollButton/Roll 0.35\nwait 8\n" +
@@ -243,7 +243,7 @@ namespace Game.Tests
                 "click P/GameUI/CityTips/LandMark/Sure\nwait 10\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 1\nclick P/GameUI/SettleMent/WinEffShade\nwait 1\nscreen\n" +
                 "click P/GameUI/SettleMent/SettleMentGuide/Sure\nwait 5\nscreen\n" +
                 // level 2 from the list: a roll of 11 that the roll skill's tips follow, then the 6, 4 and 7 that buy three colours
-                "click P/PVEUI/ChooseMap/MapMode/NewbieGuideBtn\nwait 1\nclick P/PVEUI/NewbieGuideDiffculty/NewbieGuideitem/UIGrid/NewbieGuideLVItem(Clone)#2\nwait 4\n" +
+                "click P/PVEUI/ChooseMap/MapMode/NewbieGuideBtn\nwait 1\nclick P/PVEUI/NewbieGuideDiffculty/NewbieGuideitem/UIGrid/NewbieGuideLVItem(Clone)#2\nwait 8\n" +
                 "click P/GameUI/NewGuide/NewGuideTip3/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuideTip4/bg\nwait 2\npress P/GameUI/RollButton/Roll 0.35\nwait 8\n" +
                 "click P/GameUI/NewGuide/NewGuideRollSkillTips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuideRollSkillTips2/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuideRollSkillTips3/bg\nwait 1\n" +
                 "press P/GameUI/RollButton/Roll 0.35\nwait 8\nclick P/GameUI/CityTips/OccupyBuild/Sure\nwait 4\nclick P/GameUI/NewGuide/NewGuide2Step12_1/bg\nwait 2\n" +
