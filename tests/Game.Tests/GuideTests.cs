@@ -191,10 +191,10 @@ namespace Game.Tests
         [Fact]
         public void TheBasicTutorialFromTheSettingsOpensTheScriptedBoardAndGoesPastItsFirstRoll()
         {
-            string[] screens = Run("click P/HallUI/Set\nwait 1\nclick P/SystemSettingsUI/NewbieGuide\nwait 4\nscreen\n" +
-                "click P/GameUI/NewGuide/NewGuideTips1/bg\nclick P/GameUI/NewGuide/NewGuideTips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 2\n" +
-                "click P/GameUI/NewGuide/NewGuide1Tips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 3\n" +
-                "click P/GameUI/RollButton/GuidePressedTip/NextButton\npress P/GameUI/RollButton/Roll 0.35\nwait 10\n");
+            string[] screens = Run("click P/HallUI/Set\nwait 1\nclick P/SystemSettingsUI/NewbieGuide\nwait 6\nscreen\n" +
+                "click P/GameUI/NewGuide/NewGuideTips1/bg\nclick P/GameUI/NewGuide/NewGuideTips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 6\n" +
+                "click P/GameUI/NewGuide/NewGuide1Tips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 6\n" +
+                "click P/GameUI/RollButton/GuidePressedTip/NextButton\npress P/GameUI/RollButton/Roll 0.35\nwait 14\n");
             string screen = screens[screens.Length - 2];
             Assert.StartsWith("GameState", screen);
             // The client's scripted cash (2,000,000 against the rival's 100,000) on the tutorial's fixed map ...
@@ -232,25 +232,25 @@ namespace Game.Tests
         public void TheFirstTutorialLevelsPlayedToTheirWinsPayTheirSettlementsAndOpenTheNext()
         {
             string account = "tutor" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            // A tap that waits for the server's next step leaves it a few seconds: the client reads one message
-            // every two frames, so another test's board settlement (25 mails at once) holds the step back.
+            // A tap that waits for the server's next step leaves it six seconds: the client reads one message every
+            // two frames, so another test's board settlement (25 mails at once) holds the step back by up to four.
             string[] screens = StartTests.RunPlayer(account, Directory.CreateTempSubdirectory("player").FullName, SignIn +
                 "screen\nclick P/HallUI/Set\nwait 1\nclick P/SystemSettingsUI/NewbieGuide\nwait 8\n" +
-                "click P/GameUI/NewGuide/NewGuideTips1/bg\nclick P/GameUI/NewGuide/NewGuideTips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 3\n" +
-                "click P/GameUI/NewGuide/NewGuide1Tips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 3\n" +
-                "click P/GameUI/RollButton/GuidePressedTip/NextButton\npress P/GameUI/RollButton/Roll 0.35\nwait 12\n" +
+                "click P/GameUI/NewGuide/NewGuideTips1/bg\nclick P/GameUI/NewGuide/NewGuideTips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 6\n" +
+                "click P/GameUI/NewGuide/NewGuide1Tips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 6\n" +
+                "click P/GameUI/RollButton/GuidePressedTip/NextButton\npress P/GameUI/RollButton/Roll 0.35\nwait 14\n" +
                 // build on 深圳, roll the 4 to the rival's city, take it over and raise a landmark that the rival's 10 lands on
-                "click P/GameUI/CityTips/OccupyBuild/Sure\nwait 3\nclick P/GameUI/NewGuide/NewGuideTips2/bg\nwait 3\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 3\n" +
-                "press P/GameUI/RollButton/Roll 0.12\nwait 10\nclick P/GameUI/CityTips/ForceOccupy/Sure\nwait 3\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 3\n" +
+                "click P/GameUI/CityTips/OccupyBuild/Sure\nwait 3\nclick P/GameUI/NewGuide/NewGuideTips2/bg\nwait 6\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 6\n" +
+                "press P/GameUI/RollButton/Roll 0.12\nwait 12\nclick P/GameUI/CityTips/ForceOccupy/Sure\nwait 3\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 6\n" +
                 "click P/GameUI/CityTips/LandMark/Sure\nwait 10\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 1\nclick P/GameUI/SettleMent/WinEffShade\nwait 1\nscreen\n" +
                 "click P/GameUI/SettleMent/SettleMentGuide/Sure\nwait 5\nscreen\n" +
                 // level 2 from the list: a roll of 11 that the roll skill's tips follow, then the 6, 4 and 7 that buy three colours
                 "click P/PVEUI/ChooseMap/MapMode/NewbieGuideBtn\nwait 1\nclick P/PVEUI/NewbieGuideDiffculty/NewbieGuideitem/UIGrid/NewbieGuideLVItem(Clone)#2\nwait 8\n" +
-                "click P/GameUI/NewGuide/NewGuideTip3/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuideTip4/bg\nwait 3\npress P/GameUI/RollButton/Roll 0.35\nwait 12\n" +
+                "click P/GameUI/NewGuide/NewGuideTip3/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuideTip4/bg\nwait 6\npress P/GameUI/RollButton/Roll 0.35\nwait 12\n" +
                 "click P/GameUI/NewGuide/NewGuideRollSkillTips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuideRollSkillTips2/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuideRollSkillTips3/bg\nwait 1\n" +
-                "press P/GameUI/RollButton/Roll 0.35\nwait 12\nclick P/GameUI/CityTips/OccupyBuild/Sure\nwait 4\nclick P/GameUI/NewGuide/NewGuide2Step12_1/bg\nwait 3\n" +
-                "click P/GameUI/NewGuide/NewGuide/bg\nwait 3\npress P/GameUI/RollButton/Roll 0.12\nwait 12\nclick P/GameUI/CityTips/OccupyBuild/Sure\nwait 4\n" +
-                "click P/GameUI/NewGuide/NewGuide/bg\nwait 3\npress P/GameUI/RollButton/Roll 0.5\nwait 12\nclick P/GameUI/CityTips/OccupyBuild/Sure\nwait 8\nscreen\n" +
+                "press P/GameUI/RollButton/Roll 0.35\nwait 12\nclick P/GameUI/CityTips/OccupyBuild/Sure\nwait 4\nclick P/GameUI/NewGuide/NewGuide2Step12_1/bg\nwait 6\n" +
+                "click P/GameUI/NewGuide/NewGuide/bg\nwait 3\npress P/GameUI/RollButton/Roll 0.12\nwait 12\nclick P/GameUI/CityTips/OccupyBuild/Sure\nwait 8\n" +
+                "click P/GameUI/NewGuide/NewGuide/bg\nwait 3\npress P/GameUI/RollButton/Roll 0.5\nwait 12\nclick P/GameUI/CityTips/OccupyBuild/Sure\nwait 10\nscreen\n" +
                 "click P/GameUI/SettleMent/SettleMentGuide/Sure\nwait 5\nclick P/PVEUI/ChooseMap/MapMode/NewbieGuideBtn\nwait 1\nscreen\nquit\n");
             Account a = TestServers.Host.Accounts.ByKey[account];
             Assert.StartsWith("HallState", screens[0]);
