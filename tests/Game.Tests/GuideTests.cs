@@ -182,6 +182,12 @@ namespace Game.Tests
     public class TutorialTests
     {
         const string SignIn = "wait 7\nclick P/LogoUI/EnterBox\nwait 5\nclick P/LoginUI/ChooseModelUI/EnterGame\nwait 5\n";
+        // The basic tutorial's tips up to its first roll. A tap that waits for the server's next step leaves it six
+        // seconds (here and below): the client reads one message every two frames, so another test's board
+        // settlement (25 mails at once) holds the step back by up to four.
+        const string FirstRoll = "click P/GameUI/NewGuide/NewGuideTips1/bg\nclick P/GameUI/NewGuide/NewGuideTips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 6\n" +
+            "click P/GameUI/NewGuide/NewGuide1Tips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 6\n" +
+            "click P/GameUI/RollButton/GuidePressedTip/NextButton\npress P/GameUI/RollButton/Roll 0.35\nwait 14\n";
 
         static string[] Run(string script)
         {
@@ -191,10 +197,7 @@ namespace Game.Tests
         [Fact]
         public void TheBasicTutorialFromTheSettingsOpensTheScriptedBoardAndGoesPastItsFirstRoll()
         {
-            string[] screens = Run("click P/HallUI/Set\nwait 1\nclick P/SystemSettingsUI/NewbieGuide\nwait 6\nscreen\n" +
-                "click P/GameUI/NewGuide/NewGuideTips1/bg\nclick P/GameUI/NewGuide/NewGuideTips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 6\n" +
-                "click P/GameUI/NewGuide/NewGuide1Tips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 6\n" +
-                "click P/GameUI/RollButton/GuidePressedTip/NextButton\npress P/GameUI/RollButton/Roll 0.35\nwait 14\n");
+            string[] screens = Run("click P/HallUI/Set\nwait 1\nclick P/SystemSettingsUI/NewbieGuide\nwait 6\nscreen\n" + FirstRoll);
             string screen = screens[screens.Length - 2];
             Assert.StartsWith("GameState", screen);
             // The client's scripted cash (2,000,000 against the rival's 100,000) on the tutorial's fixed map ...
@@ -232,13 +235,8 @@ namespace Game.Tests
         public void TheFirstTutorialLevelsPlayedToTheirWinsPayTheirSettlementsAndOpenTheNext()
         {
             string account = "tutor" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            // A tap that waits for the server's next step leaves it six seconds: the client reads one message every
-            // two frames, so another test's board settlement (25 mails at once) holds the step back by up to four.
             string[] screens = StartTests.RunPlayer(account, Directory.CreateTempSubdirectory("player").FullName, SignIn +
-                "screen\nclick P/HallUI/Set\nwait 1\nclick P/SystemSettingsUI/NewbieGuide\nwait 8\n" +
-                "click P/GameUI/NewGuide/NewGuideTips1/bg\nclick P/GameUI/NewGuide/NewGuideTips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 6\n" +
-                "click P/GameUI/NewGuide/NewGuide1Tips1/bg\nwait 1\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 6\n" +
-                "click P/GameUI/RollButton/GuidePressedTip/NextButton\npress P/GameUI/RollButton/Roll 0.35\nwait 14\n" +
+                "screen\nclick P/HallUI/Set\nwait 1\nclick P/SystemSettingsUI/NewbieGuide\nwait 8\n" + FirstRoll +
                 // build on 深圳, roll the 4 to the rival's city, take it over and raise a landmark that the rival's 10 lands on
                 "click P/GameUI/CityTips/OccupyBuild/Sure\nwait 3\nclick P/GameUI/NewGuide/NewGuideTips2/bg\nwait 6\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 6\n" +
                 "press P/GameUI/RollButton/Roll 0.12\nwait 12\nclick P/GameUI/CityTips/ForceOccupy/Sure\nwait 3\nclick P/GameUI/NewGuide/NewGuide/bg\nwait 6\n" +
