@@ -133,12 +133,16 @@ public class FriendUIControl : UIBase
 
     /// <summary>
     /// Every tab switch first unhooks both drag-to-load-more handlers. This stops a handler being
-    /// hooked twice and stops the other tab's paging firing. The early return for the
-    /// already-active tab therefore leaves no handler hooked.
+    /// hooked twice and stops the other tab's paging firing. A tap on the already-active tab
+    /// returns before that, so its handler stays hooked.
     /// </summary>
     public void ShowAddFriend(GameObject button)
     {
         if (_ui == null)
+        {
+            return;
+        }
+        if (FriendModule.Instance.Friendtype == FriendModule.FriendType.AddFriend)
         {
             return;
         }
@@ -149,10 +153,6 @@ public class FriendUIControl : UIBase
         if (_ui.AddFriendDrag)
         {
             _ui.AddFriendDrag.onDragFinishedDown -= FriendModule.Instance.OnUpdateAddfriend;
-        }
-        if (FriendModule.Instance.Friendtype == FriendModule.FriendType.AddFriend)
-        {
-            return;
         }
         // The type must be set before ClearItems, because ClearItems picks the grid and the caches
         // to reset from it.
@@ -172,6 +172,10 @@ public class FriendUIControl : UIBase
         {
             return;
         }
+        if (FriendModule.Instance.Friendtype == FriendModule.FriendType.MyFriend)
+        {
+            return;
+        }
         if (_ui.MyFriendDrag)
         {
             _ui.MyFriendDrag.onDragFinishedDown -= FriendModule.Instance.OnUpdateMyFriend;
@@ -179,11 +183,6 @@ public class FriendUIControl : UIBase
         if (_ui.AddFriendDrag)
         {
             _ui.AddFriendDrag.onDragFinishedDown -= FriendModule.Instance.OnUpdateAddfriend;
-        }
-
-        if (FriendModule.Instance.Friendtype == FriendModule.FriendType.MyFriend)
-        {
-            return;
         }
         FriendModule.Instance.Friendtype = FriendModule.FriendType.MyFriend;
         if (_ui.MyFriendDrag)
@@ -201,6 +200,10 @@ public class FriendUIControl : UIBase
         {
             return;
         }
+        if (FriendModule.Instance.Friendtype == FriendModule.FriendType.FriendNearby)
+        {
+            return;
+        }
         if (_ui.MyFriendDrag)
         {
             _ui.MyFriendDrag.onDragFinishedDown -= FriendModule.Instance.OnUpdateMyFriend;
@@ -208,10 +211,6 @@ public class FriendUIControl : UIBase
         if (_ui.AddFriendDrag)
         {
             _ui.AddFriendDrag.onDragFinishedDown -= FriendModule.Instance.OnUpdateAddfriend;
-        }
-        if (FriendModule.Instance.Friendtype == FriendModule.FriendType.FriendNearby)
-        {
-            return;
         }
         // Nearby shares the add-friend grid and drag panel, so it hooks the add-friend paging
         // handler.

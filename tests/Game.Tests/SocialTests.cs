@@ -114,6 +114,14 @@ namespace Game.Tests
             Assert.Single(Rows(MyGrid, friend.Name));
             Assert.Contains(FriendModule.Instance.ShowMyfriend, b => b.accid == friend.Id);
 
+            // a tap on the tab already open keeps its paging: a drag to the list's end asks again and shows a new friend
+            Tab("MyFriend");
+            Account later = Player(0);
+            BeFriends(later);
+            Assert.True(game.Player.Drag(GameSession.Panel + Friends + "Items/FriendItem", true));
+            game.Run(1);
+            Assert.Single(Rows(MyGrid, later.Name));
+
             BackToHall();
             Assert.Equal(FriendModule.FriendType.Null, FriendModule.Instance.Friendtype);
         }
