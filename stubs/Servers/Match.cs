@@ -284,6 +284,8 @@ namespace Servers
             resp.difficulty = g.Room.Difficulty;
             resp.type = g.Room.Type;
             resp.default_init_cash = g.InitCash;
+            // whose turn it is, by its order card, which the client's order map turns into the active player
+            if (g.Active != null) resp.playing_order = g.Active.Order;
             if (g.Started)
             {
                 resp.is_reconnect = 1;

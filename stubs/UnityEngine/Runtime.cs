@@ -338,6 +338,8 @@ namespace UnityEngine
             Time.s_DeltaTime = deltaTime;
             Time.s_Time += deltaTime;
             Time.s_RealTime += deltaTime;
+            // What the host's input destroyed between frames goes first, as Unity ends the frame of a tap.
+            ProcessDestroys();
             if (s_PendingLevel != null) LoadLevelNow();
 
             string[] msg;

@@ -269,6 +269,31 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ADropInAMatchRetriedAsksToForceTheSignInAndConfirmedGoesBackToTheBoard()
+        {
+            Host.Exceptions.Clear();
+            EnterMatch();
+            Match match = MyMatch;
+            // job 12: the account signs in elsewhere, so this game's heartbeats go unanswered; the off-net box's
+            // retry changes the scene before it signs in again, and the sign-in asks to force it
+            using (RawClient other = RawClient.SignIn(Me, 1))
+            {
+                game.Run(25);
+                Assert.True(WaitFor(() => game.Label("MessageBoxUI/Info") == "建议确认网络\n正常后重试", 15));
+                Assert.True(game.Click("MessageBoxUI/ConfirmBtn"));
+                Assert.True(WaitFor(() => game.Label("MessageTwochooseUI/Info") == "用户已在线，是否强制登录？", 15));
+                Assert.True(game.Click("MessageTwochooseUI/Confirm"));
+                Assert.True(WaitFor(() => game.State == "GameState" && game.IsOpen("GameUI") && other.Closed, 20));
+            }
+            Assert.Empty(Host.Exceptions);
+            // the board plays on: set to auto, this player's seat is played by the server to the end of the bout
+            match.MaxBout = match.Bout;
+            Assert.True(game.Click("GameUI/PlayerMsg/PlayerMsg" + Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Me.Id).GamePlayerData.GameUIPosition + "/PlayerIcon"));
+            Assert.True(game.Click("GameUI/SeeInformation/Showcase11/PlayerMessage/SetAuto"));
+            LeaveMatch(match);
+        }
+
+        [Fact]
         public void TheOlympicsTheMiniGameAFlightAndABuildFromTheStartSquare()
         {
             Host.Exceptions.Clear();
