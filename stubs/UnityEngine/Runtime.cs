@@ -339,7 +339,7 @@ namespace UnityEngine
             Time.s_Time += deltaTime;
             Time.s_RealTime += deltaTime;
             // What the host's input destroyed between frames goes first, as Unity ends the frame of a tap.
-            ProcessDestroys();
+            if (s_PendingDestroy.Count > 0) ProcessDestroys();
             if (s_PendingLevel != null) LoadLevelNow();
 
             string[] msg;
