@@ -25,6 +25,9 @@ namespace Game.Tests
 
         Seat MySeat { get { return MyMatch.SeatOf(Me.Id); } }
 
+        /// <summary>This player's panel on the board.</summary>
+        string MyPanel { get { return "GameUI/PlayerMsg/PlayerMsg" + Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Me.Id).GamePlayerData.GameUIPosition; } }
+
         /// <summary>Steps frames at real time until the condition holds or the time is up.</summary>
         bool WaitFor(Func<bool> condition, float seconds)
         {
@@ -186,7 +189,7 @@ namespace Game.Tests
             Assert.True(WaitFor(CashShown, 5));
             Assert.False(Active("GameUI/ParkTips/OccupyPark"));
             // job 98: the change counted on its own panel, the player's panel is back with the new cash
-            string panel = "GameUI/PlayerMsg/PlayerMsg" + Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Me.Id).GamePlayerData.GameUIPosition;
+            string panel = MyPanel;
             Assert.True(WaitFor(() => Active(panel + "/Msg") && !Active(panel + "/MoneyChange") && game.Label(panel + "/Msg/Cash") == CommonFunction.CutNumber(MySeat.Cash), 10));
 
             // job 89: the city dialog names the city; the plot alone: its price from the map data is
@@ -288,7 +291,7 @@ namespace Game.Tests
             Assert.Empty(Host.Exceptions);
             // the board plays on: set to auto, this player's seat is played by the server to the end of the bout
             match.MaxBout = match.Bout;
-            Assert.True(game.Click("GameUI/PlayerMsg/PlayerMsg" + Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Me.Id).GamePlayerData.GameUIPosition + "/PlayerIcon"));
+            Assert.True(game.Click(MyPanel + "/PlayerIcon"));
             Assert.True(game.Click("GameUI/SeeInformation/Showcase11/PlayerMessage/SetAuto"));
             LeaveMatch(match);
         }
