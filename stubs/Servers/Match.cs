@@ -338,8 +338,14 @@ namespace Servers
         {
             Match g = Me(c).Match;
             if (g == null) return;
-            g.SeatOf(Me(c).Id).Loaded = true;
-            if (g.Started || g.Seats.Exists(s => !s.Loaded && !s.Left)) return;
+            Seat me = g.SeatOf(Me(c).Id);
+            me.Loaded = true;
+            if (g.Started)
+            {
+                Rejoin(g, me, c);
+                return;
+            }
+            if (g.Seats.Exists(s => !s.Loaded && !s.Left)) return;
             g.Started = true;
             InitPlayerCash cash = new InitPlayerCash();
             cash.default_init_cash = g.InitCash;
@@ -367,6 +373,22 @@ namespace Servers
             After(g, 3, () => { foreach (Seat s in g.Seats) if (s.A.Bot || s.Left) ChooseCard(g, s, 0); });
         }
 
+        /// <summary>A seat loaded again into a started match is told what the match waits on from it:
+        /// the order cards (those taken shown taken) while it holds none, its turn while that waits for a roll;
+        /// any other step of its turn is played on as for a seat set to auto.</summary>
+        private void Rejoin(Match g, Seat s, Connection c)
+        {
+            if (s.Card == 0 && g.CardOrder.Count > 0)
+            {
+                c.SendEmpty(MessageIDManager.NotifyChooseOrderStartID);
+                foreach (Seat o in g.Seats) if (o.Card != 0) c.Send(MessageIDManager.SyncPlayerChooseOrderID, CardTaken(o));
+                return;
+            }
+            if (g.Active != s || Served(s)) return;
+            if (g.Waiting == "roll") c.Send(MessageIDManager.NotifyStartTurnID, TurnStart(g, s));
+            else Resume(g);
+        }
+
         /// <summary>A seat takes an order card (0 = any free card); when all have one the order is told and the first turn starts.</summary>
         private void ChooseCard(Match g, Seat s, int card)
         {
@@ -382,10 +404,7 @@ namespace Servers
             }
             s.Card = card;
             s.Order = g.CardOrder[card];
-            SyncPlayerChooseOrder sync = new SyncPlayerChooseOrder();
-            sync.player_id = s.A.Id;
-            sync.card_id = card;
-            ToAll(g, MessageIDManager.SyncPlayerChooseOrderID, sync);
+            ToAll(g, MessageIDManager.SyncPlayerChooseOrderID, CardTaken(s));
             if (g.Seats.Exists(o => o.Card == 0)) return;
             g.Turns = new List<Seat>(g.Seats);
             g.Turns.Sort((x, y) => x.Order.CompareTo(y.Order));
@@ -403,6 +422,15 @@ namespace Servers
             g.Step++;
             After(g, 4, () => StartTurn(g, g.Turns[0]));
         }
+
+        /// <summary>The notice that a seat took its order card.</summary>
+        private static SyncPlayerChooseOrder CardTaken(Seat s)
+        {
+            SyncPlayerChooseOrder sync = new SyncPlayerChooseOrder();
+            sync.player_id = s.A.Id;
+            sync.card_id = s.Card;
+            return sync;
+        }
         #endregion
 
         #region turns
@@ -414,12 +442,7 @@ namespace Servers
             g.Event = 0;
             g.Active = s;
             g.Waiting = "roll";
-            NotifyStartTurn n = new NotifyStartTurn();
-            n.player_id = s.A.Id;
-            n.bout = (uint)g.Bout;
-            n.remain_time = (uint)((g.MaxBout - g.Bout + 1) * 60);
-            n.type = s.Rooted ? NotifyStartTurn.StartTurnType.ROOTED : NotifyStartTurn.StartTurnType.NORMAL;
-            ToAll(g, MessageIDManager.NotifyStartTurnID, n);
+            ToAll(g, MessageIDManager.NotifyStartTurnID, TurnStart(g, s));
             if (s.Rooted)
             {
                 // a rooted seat stays where it is for this turn (the client reports it there, or ends the turn in prison or the airport)
@@ -465,6 +488,17 @@ namespace Servers
             {
                 After(g, 2, () => Roll(g));
             }
+        }
+
+        /// <summary>The notice that a seat's turn starts.</summary>
+        private static NotifyStartTurn TurnStart(Match g, Seat s)
+        {
+            NotifyStartTurn n = new NotifyStartTurn();
+            n.player_id = s.A.Id;
+            n.bout = (uint)g.Bout;
+            n.remain_time = (uint)((g.MaxBout - g.Bout + 1) * 60);
+            n.type = s.Rooted ? NotifyStartTurn.StartTurnType.ROOTED : NotifyStartTurn.StartTurnType.NORMAL;
+            return n;
         }
 
         /// <summary>A PVE level's pass conditions ("type:number;…" of its row) as the player stands: told to the player;

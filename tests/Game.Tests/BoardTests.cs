@@ -45,8 +45,8 @@ namespace Game.Tests
             return go != null && go.activeInHierarchy;
         }
 
-        /// <summary>Hall → mode select → a level → "个人好友作战" (or the team game) → room → start; then the order card.</summary>
-        void EnterMatch(string type = "IndividualGame")
+        /// <summary>Hall → mode select → a level → "个人好友作战" (or the team game) → room → start; then the order card, unless it is left to take.</summary>
+        void EnterMatch(string type = "IndividualGame", bool takeCard = true)
         {
             // dice or cards an earlier test queued and did not use
             TestServers.Host.Dice.Clear();
@@ -61,6 +61,7 @@ namespace Game.Tests
             game.Run(1);
             Assert.True(game.Click("RoomUI/Button/Begin"));
             Assert.True(WaitFor(() => game.State == "GameState" && game.IsOpen("GameUI") && Active("GameUI/OrderCard/1"), 15));
+            if (!takeCard) return;
             Assert.True(game.Click("GameUI/OrderCard/1"));
             Assert.True(WaitFor(() => MyMatch.Turns.Count == MyMatch.Seats.Count && MyMatch.Active != null, 15));
         }
@@ -271,14 +272,12 @@ namespace Game.Tests
             Assert.Empty(Host.Exceptions);
         }
 
-        [Fact]
-        public void ADropInAMatchRetriedAsksToForceTheSignInAndConfirmedGoesBackToTheBoard()
+        /// <summary>
+        /// Job 12: the account signs in elsewhere, so this game's heartbeats go unanswered; the off-net box's retry
+        /// changes the scene before it signs in again, the sign-in asks to force it, and confirmed it is back on the board.
+        /// </summary>
+        void DropAndRetry()
         {
-            Host.Exceptions.Clear();
-            EnterMatch();
-            Match match = MyMatch;
-            // job 12: the account signs in elsewhere, so this game's heartbeats go unanswered; the off-net box's
-            // retry changes the scene before it signs in again, and the sign-in asks to force it
             using (RawClient other = RawClient.SignIn(Me, 1))
             {
                 game.Run(25);
@@ -289,10 +288,32 @@ namespace Game.Tests
                 Assert.True(WaitFor(() => game.State == "GameState" && game.IsOpen("GameUI") && other.Closed, 20));
             }
             Assert.Empty(Host.Exceptions);
-            // the board plays on: set to auto, this player's seat is played by the server to the end of the bout
+        }
+
+        [Fact]
+        public void ADropInAMatchRetriedAsksToForceTheSignInAndConfirmedGoesBackToTheBoard()
+        {
+            Host.Exceptions.Clear();
+            // a drop before this player took an order card: the cards come back, the one the server's seat took refused,
+            // and a free one starts the first turn
+            EnterMatch(takeCard: false);
+            Match match = MyMatch;
+            Seat rival = match.Seats.First(s => s != MySeat);
+            Assert.True(WaitFor(() => rival.Card != 0, 10));
+            DropAndRetry();
+            Assert.True(WaitFor(() => Active("GameUI/OrderCard/" + (3 - rival.Card)), 10));
+            Assert.False(game.Click("GameUI/OrderCard/" + rival.Card));
+            Assert.True(game.Click("GameUI/OrderCard/" + (3 - rival.Card)));
+            Assert.True(WaitFor(() => match.Active != null, 15));
+            // a drop on this player's own turn to roll: the roll panel comes back, and a press rolls and moves the pawn
+            Assert.True(WaitFor(MyTurnToRoll, 60));
+            DropAndRetry();
             match.MaxBout = match.Bout;
-            Assert.True(game.Click(MyPanel + "/PlayerIcon"));
-            Assert.True(game.Click("GameUI/SeeInformation/Showcase11/PlayerMessage/SetAuto"));
+            int before = MySeat.Pos;
+            Assert.True(WaitFor(MyTurnToRoll, 10));
+            Assert.True(game.Player.Press(GameSession.Panel + "GameUI/RollButton/Roll", 0.3f, true));
+            Assert.True(WaitFor(() => MySeat.Pos != before && MyMatch.Waiting != "move", 20));
+            Dismiss();
             LeaveMatch(match);
         }
 
