@@ -309,11 +309,9 @@ namespace Game.Tests
             Assert.True(WaitFor(MyTurnToRoll, 60));
             DropAndRetry();
             match.MaxBout = match.Bout;
-            int before = MySeat.Pos;
-            Assert.True(WaitFor(MyTurnToRoll, 10));
-            Assert.True(game.Player.Press(GameSession.Panel + "GameUI/RollButton/Roll", 0.3f, true));
-            Assert.True(WaitFor(() => MySeat.Pos != before && MyMatch.Waiting != "move", 20));
-            Dismiss();
+            RollDiceTo(Plan(MySeat.Pos, new[] { 3 })[0]);
+            Assert.True(WaitFor(() => Active("GameUI/ParkTips/OccupyPark"), 10));
+            Assert.True(game.Click("GameUI/ParkTips/OccupyPark/Cancel"));
             LeaveMatch(match);
         }
 
