@@ -378,7 +378,7 @@ namespace Servers
         /// any other step of its turn is played on as for a seat set to auto.</summary>
         private void Rejoin(Match g, Seat s, Connection c)
         {
-            if (s.Card == 0 && g.CardOrder.Count > 0)
+            if (s.Card == 0)
             {
                 c.SendEmpty(MessageIDManager.NotifyChooseOrderStartID);
                 foreach (Seat o in g.Seats) if (o.Card != 0) c.Send(MessageIDManager.SyncPlayerChooseOrderID, CardTaken(o));
