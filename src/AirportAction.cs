@@ -116,10 +116,18 @@ public class AirportAction: CeilAction
             Scheduler.Instance.AddTimer(2, false, ShowWentInAirportEffect);
         }
         PlaneModel = null;
-        // Clears the flag on the local player, not on playerid; this throws if the local account
-        // has no player.
-        Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Singleton<MainPlayer>.Instance.AccountID).IsInAirport = false;
+        // Clears the flag on the player whose flight was cancelled.
+        if (player != null)
+        {
+            player.IsInAirport = false;
+        }
         CloseAllActiveEffect();
+        if (Singleton<GameModule>.Instance.GGameRule.UpdateName.Contains("AirportUpdate"))
+        {
+            Singleton<GameModule>.Instance.IsChooseingCity = false;
+            Scheduler.Instance.RemoveUpdator(AirportUpdate);
+            Singleton<GameModule>.Instance.GGameRule.UpdateName.Remove("AirportUpdate");
+        }
     }
 
     /// <summary>
