@@ -18,8 +18,8 @@ public class AutoZoom : MonoBehaviour
     }
     void Start()
     {
-        // Sets position rather than scale; the scale keeps its prefab value.
-        _mTransform.localPosition = Vector3.one;
+        // Resets the scale to one before pulsing starts.
+        _mTransform.localScale = Vector3.one;
     }
     void Update()
     {
