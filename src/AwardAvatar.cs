@@ -64,13 +64,19 @@ public class AwardAvatar : MonoBehaviour
         {
             // The id is cast from uint to int, so ids above int.MaxValue wrap to negative before
             // lookup.
-            var name = Boot.Instance.AvatarConfigDate.GetAvatarDate((int)Award_Female).Icon;
+            var avatar = Boot.Instance.AvatarConfigDate.GetAvatarDate((int)Award_Female);
+            if (avatar == null)
+                return;
+            var name = avatar.Icon;
             var AvatarIcon = ResourceLoadManager.Instance.GetResources("avatarICON/" + name, true) as Texture;
             AvatarTex.mainTexture = AvatarIcon;
         }
         else
         {
-            var name = Boot.Instance.AvatarConfigDate.GetAvatarDate((int)Award_Male).Icon;
+            var avatar = Boot.Instance.AvatarConfigDate.GetAvatarDate((int)Award_Male);
+            if (avatar == null)
+                return;
+            var name = avatar.Icon;
             var AvatarIcon = ResourceLoadManager.Instance.GetResources("avatarICON/" + name, true) as Texture;
             AvatarTex.mainTexture = AvatarIcon;
         }
