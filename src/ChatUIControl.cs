@@ -444,6 +444,7 @@ public class ChatUIControl : UIBase
     {
         AddAllMsgRecords = true;
         MsgRecordsPageIsOpening = true;
+        DelAllMsgRecordsInfo();
         UpdateMsgRecordsItems();
         CustomPageIsOpen = false;
         CommonFunction.DebugLog("MsgRecordsButton");
@@ -612,7 +613,7 @@ public class ChatUIControl : UIBase
                     mTestlist.Add(vs);
                     str = str.Remove(0, vStartIndex);
                 }
-                vEndIndex = str.IndexOf("#*");
+                vEndIndex = str.IndexOf("#*", 2);
                 if (vEndIndex > 0)
                 {
                     vCommand = str.Substring(2, vEndIndex - 2);
@@ -776,7 +777,7 @@ public class ChatUIControl : UIBase
                     mTestlist.Add(vs);
                     str = str.Remove(0, vStartIndex);
                 }
-                vEndIndex = str.IndexOf("#*");
+                vEndIndex = str.IndexOf("#*", 2);
                 if (vEndIndex > 0)
                 {
                     vCommand = str.Substring(2, vEndIndex - 2);
@@ -926,10 +927,10 @@ public class ChatUIControl : UIBase
                     ParseStrList.Add(vs);
                     str = str.Remove(0, vStart);
                 }
-                // Because the tag now starts at index 0, a closing "#*" found at index 0 or above
-                // means the command lies between index 2 and vEnd. Example: "*#img=a#*x" gives
+                // Because the tag now starts at index 0, the closing "#*" is searched from index 2, past
+                // the opening "*#", so the command lies between index 2 and vEnd. Example: "*#img=a#*x" gives
                 // vEnd 7, the command "img=a" and the remainder "x".
-                vEnd = str.IndexOf("#*");
+                vEnd = str.IndexOf("#*", 2);
                 if (vEnd > 0)
                 {
                     vCommands = str.Substring(2, vEnd - 2);

@@ -291,6 +291,16 @@ namespace Game.Tests
             game.Click("RoomUI/Button/Chat");
             game.Run(1);
             Assert.Contains(game.Player.Labels(), l => l.Key.StartsWith(GameSession.Panel + "ChatUI/Items/MsgRecordsItems/") && l.Value == phrase);
+
+            // a closing marker that overlaps the opening one is sent and shown as plain text
+            UnityEngine.Host.Exceptions.Clear();
+            game.Type("ChatUI/Button/Input", "*#*x");
+            game.Click("ChatUI/Button/SendMsg");
+            game.Run(1);
+            Assert.Equal("*#*x", ChatMoudle.Instance.MsgList.Last().info);
+            Assert.Empty(UnityEngine.Host.Exceptions);
+            game.Click("RoomUI/Button/Chat");
+            game.Run(1);
             game.Click("ChatUI/Button/CloseButton");
             game.Run(0.5f);
             Assert.False(game.IsOpen("ChatUI"));
