@@ -869,18 +869,18 @@ public class CityAction : CeilAction
                 _building0.transform.FindChild("zhanling_01_01").renderer.material.color = Color.white;
                 _building0.transform.FindChild("Dummy001/zhanling_01_02").renderer.material.color = Color.white;
             }
-            if (IsBuild[1])
+            if (IsBuild[1] && _building1 != null)
             {
                 _building1.renderer.material.mainTexture = ResourceLoadManager.Instance.GetResources("Prefabs_Building/BuildingTexture/BuildTextures" + GetOwner().MybuildingColor + "/" + Building1Name + GetOwner().MybuildingColor, true) as Texture;
 				CommonFunction.DebugLog("Prefabs_Building/BuildingTexture/BuildTextures" + GetOwner().MybuildingColor + "/" + Building1Name + GetOwner().MybuildingColor, LogType.Log);
                 _building1.renderer.material.color = Color.white;
             }
-            if (IsBuild[2])
+            if (IsBuild[2] && _building2 != null)
             {
                 _building2.renderer.material.mainTexture = ResourceLoadManager.Instance.GetResources("Prefabs_Building/BuildingTexture/BuildTextures" + GetOwner().MybuildingColor + "/" + Building2Name + GetOwner().MybuildingColor, true) as Texture;
                 _building2.renderer.material.color = Color.white;
             }
-            if (IsBuild[3])
+            if (IsBuild[3] && _building3 != null)
             {
 				_building3.renderer.material.mainTexture = ResourceLoadManager.Instance.GetResources("Prefabs_Building/BuildingTexture/BuildTextures" + GetOwner().MybuildingColor + "/" + Building3Name + GetOwner().MybuildingColor, true) as Texture;
                 _building3.renderer.material.color = Color.white;
@@ -1134,6 +1134,10 @@ public class CityAction : CeilAction
             Destroy(_building2);
         if (IsBuild[1])
             Destroy(_building1);
+        if (IsBuild[4] && _landmark != null)
+            Destroy(_landmark);
+        if (_building0 != null)
+            Destroy(_building0);
 
         // Clearing all flags makes tolls and asset value zero for the next owner.
         IsBuild = new bool[5];
