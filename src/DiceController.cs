@@ -148,6 +148,7 @@ public class DiceController{
         // here.
         if (Singleton<GameModule>.Instance.IsGuide)
         {
+            Object.Destroy(DiceMode);
             return;
         }
         // Sums 2 to 12 map to sys_2 to sys_12. Any other sum, such as 0 after ResetDice, plays
