@@ -654,6 +654,7 @@ public class FashionUIControl : UIBase
 		Singleton<FashionModule>.Instance.Buyenum = FashionModule.BuyEnum.Clothing;
 		// Only the active tab's list keeps a drag-to-load handler. The other two are removed, so
 		// one drag never loads two categories.
+		_ui.FashionClothingItemsDrag.onDragFinishedDown -= Singleton<FashionModule>.Instance.OnUpdateClothing;
 		_ui.FashionClothingItemsDrag.onDragFinishedDown += Singleton<FashionModule>.Instance.OnUpdateClothing;
 		if(_ui.FashionOtherItemsDrag != null)
 		{
@@ -773,6 +774,7 @@ public class FashionUIControl : UIBase
 			return;
 		}
 		Singleton<FashionModule>.Instance.Buyenum = FashionModule.BuyEnum.Decorate;
+		_ui.FashionDecorateItemsDrag.onDragFinishedDown -= Singleton<FashionModule>.Instance.OnUpdateDecorate;
 		_ui.FashionDecorateItemsDrag.onDragFinishedDown += Singleton<FashionModule>.Instance.OnUpdateDecorate;
 		if(_ui.FashionClothingItemsDrag != null)
 		{
@@ -807,6 +809,7 @@ public class FashionUIControl : UIBase
 			return;
 		}
 		Singleton<FashionModule>.Instance.Buyenum = FashionModule.BuyEnum.Other;
+		_ui.FashionOtherItemsDrag.onDragFinishedDown -= Singleton<FashionModule>.Instance.OnUpdateOther;
 		_ui.FashionOtherItemsDrag.onDragFinishedDown += Singleton<FashionModule>.Instance.OnUpdateOther;
 		if(_ui.FashionDecorateItemsDrag != null)
 		{
