@@ -152,9 +152,12 @@ public class FriendModule : Singleton<FriendModule>
 
             if (Singleton<UISystem>.Instance.OpeningUI.Contains("FriendUI"))
             {
-                // Assumes currentaddfrienditem was set by the FriendUI item that sent the request.
+                // currentaddfrienditem is set only when the FriendUI item sent the request.
                 // It is cleared after every response, success or failure.
-                currentaddfrienditem.addFriendIcon.spriteName = "buttonTJHY03";
+                if (currentaddfrienditem != null)
+                {
+                    currentaddfrienditem.addFriendIcon.spriteName = "buttonTJHY03";
+                }
                 currentaddfrienditem = null;
             }
             else if (Singleton<UISystem>.Instance.OpeningUI.Contains("RoomUI"))
