@@ -34,7 +34,7 @@ public partial class GameUIControl : UIBase
                     go = CommonFunction.InstantiateObject(item, _ui.SkillMsgRoot);
                     // Slot 1 sits right and low at (750, -120); slot 2 is mirrored left at x =
                     // -520, and slots 3 and 4 use y = 120.
-                    go.transform.position = new Vector3(750, -120, 0);
+                    go.transform.localPosition = new Vector3(750, -120, 0);
                 }
                 break;
             case 2:
@@ -42,7 +42,7 @@ public partial class GameUIControl : UIBase
                 if (item != null)
                 {
                     go = CommonFunction.InstantiateObject(item, _ui.SkillMsgRoot);
-                    go.transform.position = new Vector3(-520, -120, 0);
+                    go.transform.localPosition = new Vector3(-520, -120, 0);
                 }
                 break;
             case 3:
@@ -50,7 +50,7 @@ public partial class GameUIControl : UIBase
                 if (item != null)
                 {
                     go = CommonFunction.InstantiateObject(item, _ui.SkillMsgRoot);
-                    go.transform.position = new Vector3(-520, 120, 0);
+                    go.transform.localPosition = new Vector3(-520, 120, 0);
                 }
                 break;
             case 4:
@@ -58,7 +58,7 @@ public partial class GameUIControl : UIBase
                 if (item != null)
                 {
                     go = CommonFunction.InstantiateObject(item, _ui.SkillMsgRoot);
-                    go.transform.position = new Vector3(750, 120, 0);
+                    go.transform.localPosition = new Vector3(750, 120, 0);
                 }
                 break;
             default:
