@@ -346,7 +346,7 @@ public partial class GameUIControl : UIBase {
                 Scheduler.Instance.RemoveUpdator(RollUpdate);
                 FunctionName.Remove("RollUpdate");
             }
-            bool isOdd = false, isEven = false;
+            bool isOdd = _ui._tgOdd.value, isEven = _ui._tgEven.value;
             int vur = GetValueRange(_ui._rollProgress.fillAmount);
 
             // Outside the tutorial the number goes to the server, and the UI closes straight away.
