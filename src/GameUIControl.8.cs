@@ -192,7 +192,8 @@ public partial class GameUIControl : UIBase
         // 避免重复删除
         if (FunctionName.Contains("UpdateTime"))
         {
-            Scheduler.Instance.RemoveTimer(UpdateTime);
+            Scheduler.Instance.RemoveUpdator(UpdateTime);
+            FunctionName.Remove("UpdateTime");
         }
     }
 

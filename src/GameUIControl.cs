@@ -367,7 +367,7 @@ public partial class GameUIControl : UIBase
         }
         if (FunctionName.Contains("NPCRandomTalkTimer"))
         {
-            Scheduler.Instance.RemoveUpdator(NPCRandomTalkTimer);
+            Scheduler.Instance.RemoveTimer(NPCRandomTalkTimer);
             FunctionName.Remove("NPCRandomTalkTimer");
         }
     }
