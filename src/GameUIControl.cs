@@ -378,6 +378,12 @@ public partial class GameUIControl : UIBase
         // cell from the previous game.
         SignLandId = 0;
         InitFunctionName();
+        Singleton<GameModule>.Instance.ShowActivePlayerCurrPos -= ShowActivePlayerCurrentPos;
+        Singleton<GameModule>.Instance.CloseActivePlayerCurrPos -= CloseActivePlayerCurrentPos;
+        Singleton<GameModule>.Instance.ShowActivePlayerTarPos -= ShowActivePlayerTargetPos;
+        Singleton<GameModule>.Instance.CloseActivePlayerTarPos -= CloseActivePlayerTargetPos;
+        Singleton<GameModule>.Instance.ShowActivePlayerRecPos -= ShowActivePlayerRecommondPos;
+        Singleton<GameModule>.Instance.CloseActivePlayerRecPos -= CloseActivePlayerRecommondPos;
     }
 
     #region 获取数据并更新
