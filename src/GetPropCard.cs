@@ -32,7 +32,8 @@ public class GetPropCard {
 
 			tempProp.item_attributes.SetAttributeAll(tempPropData.attributeData);
 			tempProp.Skillid.Clear();
-			tempProp.Skillid.AddRange(tempPropData.Skillid);
+			foreach (ItemSkill skill in tempPropData.Skillid)
+				tempProp.Skillid.Add(new ItemSkill { id = skill.id, level = skill.level });
 			for (int j = 0; j < tempProp.Skillid.Count; j++) {
 				// A skill counts as unlocked when the card's level reaches the unlock level stored
 				// for that skill's level-1 entry.
@@ -73,7 +74,8 @@ public class GetPropCard {
 		if (skillid != null)
 			tempProp.Skillid.AddRange(skillid);
 		else
-			tempProp.Skillid=tempPropData.Skillid;
+			foreach (ItemSkill skill in tempPropData.Skillid)
+				tempProp.Skillid.Add(new ItemSkill { id = skill.id, level = skill.level });
 		for (int i = 0; i < tempProp.Skillid.Count; i++) {
 			if (tempProp.item_curLevel >= MonoSingleton<Boot>.Instance.PropSkillConfigData.GetPropskillData(tempProp.Skillid[i].id, 1).skillunlocklevel) {
 				tempProp.Skillid[i].state = 1;
