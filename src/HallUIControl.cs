@@ -1947,6 +1947,7 @@ public class HallUIControl : UIBase
         }
         if (!_integralList.ContainsKey((int)data.pageid))
         {
+            _integralList.Add((int)data.pageid, data.chardetaillist);
             CreatItem(data.chardetaillist, _ui.rankIntegral, _ui.rankIntegralPN, true);
         }
     }
