@@ -47,10 +47,10 @@ public class HintItem : MonoBehaviour
     /// </summary>
     public void Finished()
     {
-	    // Destroy takes effect at end of frame, so the coroutine can still start and asks the
+	    // The coroutine runs on the table so it outlives this item, and asks the
 	    // table to lay out again one frame later, once this item is gone.
 	    Destroy(gameObject);
-        StartCoroutine(this.Reposition());
+        _tableOnlyY.StartCoroutine(this.Reposition());
     }
 
     IEnumerator Reposition() 
