@@ -48,9 +48,9 @@ public class InviteFriendItem : MonoBehaviour {
             }
 
             FriendIcon.mainTexture = vTex;
-            // Sets the size on the texture itself, not on the widget. This differs from
-            // InviteedGame, which sizes the UITexture.
-            FriendIcon.mainTexture.width = 48;
-            FriendIcon.mainTexture.height = 48;
+            // Sets the size on the widget, not on the texture itself, as
+            // InviteedGame does with the UITexture.
+            FriendIcon.width = 48;
+            FriendIcon.height = 48;
     }
 }
