@@ -25,9 +25,9 @@ public class LoadAssetBundel : Singleton<LoadAssetBundel>
         string realpatch = PathURL + prefabname + "_1.0.unity3d";
         UnityEngine.Object result = null;
 
-        // A missing file returns null. Nothing is cached for it, so the check runs again on every
-        // call.
-        if (File.Exists(realpatch) == false)
+        // A missing local file returns null. Nothing is cached for it, so the check runs again on every
+        // call. URL paths skip this check.
+        if (!realpatch.Contains("://") && File.Exists(realpatch) == false)
         {
             return result;
         }
@@ -37,10 +37,11 @@ public class LoadAssetBundel : Singleton<LoadAssetBundel>
         else
         {
             www = new WWW(realpatch);
-            // A null bundle is only logged, and the next line then throws on bundle.mainAsset.
+            // A null bundle is logged and load returns null.
             if (www.assetBundle == null)
             {
                 CommonFunction.DebugLog("www.assetBundle ==null", LogType.Log);
+                return result;
             }
             AssetBundle bundle = www.assetBundle;
             result = bundle.mainAsset;
@@ -62,7 +63,8 @@ public class LoadAssetBundel : Singleton<LoadAssetBundel>
     /// </summary>
     public void Unload()
     {
-        // This uses the last WWW from load. It throws if load never reached the WWW step.
-        www.assetBundle.Unload(false);//set false to unload only the Asset Bundle, not assets that were created
+        // This uses the last WWW from load. It does nothing if load never reached the WWW step.
+        if (www != null && www.assetBundle != null)
+            www.assetBundle.Unload(false);//set false to unload only the Asset Bundle, not assets that were created
     }
 }
