@@ -189,6 +189,7 @@ public class MessageTwochooseUIControl : UIBase
 
     public void OnClickConfirm(GameObject go)
     {
+        Scheduler.Instance.RemoveTimer(OnTimer);
         if (Function != null)
         {
             Function(mSendObj);
@@ -205,6 +206,7 @@ public class MessageTwochooseUIControl : UIBase
 
     public void OnClickClose(GameObject go)
     {
+        Scheduler.Instance.RemoveTimer(OnTimer);
 
         if (Function1 != null)
         {

@@ -248,6 +248,12 @@ namespace Game.Tests
             Assert.Equal(100, player.ChipsNumber);
             Assert.Equal(GameDifficulty.GD_CHIPS_PRIMARY, me.Room.Difficulty);
 
+            // the confirmed offer's countdown is over: it cancels no dialog opened after it
+            game.Click("RoomUI/Button/Card");
+            game.Run(11);
+            Assert.True(game.IsOpen("MessageTwochooseUI"));
+            game.Click("MessageTwochooseUI/Cancel");
+
             game.Click("RoomUI/Back");
             game.RunUntil(() => game.State == "ChooseGameTypeState", 15);
             game.Click("ChooseGameTypeUI/Back1");
