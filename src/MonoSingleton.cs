@@ -24,7 +24,10 @@ public abstract class MonoSingleton<T> : MonoBehaviour where T : MonoSingleton<T
                     m_Instance = new GameObject(typeof(T).ToString(), typeof(T)).GetComponent<T>();
                     m_Instance.transform.parent = GameObject.Find("Boot").transform;
                 }
-                m_Instance.Init();
+                else
+                {
+                    m_Instance.Init();
+                }
             }
             return m_Instance;
         }
