@@ -335,47 +335,50 @@ public class MyChestModule : Singleton<MyChestModule>
             {
                 if (Singleton<MainPlayer>.Instance.MyAvtar[i].uuid == equipDue.avatar_list[j].ava_uuid)
                 {
-                    if (Singleton<MainPlayer>.Instance.MyAvtar[i].part == DataLookupsDefine.AVATAR_PART_HAIR)
+                    if (Singleton<MainPlayer>.Instance.MyAvtar[i].is_equipon == IsEquipOn)
                     {
-                        for (int k = 0; k < Singleton<MainPlayer>.Instance.MyAvtar.Count; k++)
+                        if (Singleton<MainPlayer>.Instance.MyAvtar[i].part == DataLookupsDefine.AVATAR_PART_HAIR)
                         {
-                            if (Singleton<MainPlayer>.Instance.MyAvtar[k].id == 333333)
+                            for (int k = 0; k < Singleton<MainPlayer>.Instance.MyAvtar.Count; k++)
                             {
-                                Singleton<MainPlayer>.Instance.MyAvtar[k].is_equipon = IsEquipOn;
-                                break;
+                                if (Singleton<MainPlayer>.Instance.MyAvtar[k].id == 333333)
+                                {
+                                    Singleton<MainPlayer>.Instance.MyAvtar[k].is_equipon = IsEquipOn;
+                                    break;
+                                }
                             }
                         }
-                    }
-                    else if (Singleton<MainPlayer>.Instance.MyAvtar[i].part == DataLookupsDefine.AVATAR_PART_BODY)
-                    {
-                        for (int k = 0; k < Singleton<MainPlayer>.Instance.MyAvtar.Count; k++)
+                        else if (Singleton<MainPlayer>.Instance.MyAvtar[i].part == DataLookupsDefine.AVATAR_PART_BODY)
                         {
-                            if (Singleton<MainPlayer>.Instance.MyAvtar[k].id == 111111)
+                            for (int k = 0; k < Singleton<MainPlayer>.Instance.MyAvtar.Count; k++)
                             {
-                                Singleton<MainPlayer>.Instance.MyAvtar[k].is_equipon = IsEquipOn;
-                                break;
+                                if (Singleton<MainPlayer>.Instance.MyAvtar[k].id == 111111)
+                                {
+                                    Singleton<MainPlayer>.Instance.MyAvtar[k].is_equipon = IsEquipOn;
+                                    break;
+                                }
                             }
                         }
-                    }
-                    else if (Singleton<MainPlayer>.Instance.MyAvtar[i].part == DataLookupsDefine.AVATAR_PART_PET)
-                    {
-                        for (int k = 0; k < Singleton<MainPlayer>.Instance.MyAvtar.Count; k++)
+                        else if (Singleton<MainPlayer>.Instance.MyAvtar[i].part == DataLookupsDefine.AVATAR_PART_PET)
                         {
-                            if (Singleton<MainPlayer>.Instance.MyAvtar[k].id == 444444)
+                            for (int k = 0; k < Singleton<MainPlayer>.Instance.MyAvtar.Count; k++)
                             {
-                                Singleton<MainPlayer>.Instance.MyAvtar[k].is_equipon = IsEquipOn;
-                                break;
+                                if (Singleton<MainPlayer>.Instance.MyAvtar[k].id == 444444)
+                                {
+                                    Singleton<MainPlayer>.Instance.MyAvtar[k].is_equipon = IsEquipOn;
+                                    break;
+                                }
                             }
                         }
-                    }
-                    else if (Singleton<MainPlayer>.Instance.MyAvtar[i].part == DataLookupsDefine.AVATAR_PART_BONE)
-                    {
-                        for (int k = 0; k < Singleton<MainPlayer>.Instance.MyAvtar.Count; k++)
+                        else if (Singleton<MainPlayer>.Instance.MyAvtar[i].part == DataLookupsDefine.AVATAR_PART_BONE)
                         {
-                            if (Singleton<MainPlayer>.Instance.MyAvtar[k].id == 222222)
+                            for (int k = 0; k < Singleton<MainPlayer>.Instance.MyAvtar.Count; k++)
                             {
-                                Singleton<MainPlayer>.Instance.MyAvtar[k].is_equipon = IsEquipOn;
-                                break;
+                                if (Singleton<MainPlayer>.Instance.MyAvtar[k].id == 222222)
+                                {
+                                    Singleton<MainPlayer>.Instance.MyAvtar[k].is_equipon = IsEquipOn;
+                                    break;
+                                }
                             }
                         }
                     }
