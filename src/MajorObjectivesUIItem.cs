@@ -147,8 +147,7 @@ public class MajorObjectivesUIItem : MonoBehaviour
                 break;
             case 1:
                 this.AwardOneUICommSprite.gameObject.SetActive(true);
-                // Award id 1 shows the common sprite with an empty sprite name.
-                this.AwardOneUICommSprite.spriteName = string.Empty;
+                this.AwardOneUICommSprite.spriteName = "Exp";
                 uint count = MonoSingleton<Boot>.Instance.TaskMainConfigData.GetTaskMainData(vDta.id).tAward_goods_num1;
                 // Amounts above 10000 are shown in units of 万 (ten thousand), truncated by integer
                 // division: 25000 becomes "x2万" and 10000 stays "x10000". Only ids 1–3 shorten;
@@ -253,7 +252,7 @@ public class MajorObjectivesUIItem : MonoBehaviour
                 break;
             case 1:
                 this.AwardTwoUICommSprite.gameObject.SetActive(true);
-                this.AwardTwoUICommSprite.spriteName = string.Empty;
+                this.AwardTwoUICommSprite.spriteName = "Exp";
                 uint count = MonoSingleton<Boot>.Instance.TaskMainConfigData.GetTaskMainData(vDta.id).tAward_goods_num2;
                 if (count > 10000)
                 {

@@ -206,7 +206,7 @@ public class NapiFeladatlistaUIItem : MonoBehaviour
 		switch(MonoSingleton<Boot>.Instance.TaskDailyConfigData.GetTaskDailyData(vDta.id).tAward_id2)
 		{
 		case 0: AwardTwo.SetActive(false); break;
-		case 1: AwardTwoUICommSprite.gameObject.SetActive(true); AwardTwoUICommSprite.spriteName = "";//经验
+		case 1: AwardTwoUICommSprite.gameObject.SetActive(true); AwardTwoUICommSprite.spriteName = "Exp";//经验
                 uint exp = MonoSingleton<Boot>.Instance.TaskDailyConfigData.GetTaskDailyData(vDta.id).tAward_goods_num2;
 				if(exp > 10000)
 					AwardNumTwo.text = "x" + exp / 10000 + "万";
