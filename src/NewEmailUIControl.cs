@@ -1348,7 +1348,7 @@ public class NewEmailUIControl : UIBase
     public void ErrorDiamondNotEnough()
     {
         MonoSingleton<HintManager>.Instance.AddHintStr("钻石不足！");
-        CommonFunction.SetBtnEnabled(_ui.SendMailEnter, true);
+        CommonFunction.SetBtnEnabled(_ui.MessageSendButton, true);
     }
     public void SendMailError()
     {
