@@ -94,6 +94,7 @@ public class OlympicAction : CeilAction
         Singleton<GameModule>.Instance.GNetWork.SendPlayerFinishTurn();
         CloseOnOlympicEffect();
         Singleton<UISystem>.Instance.GameUI.ClosePlayerTips();
+        return;
       }
     }
     else if (Singleton<ChooseGameTypeModule>.Instance.MainGameType == GameType.GT_FRIEND_TEAM
@@ -128,6 +129,7 @@ public class OlympicAction : CeilAction
         Singleton<GameModule>.Instance.GNetWork.SendPlayerFinishTurn();
         CloseOnOlympicEffect();
         Singleton<UISystem>.Instance.GameUI.ClosePlayerTips();
+        return;
       }
     }
 
@@ -225,6 +227,13 @@ public class OlympicAction : CeilAction
     Singleton<UISystem>.Instance.GameUI.CloseOlympicTips();
     CloseOnOlympicEffect();
     CloseAllActiveEffect();
+    if (Singleton<GameModule>.Instance.GGameRule.UpdateName.Contains("OlympicUpdate"))
+    {
+      Singleton<GameModule>.Instance.IsChooseingCity = false;
+      Scheduler.Instance.RemoveUpdator(OlympicUpdate);
+
+      Singleton<GameModule>.Instance.GGameRule.UpdateName.Remove("OlympicUpdate");
+    }
     Singleton<GameModule>.Instance.GNetWork.SendPlayerFinishTurn();
   }
 
