@@ -101,7 +101,7 @@ public class OppoSDKManager : SDKBase
 	public override void addExtendData(String json)
 	{
 		getAndroidClass();
-		jo.Call("SDK_doExtendInfoSubmit");
+		jo.Call("SDK_doExtendInfoSubmit", json);
 	}
 	
 	
