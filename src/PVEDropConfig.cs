@@ -325,9 +325,10 @@ public class PVEDungeonConfig
 
     private void ParseDungeonConfig()
     {
-        // Only the elite list is cleared here. A second Initialize call appends duplicates to the
-        // normal and activity lists.
+        // Clearing all three lists first keeps a reload from duplicating entries.
+        dungeon_Normal_List.Clear();
         dungeon_Elite_List.Clear();
+        dungeon_Activity_List.Clear();
         XmlDocument xmlDoc = new XmlDocument();
         string filePath = UpdateVersionManager.Instance.GetFilePath("PVEDungeonConfig");
         xmlDoc.Load(filePath);
