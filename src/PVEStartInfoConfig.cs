@@ -115,9 +115,9 @@ public class PVEStartInfoConfig
                         continue;
                     }
 
-                    // There is one comma-separated cell per account, in accid_list order. A count
+                    // There is one semicolon-separated cell per account, in accid_list order. A count
                     // mismatch skips the whole field.
-                    string[] sArray = data_node.InnerText.Split(',');
+                    string[] sArray = data_node.InnerText.Split(';');
                     if (sArray == null || sArray.Length != data.accid_list.Count)
                     {
                         continue;
