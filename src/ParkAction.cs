@@ -545,6 +545,11 @@ public class ParkAction : CeilAction
 	{
         IsOccupy = true;
         _owner = Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(ownerid);
+        if (!_owner._myParks.Contains(this))
+        {
+            _owner._myParks.Add(this);
+        }
+        TeamID = _owner.GamePlayerData.GetTeamID();
         BuildBuilding(level);
 	    ParkLevel = level;
         ShowPrice();
