@@ -16,6 +16,7 @@ public class PlayerAnimationControl
    int anicount = 8;
    int Currentani = 0;
    bool AnoLoop = true;
+   int loopVersion = 0;
 
    /// <summary>
    /// 播放角色的动作
@@ -64,6 +65,7 @@ public class PlayerAnimationControl
         switch(aniType)
         {
             case "idle":
+                loopVersion++;
                 PlayerIdleAni();
                 break;
         }
@@ -100,7 +102,12 @@ public class PlayerAnimationControl
         {
             // Next step is timed to the clip's length; with a null animation no timer is added and
             // the loop stops here.
-            Assets.Script.Common.Scheduler.Instance.AddTimer(this.animation[this.MainCurrentAnimation].length, false, this.PlayerIdleAni);
+            int version = loopVersion;
+            Assets.Script.Common.Scheduler.Instance.AddTimer(this.animation[this.MainCurrentAnimation].length, false, () =>
+            {
+                if (version == loopVersion)
+                    PlayerIdleAni();
+            });
         }
     }
 }

@@ -748,6 +748,7 @@ GamePlayerData.PlayerName));
         }
         if (animation != null)
         {
+            Scheduler.Instance.RemoveTimer(PlayIdleAnimation);
             Scheduler.Instance.AddTimer(animation[MainCurrentAnimation].length - 0.05f, false, PlayIdleAnimation);
         }
 
