@@ -691,15 +691,15 @@ public class PropModule : Singleton<PropModule>
 			}
 			else if(current.type == telnorix.proto.msg.OperateLevelItem.OperateType.DELETE_ITEM)
 			{
-				// The ID list is updated by UUID, while the bag loop removes the first prop whose
-				// item ID matches, so only one prop per pushed entry is removed.
+				// The ID list is updated by UUID, and the bag loop removes the first prop whose
+				// UUID matches, so only one prop per pushed entry is removed.
 				if (Singleton<MainPlayer>.Instance.propsInBagID.Contains(current.item[i].uuid))
 				{
 					Singleton<MainPlayer>.Instance.propsInBagID.Remove(current.item[i].uuid);
 				}
 				for (int j = 0; j < Singleton<MainPlayer>.Instance.propsInBag.Count;)
 				{
-					if (Singleton<MainPlayer>.Instance.propsInBag[j].GetItemId() == current.item[i].id)
+					if (Singleton<MainPlayer>.Instance.propsInBag[j].uniqueID == current.item[i].uuid)
 					{
 						Singleton<MainPlayer>.Instance.propsInBag.Remove(Singleton<MainPlayer>.Instance.propsInBag[j]);
 						break;
