@@ -244,9 +244,9 @@ public class RoleLevelConfig
 	public int GetLastLevelVauleIndex(int vVaule)
 	{
 		int Resultvaules = 0;
-		if(vVaule >RoleLevelvaules[RoleLevelvaules.Count-2])
+		if(vVaule >RoleLevelvaules[RoleLevelvaules.Count-1])
 		{
-			vVaule = RoleLevelvaules[RoleLevelvaules.Count-2];
+			vVaule = RoleLevelvaules[RoleLevelvaules.Count-1];
 		}
 		//将价格添加进去进行排序
 		RoleLevelvaules.Add(vVaule);
