@@ -420,10 +420,9 @@ public class TaskAndMailUIControl : UIBase
 
     public void UpdateSignInItem()
     {
+        DestorySignItems();
         int listSignCount = Boot.Instance.TaskSignConfigData.TaskSignsdata.Count;
         int times = (int)Singleton<TaskAndMailMoudle>.Instance.sign_times;
-        // No old items are destroyed here. Callers such as signInUIButtonPage call
-        // DestorySignItems first, or the grid would double.
         for (int i = 0; i < listSignCount; i++)
         {
             GameObject go = CommonFunction.InstantiateObject(SignInItem, _ui.signInUIGrid.transform);

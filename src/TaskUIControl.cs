@@ -250,11 +250,12 @@ public class TaskUIControl : UIBase
     }
 
     /// <summary>
-    /// This does not destroy earlier rows; signInUIButtonPage calls DestorySignItems first. Sign
+    /// Earlier rows are destroyed first, so each call rebuilds the calendar from scratch. Sign
     /// config ids are 1-based, so row i shows id i + 1.
     /// </summary>
     public void UpdateSignInItem()
     {
+        DestorySignItems();
         int ItemsCount = MonoSingleton<Boot>.Instance.TaskSignConfigData.TaskSignsdata.Count;
         int signInTimes = (int)Singleton<TaskAndMailMoudle>.Instance.sign_times;
 
