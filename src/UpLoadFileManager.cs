@@ -132,6 +132,7 @@ public class UpLoadFileManager : MonoSingleton<UpLoadFileManager>
         if (www.error != null)
         {
             CommonFunction.DebugLog("www.error" + www.error, LogType.Log);
+            yield break;
         }
         else
         {
@@ -139,8 +140,8 @@ public class UpLoadFileManager : MonoSingleton<UpLoadFileManager>
         }
 
         // _fileName already ends in ".png", so this path equals GetFileLocalPath(vName) and
-        // LoadPhoto later finds the file. The copy is written and its MD5 sent even when the
-        // upload reported an error.
+        // LoadPhoto later finds the file. The copy is written and its MD5 sent only when the
+        // upload reported no error.
         string localPath = GetFileLocalPathNoSuffix(_fileName);
         CommonFunction.WriteFile(bytes, localPath);
 
