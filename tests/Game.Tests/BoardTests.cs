@@ -8,7 +8,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// The board game (jobs.md §2, §3.L) as a user plays it: from the hall into a room, started as
+    /// The board game as a user plays it: from the hall into a room, started as
     /// host (the server plays the free seat), the order card, rolls, landings and the end of the
     /// match. The server's timers run in real time, so the match is stepped at real time.
     /// </summary>
@@ -97,7 +97,7 @@ namespace Game.Tests
             return null;
         }
 
-        /// <summary>Job 88 (debug): the roll panel's two dice fields and its confirm button roll the chosen values.</summary>
+        /// <summary>The roll panel's two dice fields and its confirm button roll the chosen values.</summary>
         void RollTo(Land target)
         {
             int steps = Steps(MySeat.Pos, target.Id);
@@ -158,7 +158,7 @@ namespace Game.Tests
             Assert.Equal(2, MyMatch.Seats.Count);
             Assert.True(MySeat.Cash > 0);
 
-            // job 87: on this player's turn the roll panel opens; holding and releasing the button rolls
+            // on this player's turn the roll panel opens; holding and releasing the button rolls
             // and the pawn moves
             Assert.True(WaitFor(MyTurnToRoll, 40));
             int before = MySeat.Pos;
@@ -169,7 +169,7 @@ namespace Game.Tests
             Assert.NotEqual(before, MySeat.Pos);
             Dismiss();
 
-            // job 105: a touch on a city's cell shows its introduction
+            // a touch on a city's cell shows its introduction
             Land town = MyMatch.Board.Lands.First(l => l.Type == 2);
             Assert.True(game.Player.Touch("Ceils/" + town.Id));
             game.Player.Run(0.5f, true);
@@ -177,7 +177,7 @@ namespace Game.Tests
 
             // the next three landings, rolled with chosen dice: a free park, a free city, the tax office,
             // each planned on this player's turn (the server's seat buys what it lands on)
-            // job 92: the park dialog; confirming buys it at the map's price
+            // the park dialog; confirming buys it at the map's price
             Assert.True(WaitFor(MyTurnToRoll, 40));
             Land park = Plan(MySeat.Pos, new[] { 3, 2, 4 })[0];
             RollTo(park);
@@ -189,11 +189,11 @@ namespace Game.Tests
             Assert.Equal(cash - park.Price[0], MySeat.Cash);
             Assert.True(WaitFor(CashShown, 5));
             Assert.False(Active("GameUI/ParkTips/OccupyPark"));
-            // job 98: the change counted on its own panel, the player's panel is back with the new cash
+            // the change counted on its own panel, the player's panel is back with the new cash
             string panel = MyPanel;
             Assert.True(WaitFor(() => Active(panel + "/Msg") && !Active(panel + "/MoneyChange") && game.Label(panel + "/Msg/Cash") == CommonFunction.CutNumber(MySeat.Cash), 10));
 
-            // job 89: the city dialog names the city; the plot alone: its price from the map data is
+            // the city dialog names the city; the plot alone: its price from the map data is
             // what the dialog asks and what the server takes
             Assert.True(WaitFor(MyTurnToRoll, 40));
             Land city = Plan(MySeat.Pos, new[] { 2, 4 })[0];
@@ -215,7 +215,7 @@ namespace Game.Tests
             Assert.True(WaitFor(CashShown, 5));
             Assert.False(Active("GameUI/CityTips/OccupyBuild"));
 
-            // job 97: the tax dialog shows what is to be paid and what remains; confirming pays it
+            // the tax dialog shows what is to be paid and what remains; confirming pays it
             Assert.True(WaitFor(MyTurnToRoll, 40));
             Land tax = Plan(MySeat.Pos, new[] { 4 })[0];
             RollTo(tax);
@@ -224,7 +224,7 @@ namespace Game.Tests
             int due = tax.Toll[0] > 0 ? tax.Toll[0] : tax.Price[0];
             Assert.Equal(Singleton<UISystem>.Instance.GameUI.GetMoneyStr(due), game.Label("GameUI/RevenueTips/RevenueTips/Sure/Price"));
             Match match = MyMatch;
-            // job 107: the match is made to end with this bout; jobs 21-22: its exp (put just short of
+            // the match is made to end with this bout; its exp (put just short of
             // the next level) raises the level, and its honour is pushed
             int level;
             lock (TestServers.Host.Sync)
@@ -239,7 +239,7 @@ namespace Game.Tests
             // the result shows; confirming it leaves the match, and the server's notice that the
             // players have left their room (kept during the match) brings the mode select back
             LeaveMatch(match, level);
-            // job 21: the hall's fighting power rises by the seven gains that the popup named
+            // the hall's fighting power rises by the seven gains that the popup named
             Func<RoleLevelData, int> sum = r => r.escape_prob + r.discount_special_fee + r.goodcards_prob + r.build_discount + r.roll_precision + r.buy_discount + r.increase_honor;
             RoleLevelConfig roles = Boot.Instance.RoleLevelData;
             Assert.Equal(fighting + sum(roles.GetRoleLevelData(level + 1)) - sum(roles.GetRoleLevelData(level)), int.Parse(game.Label("HallUI/Showcase/fightingnum")));
@@ -273,7 +273,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Job 12: the account signs in elsewhere, so this game's heartbeats go unanswered; the off-net box's retry
+        /// The account signs in elsewhere, so this game's heartbeats go unanswered; the off-net box's retry
         /// changes the scene before it signs in again, the sign-in asks to force it, and confirmed it is back on the board.
         /// </summary>
         void DropAndRetry()
@@ -333,7 +333,7 @@ namespace Game.Tests
             Assert.True(game.Click("GameUI/CityTips/OccupyBuild/Sure"));
             Assert.True(WaitFor(() => MyMatch.Lands.ContainsKey(city.Id), 10));
 
-            // job 105: the city's introduction signs it; every player sees the mark on it
+            // the city's introduction signs it; every player sees the mark on it
             Assert.True(game.Player.Touch("Ceils/" + city.Id));
             game.Player.Run(0.5f, true);
             Assert.True(game.Click("GameUI/CeilIntroduce/CityIntroduce/SignCity"));
@@ -341,7 +341,7 @@ namespace Game.Tests
             Assert.True(WaitFor(() => me.RecommendPosArrow != null, 5));
             Assert.Equal(Singleton<GameModule>.Instance.GMap.GetCeil(city.Id).CeilCenter, me.RecommendPosArrow.GetComponent<UIFollowTarget>().target);
 
-            // job 95: on the Olympics the player touches an own city: its toll doubles on both sides
+            // on the Olympics the player touches an own city: its toll doubles on both sides
             RollDiceTo(olympics);
             Assert.True(WaitFor(() => Active("GameUI/OlympicTips"), 10));
             Assert.Equal("举办奥运会的城市获得2倍过路费", game.Label("GameUI/OlympicTips/Factor"));
@@ -349,7 +349,7 @@ namespace Game.Tests
             Assert.True(WaitFor(() => MyMatch.Lands[city.Id].Factor == 2 && Action<CityAction>(city.Id).Factor == 2, 10));
             Assert.Equal(2 * city.Toll[0], Action<CityAction>(city.Id).GetCityToll());
 
-            // job 100: the coin game at the smallest stake: one toss, then stopped or lost
+            // the coin game at the smallest stake: one toss, then stopped or lost
             Land mini = MyMatch.Board.Lands.First(l => l.Type == 8 && Steps(olympics.Id, l.Id) <= 12);
             RollDiceTo(mini);
             Assert.True(WaitFor(() => Active("GameUI/GameTips"), 10));
@@ -363,7 +363,7 @@ namespace Game.Tests
             Assert.Equal(cash - stake + (MyMatch.Wins == 1 ? 2 * stake : 0), MySeat.Cash);
             Assert.True(WaitFor(CashShown, 5));
 
-            // job 94: the airport; next turn the flight is cancelled (the turn ends for nothing), the turn after it is offered
+            // the airport; next turn the flight is cancelled (the turn ends for nothing), the turn after it is offered
             // again: the player touches the start square and flies there for the ticket
             Land airport = Cell(5), start = Cell(1);
             RollDiceTo(airport);
@@ -377,7 +377,7 @@ namespace Game.Tests
             Assert.True(WaitFor(() => MySeat.Pos == start.Id && MyMatch.Waiting == "act", 20));
             Assert.Equal(cash - MyMatch.InitCash / 40, MySeat.Cash);
 
-            // job 96: the start square offers a build in an own city: touched, its first building is bought at the map's price
+            // the start square offers a build in an own city: touched, its first building is bought at the map's price
             Assert.True(WaitFor(() => Active("GameUI/StartTips/OnStartTips"), 10));
             Assert.True(game.Player.Touch("Ceils/" + city.Id));
             Assert.True(WaitFor(() => Active("GameUI/CityTips/OccupyBuild"), 10));
@@ -391,7 +391,7 @@ namespace Game.Tests
             Assert.Equal(cash - city.Price[1], MySeat.Cash);
             Assert.True(WaitFor(() => CashShown() && Action<CityAction>(city.Id).IsBuild[1], 5));
 
-            // job 95: on the Olympics again the player cancels: the turn ends, the city keeps them
+            // on the Olympics again the player cancels: the turn ends, the city keeps them
             RollDiceTo(olympics);
             Assert.True(WaitFor(() => Active("GameUI/OlympicTips"), 10));
             // the match ends with this bout (set before the turn ends, which may begin the next bout)
@@ -412,7 +412,7 @@ namespace Game.Tests
             Seat rival = MyMatch.Seats.First(o => o != MySeat);
             List<Land> chances = MyMatch.Board.Lands.Where(l => l.Type == 9).ToList();
 
-            // job 99: the rob card: confirmed, then the rival's portrait chosen: a tenth of its cash changes hands on both sides
+            // the rob card: confirmed, then the rival's portrait chosen: a tenth of its cash changes hands on both sides
             TestServers.Host.Chances.Enqueue(30011);
             Assert.True(WaitFor(MyTurnToRoll, 60));
             RollDiceTo(chances.First(l => Steps(MySeat.Pos, l.Id) >= 2));
@@ -434,7 +434,7 @@ namespace Game.Tests
             Assert.True(game.Click("GameUI/ChanceTips/Card/GetPropCardButton/EquipCard"));
             Assert.True(WaitFor(() => MySeat.Chance == 30038 && Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Me.Id).GamePlayerData.MyCardID == 30038, 10));
 
-            // job 93: in prison the card's escape is offered and taken: the card is spent and the pawn moves on, to the tax office
+            // in prison the card's escape is offered and taken: the card is spent and the pawn moves on, to the tax office
             Land prison = Cell(6), tax = Cell(4);
             RollDiceTo(prison);
             Assert.True(WaitFor(() => MyMatch.Active == MySeat && Active("GameUI/PrisonTips/PrisonControl"), 60));
@@ -445,7 +445,7 @@ namespace Game.Tests
             Assert.Equal(0, MySeat.Chance);
             Assert.Equal(0, Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Me.Id).GamePlayerData.MyCardID);
 
-            // job 101: short of cash for the tax (the server's cash for this player lowered), the player takes the double loan
+            // short of cash for the tax (the server's cash for this player lowered), the player takes the double loan
             // offered: twice the cash lacking for a fiftieth of it in gold; the tax is then paid
             Assert.True(WaitFor(() => Active("GameUI/RevenueTips/RevenueTips"), 10));
             int due = tax.Price[0], gold = Me.Gold;
@@ -464,7 +464,7 @@ namespace Game.Tests
             Assert.True(WaitFor(() => Me.Gold == gold - 2 * (lack / 100) && MySeat.Cash == lack, 10));
             Assert.True(WaitFor(CashShown, 5));
 
-            // job 107: the match ends lost; the box offers to keep the honour for the winnings in gold, and keeping it pays them
+            // the match ends lost; the box offers to keep the honour for the winnings in gold, and keeping it pays them
             Assert.True(WaitFor(() => Active("GameUI/SettleMent/KeepHonour"), 60));
             int prize = Singleton<GameModule>.Instance.GGameRule.notifyGameResult.result.First(r => r.accid == Me.Id).honour_gold;
             Assert.Equal(string.Format("是否花费{0}金币保持荣誉不变？", prize), game.Label("GameUI/SettleMent/KeepHonour/Info"));
@@ -507,7 +507,7 @@ namespace Game.Tests
             Assert.True(WaitFor(() => MyMatch.Lands.ContainsKey(lands[2].Id), 10));
             rivalOn();
 
-            // job 99: the exchange: an own city touched, then the rival's: their owners swap on both sides
+            // the exchange: an own city touched, then the rival's: their owners swap on both sides
             Land mine = lands[2], theirs = lands[5];
             DrawChance(30007, lands[12], "ExchangeCity");
             Assert.True(game.Player.Touch("Ceils/" + mine.Id));
@@ -565,7 +565,7 @@ namespace Game.Tests
             Assert.True(game.Click("GameUI/CityTips/OccupyBuild/Sure"));
             Assert.True(WaitFor(() => MyMatch.Lands.ContainsKey(home.Id) && MyMatch.Lands[home.Id].Levels.Count == 4, 10));
 
-            // job 91: on the rival's city, after its toll, the dialog asks twice what the plot cost and shows the toll; confirmed, the city and the money change hands
+            // on the rival's city, after its toll, the dialog asks twice what the plot cost and shows the toll; confirmed, the city and the money change hands
             Assert.True(WaitFor(() => MyMatch.Lands.ContainsKey(prey.Id) && MyMatch.Lands[prey.Id].Owner == rival, 60));
             RollDiceTo(prey);
             Assert.True(WaitFor(() => Active("GameUI/CityTips/ForceOccupy"), 10));
@@ -579,7 +579,7 @@ namespace Game.Tests
             Assert.Equal(theirs + 2 * prey.Price[0], rival.Cash);
             Assert.True(WaitFor(() => CashShown() && them.GamePlayerData.GetCash() == rival.Cash, 5));
 
-            // job 101: short of cash for the tax (the server's cash lowered), the player sells that city, touched on the board: its price pays the tax
+            // short of cash for the tax (the server's cash lowered), the player sells that city, touched on the board: its price pays the tax
             RollDiceTo(tax);
             Assert.True(WaitFor(() => Active("GameUI/RevenueTips/RevenueTips"), 10));
             int due = tax.Price[0];
@@ -594,7 +594,7 @@ namespace Game.Tests
             Assert.True(WaitFor(() => !MyMatch.Lands.ContainsKey(prey.Id) && MySeat.Cash == prey.Price[0] - 1, 10));
             Assert.True(WaitFor(() => CashShown() && Action<CityAction>(prey.Id).GetOwner() == null, 5));
 
-            // job 90: back on the city with its three buildings, the landmark is offered at the map's price and built
+            // back on the city with its three buildings, the landmark is offered at the map's price and built
             RollDiceTo(home);
             Assert.True(WaitFor(() => Active("GameUI/CityTips/LandMark"), 10));
             Assert.Equal(ui.GetMoneyStr(home.Price[4]), game.Label("GameUI/CityTips/LandMark/Sure/Price"));
@@ -616,7 +616,7 @@ namespace Game.Tests
             Seat seat = MySeat;
             Assert.Equal(4, MyMatch.Seats.Count);
 
-            // job 101: a fine drawn on a chance cell, more than the cash (the server's lowered): the player goes bankrupt, as all see
+            // a fine drawn on a chance cell, more than the cash (the server's lowered): the player goes bankrupt, as all see
             TestServers.Host.Chances.Enqueue(30002);
             RollDiceTo(Cell(9));
             Assert.True(WaitFor(() => Active("GameUI/ChanceTips/Card/NormalButton"), 10));
@@ -626,7 +626,7 @@ namespace Game.Tests
             Assert.True(game.Click("GameUI/BankruptTips/BankruptTips/PC"));
             Assert.True(WaitFor(() => seat.Bankrupt && game.Label("GameUI/OthersBankrupt/lb") == string.Format(ConstString.PLAYERBANKRUPT, Me.Name), 10));
 
-            // job 102: quitting shows first what it costs (the honour a lost match takes, a hundredth of the table's 2000 winnings); confirmed, back to the mode select
+            // quitting shows first what it costs (the honour a lost match takes, a hundredth of the table's 2000 winnings); confirmed, back to the mode select
             Assert.True(game.Click("GameUI/BankruptTips/BankruptQuitGame/Quit"));
             Assert.True(WaitFor(() => game.Label("GameUI/BankruptQuitTips/Grid/Honor/HonorLabel") == "-20", 10));
             Assert.True(game.Click("GameUI/BankruptQuitTips/Yes"));

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The feature guides (job 117) and the basic tutorial replayed from the settings (jobs 115-116).</summary>
+    /// <summary>The feature guides and the basic tutorial replayed from the settings.</summary>
     [Collection("game")]
     public class GuideTests
     {
@@ -86,7 +86,7 @@ namespace Game.Tests
         }
     }
 
-    /// <summary>The item-card guide (job 117), in the game of the collection.</summary>
+    /// <summary>The item-card guide, in the game of the collection.</summary>
     [Collection("game")]
     public class ItemGuideTests
     {
@@ -262,7 +262,7 @@ namespace Game.Tests
             Assert.StartsWith("PVEChooseLevelState", screens[2]);
             Assert.Contains("Goldnumber: " + (a.Gold - 3000).ToString("N0"), screens[2]);
             Assert.Contains("Diamondnumber: " + (a.Diamond - 5), screens[2]);
-            // job 116: level 2, the one opened, shows 1000 gold and 10 honour X3 and pays both so; the list
+            // level 2, the one opened, shows 1000 gold and 10 honour X3 and pays both so; the list
             // no longer shows its 5 diamonds, as it does not level 1's
             Assert.Contains("GameUI/SettleMent/SettleMentGuide/Player1/Gold: 1000", screens[3]);
             Assert.Contains("GameUI/SettleMent/SettleMentGuide/Player1/Honour: 10", screens[3]);

@@ -201,7 +201,7 @@ namespace Game.Tests
             Close();
         }
 
-        /// <summary>Jobs 41, 81: a player who added me sent a request; accepting it adds them back, and a request from one who is already my friend says so.</summary>
+        /// <summary>A player who added me sent a request; accepting it adds them back, and a request from one who is already my friend says so.</summary>
         [Fact]
         public void AcceptingAFriendRequestMailMakesUsFriendsAndRemovesTheMail()
         {
@@ -233,7 +233,7 @@ namespace Game.Tests
             Close();
         }
 
-        /// <summary>Job 36: the boards are settled and each reward comes as a system mail whose award lands on the account.</summary>
+        /// <summary>The boards are settled and each reward comes as a system mail whose award lands on the account.</summary>
         [Fact]
         public void SettlingTheBoardsMailsEachRankItsRewardAndTheAwardIsTaken()
         {

@@ -19,7 +19,7 @@ namespace Game.Tests
         Account Server { get { return TestServers.Host.Accounts.ByKey[game.Account]; } }
 
         /// <summary>
-        /// The hall's item-card button. The player has been through the item and skill guides (job 117),
+        /// The hall's item-card button. The player has been through the item and skill guides,
         /// as the server and the client both record, so the screen opens without the guide overlay.
         /// </summary>
         void Open()
@@ -256,7 +256,7 @@ namespace Game.Tests
             return values;
         }
 
-        /// <summary>Job 15: a card equipped on the card screen adds the attributes it shows there to the hall's.</summary>
+        /// <summary>A card equipped on the card screen adds the attributes it shows there to the hall's.</summary>
         [Fact]
         public void EquippingACardAddsTheAttributesItShowsToTheHalls()
         {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The PVE level select (jobs 108-110, 112), a won level's reward boxes (111) and the tutorial list of the guide (116-117).</summary>
+    /// <summary>The PVE level select, a won level's reward boxes and the tutorial list of the guide.</summary>
     [Collection("game")]
     public class PveTests
     {
@@ -177,7 +177,7 @@ namespace Game.Tests
         [Fact]
         public void ALevelShowsItsPassConditionsDuringPlay()
         {
-            // job 111: level 101 names two conditions; during play the server tells how each stands and the panel lists them
+            // level 101 names two conditions; during play the server tells how each stands and the panel lists them
             StartFirstLevel();
             Assert.True(game.RunUntil(() => Singleton<GameModule>.Instance.GGameRule.levelPassCondition != null, 30));
             Assert.True(game.Click("GameUI/PVE/PVEPassConditionsButton"));
@@ -187,7 +187,7 @@ namespace Game.Tests
             Assert.Equal(new[] { "拥有地产3个", "资产达到250万" }, ui.PVEPassConditionItems.Where(i => i.gameObject.activeSelf).Select(i => i.conditionlabel.text).ToArray());
             Assert.All(ui.PVEPassConditionItems.Where(i => i.gameObject.activeSelf), i => Assert.False(i.isFinish));
             Assert.True(game.Click("GameUI/PVE/PVEPassConditions/CloseButton"));
-            // job 103: the level is left by its quit button
+            // the level is left by its quit button
             Assert.True(game.Click("GameUI/SingleModeQuit/SingleModeQuitButton"));
             Assert.True(game.Click("GameUI/SingleModeQuit/SingleModeQuitChooseTips/Yes"));
             Assert.True(game.RunUntil(() => game.State == "PVEChooseLevelState", 20), game.State);
@@ -197,7 +197,7 @@ namespace Game.Tests
         [Fact]
         public void AWonLevelsSettlementOffersThreeBoxesOfWhichTheRandomPickOpensOne()
         {
-            // job 111: the level ends after this turn with this player (played by the server) the richest
+            // the level ends after this turn with this player (played by the server) the richest
             Host.Exceptions.Clear();
             MainPlayer player = Singleton<MainPlayer>.Instance;
             int held = player.propsInBag.Count + player.MyAvtar.Count;

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Room and matching (jobs 75-84): from the hall into a room and back, through the room screen's own buttons.</summary>
+    /// <summary>Room and matching: from the hall into a room and back, through the room screen's own buttons.</summary>
     [Collection("game")]
     public class RoomTests
     {

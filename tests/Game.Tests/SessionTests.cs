@@ -232,7 +232,7 @@ namespace Game.Tests
         }
     }
 
-    /// <summary>Session jobs: a second sign-in of an account online, recovery after a drop or a long pause, quitting, the update check.</summary>
+    /// <summary>The session: a second sign-in of an account online, recovery after a drop or a long pause, quitting, the update check.</summary>
     [Collection("game")]
     public class SessionTests
     {
@@ -302,7 +302,7 @@ namespace Game.Tests
         }
     }
 
-    /// <summary>The same jobs in the Player program, where confirming may end the process.</summary>
+    /// <summary>The same in the Player program, where confirming may end the process.</summary>
     public class SessionPlayerTests
     {
         [Fact]

@@ -158,7 +158,7 @@ namespace Game.Tests
             Assert.Contains(MainPlayer.Instance.MyFriends, b => b.accid == boy.Id);
             Assert.DoesNotContain(FriendModule.Instance.friendNearBy, b => b.accid == boy.Id);
             Assert.Equal("buttonTJHY03", Host_Sprite(row + "/Addfriend/Background"));
-            // job 41: the other side, who hasn't added me, gets a friend request by mail
+            // the other side, who hasn't added me, gets a friend request by mail
             Assert.DoesNotContain(Me.Id, boy.Friends);
             Assert.Contains(boy.Mail, m => m.Type == MailType.Type.FRIEND_MAIL && m.SenderId == Me.Id);
 
@@ -453,7 +453,7 @@ namespace Game.Tests
             row = Rows(WorldBoard, charming.Name, "mNameLB").First();
             Assert.Equal(top.ToString(), game.Label(row + "/mCharmLB"));
 
-            // Job 17: her profile's fighting power is her hall's (the attributes summed, 100 a skill level), her card's skill tab its skill
+            // her profile's fighting power is her hall's (the attributes summed, 100 a skill level), her card's skill tab its skill
             game.Click(row);
             const string details = "HallUI/HallFriendDetailsUI(Clone)/HallFriendDetails/";
             Assert.True(game.RunUntil(() => game.Label(details + "InfoPage/message/Name") == charming.Name, 10));
