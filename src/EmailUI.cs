@@ -60,38 +60,38 @@ public class EmailUI
 
     public UIButton LatestActivityUIButton;                 //最新活动按钮
     public UIButton MajorObjectivesUIButton;                //主要目标按钮
-    public UIButton NapiFeladatlistaUIButton;               //每日任务按钮
+    public UIButton DailyTaskUIButton;               //每日任务按钮
     public UIButton signInUIButton;                 //签到按钮
     public UIButton MailUIButton;                           //邮件按钮  
 
 
     public UIToggle LatestActivityUIToggle;                 //最新活动按钮
     public UIToggle MajorObjectivesUIToggle;                //主要目标按钮
-    public UIToggle NapiFeladatlistaUIToggle;               //每日任务按钮
+    public UIToggle DailyTaskUIToggle;               //每日任务按钮
     public UIToggle signInUIToggle;                 //签到按钮
     public UIToggle MailUIToggle;                           //邮件按钮  
 
     public GameObject LatestActivityNotice;                 
     public GameObject MajorObjectivesNotice;               
-    public GameObject NapiFeladatlistaNotice;               
+    public GameObject DailyTaskNotice;               
     public GameObject MailNotice;
 
     public UILabel LatestActivityNoticeAmount;
     public UILabel MajorObjectivesNoticeAmount;
-    public UILabel NapiFeladatlistaNoticeAmount;
+    public UILabel DailyTaskNoticeAmount;
     public UILabel MailNoticeAmount;
     
     
     public UIGrid LatestActivityUIGrid;
     public UIGrid MajorObjectivesUIGrid;
     public UIGrid signInUIGrid;
-    public UIGrid NapiFeladatlistaUIGrid;
+    public UIGrid DailyTaskUIGrid;
 
 
     public UIScrollView LatestActivityPageUIScrollView;
     public UIScrollView MajorObjectivesPageUIScrollView;
     public UIScrollView signInPageUIScrollView;
-    public UIScrollView NapiFeladatlistaPageUIScrollView;
+    public UIScrollView DailyTaskPageUIScrollView;
 
     public UIButton AwardExplainUIButton;           //签到界面说明按钮
     public UIButton ExplainCloseButton;             //签到界面说明关闭按钮
@@ -214,14 +214,14 @@ public class EmailUI
         //选项
         LatestActivityUIButton = _uiRoot.transform.FindChild("TaskAndMail/Toggle/LatestActivity").gameObject.GetComponent<UIButton>();
         MajorObjectivesUIButton = _uiRoot.transform.FindChild("TaskAndMail/Toggle/MajorObjectives").gameObject.GetComponent<UIButton>();
-        NapiFeladatlistaUIButton = _uiRoot.transform.FindChild("TaskAndMail/Toggle/NapiFeladatlista").gameObject.GetComponent<UIButton>();
+        DailyTaskUIButton = _uiRoot.transform.FindChild("TaskAndMail/Toggle/NapiFeladatlista").gameObject.GetComponent<UIButton>();
         signInUIButton = _uiRoot.transform.FindChild("TaskAndMail/Toggle/signIn").gameObject.GetComponent<UIButton>();
         MailUIButton = _uiRoot.transform.FindChild("TaskAndMail/Toggle/Mail").gameObject.GetComponent<UIButton>();
 
 
         LatestActivityUIToggle = _uiRoot.transform.FindChild("TaskAndMail/Toggle/LatestActivity").gameObject.GetComponent<UIToggle>();
         MajorObjectivesUIToggle = _uiRoot.transform.FindChild("TaskAndMail/Toggle/MajorObjectives").gameObject.GetComponent<UIToggle>();
-        NapiFeladatlistaUIToggle = _uiRoot.transform.FindChild("TaskAndMail/Toggle/NapiFeladatlista").gameObject.GetComponent<UIToggle>();
+        DailyTaskUIToggle = _uiRoot.transform.FindChild("TaskAndMail/Toggle/NapiFeladatlista").gameObject.GetComponent<UIToggle>();
         signInUIToggle = _uiRoot.transform.FindChild("TaskAndMail/Toggle/signIn").gameObject.GetComponent<UIToggle>();
         MailUIToggle = _uiRoot.transform.FindChild("TaskAndMail/Toggle/Mail").gameObject.GetComponent<UIToggle>();
 
@@ -229,12 +229,12 @@ public class EmailUI
         //选项的红点提示
         LatestActivityNotice = _uiRoot.transform.FindChild("TaskAndMail/Toggle/LatestActivity/Notice").gameObject;
         MajorObjectivesNotice = _uiRoot.transform.FindChild("TaskAndMail/Toggle/MajorObjectives/Notice").gameObject;
-        NapiFeladatlistaNotice = _uiRoot.transform.FindChild("TaskAndMail/Toggle/NapiFeladatlista/Notice").gameObject;
+        DailyTaskNotice = _uiRoot.transform.FindChild("TaskAndMail/Toggle/NapiFeladatlista/Notice").gameObject;
         MailNotice = _uiRoot.transform.FindChild("TaskAndMail/Toggle/Mail/Notice").gameObject;
 
         LatestActivityNoticeAmount = _uiRoot.transform.FindChild("TaskAndMail/Toggle/LatestActivity/Notice/Amount").gameObject.GetComponent<UILabel>();
         MajorObjectivesNoticeAmount = _uiRoot.transform.FindChild("TaskAndMail/Toggle/MajorObjectives/Notice/Amount").gameObject.GetComponent<UILabel>();
-        NapiFeladatlistaNoticeAmount = _uiRoot.transform.FindChild("TaskAndMail/Toggle/NapiFeladatlista/Notice/Amount").gameObject.GetComponent<UILabel>();
+        DailyTaskNoticeAmount = _uiRoot.transform.FindChild("TaskAndMail/Toggle/NapiFeladatlista/Notice/Amount").gameObject.GetComponent<UILabel>();
         MailNoticeAmount = _uiRoot.transform.FindChild("TaskAndMail/Toggle/Mail/Notice/Amount").gameObject.GetComponent<UILabel>();
 
 
@@ -245,13 +245,13 @@ public class EmailUI
         LatestActivityUIGrid = _uiRoot.transform.FindChild("TaskAndMail/Items/LatestActivityPage/UIGrid").gameObject.GetComponent<UIGrid>();
         MajorObjectivesUIGrid = _uiRoot.transform.FindChild("TaskAndMail/Items/MajorObjectivesPage/UIGrid").gameObject.GetComponent<UIGrid>();
         signInUIGrid = _uiRoot.transform.FindChild("TaskAndMail/Items/signInPage/UIGrid").gameObject.GetComponent<UIGrid>();
-        NapiFeladatlistaUIGrid = _uiRoot.transform.FindChild("TaskAndMail/Items/NapiFeladatlistaPage/UIGrid").gameObject.GetComponent<UIGrid>();
+        DailyTaskUIGrid = _uiRoot.transform.FindChild("TaskAndMail/Items/NapiFeladatlistaPage/UIGrid").gameObject.GetComponent<UIGrid>();
 
         
         LatestActivityPageUIScrollView = _uiRoot.transform.FindChild("TaskAndMail/Items/LatestActivityPage").gameObject.GetComponent<UIScrollView>();
         MajorObjectivesPageUIScrollView = _uiRoot.transform.FindChild("TaskAndMail/Items/MajorObjectivesPage").gameObject.GetComponent<UIScrollView>();
         signInPageUIScrollView = _uiRoot.transform.FindChild("TaskAndMail/Items/signInPage").gameObject.GetComponent<UIScrollView>();
-        NapiFeladatlistaPageUIScrollView = _uiRoot.transform.FindChild("TaskAndMail/Items/NapiFeladatlistaPage").gameObject.GetComponent<UIScrollView>();
+        DailyTaskPageUIScrollView = _uiRoot.transform.FindChild("TaskAndMail/Items/NapiFeladatlistaPage").gameObject.GetComponent<UIScrollView>();
 
         AwardExplainUIButton = _uiRoot.transform.FindChild("TaskAndMail/SignInAbout/AwardExplain").gameObject.GetComponent<UIButton>();//奖励说明按钮
         ExplainCloseButton = _uiRoot.transform.FindChild("TaskAndMail/SignInAbout/ExplainPanel/ClosedButton").gameObject.GetComponent<UIButton>();

@@ -558,7 +558,7 @@ public static class GlobalConst
  //新版成就任务
  public const string DIR_UI_LATESTACTIVITY = "Prefabs_UI/ItemPrefabs/LatestActivityItem";//最新活动
  public const string DIR_UI_MAJOROBJECTIVES = "Prefabs_UI/ItemPrefabs/MajorObjectivesItem";//主要目标
- public const string DIR_UI_NAPIFELADATLISTA = "Prefabs_UI/ItemPrefabs/NapiFeladatlistaItem";//每日任务
+ public const string DIR_UI_DAILYTASK = "Prefabs_UI/ItemPrefabs/NapiFeladatlistaItem";//每日任务
  public const string DIR_UI_SIGNIN = "Prefabs_UI/ItemPrefabs/signInItem";//签到
  public const string DIR_UI_TASKAWARDAVATAR = "Prefabs_UI/ItemPrefabs/TaskAwardAvatar"; //任务领取奖励（时装） 
  public const string DIR_UI_TASKAWARDPROP = "Prefabs_UI/ItemPrefabs/TaskAwardProp";//任务领取奖励（道具）

@@ -2417,7 +2417,7 @@ public class HallUIControl : UIBase
         Singleton<UISystem>.Instance.CloseGameUI("HallUI");
         Singleton<UISystem>.Instance.CloseGameUI("RoleMessageUI");
         Singleton<UISystem>.Instance.ShowGameUI("TaskUI");
-        Singleton<UISystem>.Instance.TaskUI.OpenNapiFeladatlistaUIToggle();
+        Singleton<UISystem>.Instance.TaskUI.OpenDailyTaskUIToggle();
     }
 
     public void OnClickQuickMainTask(GameObject go)

@@ -1302,7 +1302,7 @@ public class NewEmailUIControl : UIBase
     /// <summary>
     /// 取消发送鲜花后并 展示收信人信息、回到邮件页面、并打开好友请求页签
     /// </summary>
-    public void OpenNapiFeladatlistaUIToggle()
+    public void OpenDailyTaskUIToggle()
     {
         _ui.FriendRequestUIToggle.value = true;
         GameObject go = null;

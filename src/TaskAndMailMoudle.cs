@@ -16,7 +16,7 @@ public class TaskAndMailMoudle : Singleton<TaskAndMailMoudle>
     public UpdateView _dUpdateFriendmailview;        //好友邮件
     public UpdateView _dUpdateSystemmailview;        //系统邮件
     public UpdateView _dUpdateMajorObjectives;       //主线任务
-    public UpdateView _dUpdateNapiFeladatlista;      //每日任务
+    public UpdateView _dUpdateDailyTask;      //每日任务
     public UpdateView _dUpdateSignIn;                //签到
     public UpdateView _dUpdatelatestactivityView;    //最新活动
 
@@ -301,12 +301,12 @@ public class TaskAndMailMoudle : Singleton<TaskAndMailMoudle>
         }
     }
 
-    public void AddNapiFeladatlista(TaskInfoResp data)
+    public void AddDailyTask(TaskInfoResp data)
     {
         FillTaskList(data, TaskInfoDaily, FinishTaskDailyIdList, UnFinishTaskDailyIdList);
-        if (_dUpdateNapiFeladatlista != null)
+        if (_dUpdateDailyTask != null)
         {
-            _dUpdateNapiFeladatlista();
+            _dUpdateDailyTask();
         }
     }
 

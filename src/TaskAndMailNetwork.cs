@@ -435,7 +435,7 @@ public class TaskAndMailNetwork
                 break;
             case 3:
                 CommonFunction.DebugLog("GlobalConst.TASK_TYPE_DAILY", LogType.Log);
-                Singleton<TaskAndMailMoudle>.Instance.AddNapiFeladatlista(tasklist);
+                Singleton<TaskAndMailMoudle>.Instance.AddDailyTask(tasklist);
                 
                 break;
             case 4:

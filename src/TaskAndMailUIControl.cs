@@ -31,7 +31,7 @@ public class TaskAndMailUIControl : UIBase
     public bool ShowMailPage = false;
     public GameObject LatestActivityItem;
     public GameObject MajorObjectivesItem;
-    public GameObject NapiFeladatItem;
+    public GameObject DailyTaskItem;
     public GameObject SignInItem;
     public List<GameObject> EmailListObj = new List<GameObject>();
     public List<GameObject> GiftListObj = new List<GameObject>();
@@ -49,7 +49,7 @@ public class TaskAndMailUIControl : UIBase
     public List<GameObject> TaskAwardItemObj = new List<GameObject>();
     public List<GameObject> LatestActivityItemObj = new List<GameObject>();
     public List<GameObject> MajorObjectivesItemObj = new List<GameObject>();
-    public List<GameObject> NapiFeladatItemObj = new List<GameObject>();
+    public List<GameObject> DailyTaskItemObj = new List<GameObject>();
     public List<GameObject> SignInItemObj = new List<GameObject>();
 
     #region Interface
@@ -80,7 +80,7 @@ public class TaskAndMailUIControl : UIBase
         Singleton<TaskAndMailMoudle>.Instance._dUpdatemailview -= UpdateEmailItem;
         Singleton<TaskAndMailMoudle>.Instance._dUpdatelatestactivityView -= UpdateLatestActivityItem;
         Singleton<TaskAndMailMoudle>.Instance._dUpdateMajorObjectives -= UpdateMajorObjectivesItem;
-        Singleton<TaskAndMailMoudle>.Instance._dUpdateNapiFeladatlista -= UpdateNapiFeladatItem;
+        Singleton<TaskAndMailMoudle>.Instance._dUpdateDailyTask -= UpdateDailyTaskItem;
         Singleton<TaskAndMailMoudle>.Instance._dUpdateSignIn -= UpdateSignInItem;
         _ui.EmailItemsUIScrollView.onDragFinishedDown -= RequertMoreMailList;
 
@@ -113,9 +113,9 @@ public class TaskAndMailUIControl : UIBase
         {
             MajorObjectivesItem = ResourceLoadManager.Instance.GetResources("Prefabs_UI/ItemPrefabs/MajorObjectivesItem") as GameObject;
         }
-        if (NapiFeladatItem == null)
+        if (DailyTaskItem == null)
         {
-            NapiFeladatItem = ResourceLoadManager.Instance.GetResources("Prefabs_UI/ItemPrefabs/NapiFeladatlistaItem") as GameObject;
+            DailyTaskItem = ResourceLoadManager.Instance.GetResources("Prefabs_UI/ItemPrefabs/NapiFeladatlistaItem") as GameObject;
         }
         if (SignInItem == null)
         {
@@ -152,7 +152,7 @@ public class TaskAndMailUIControl : UIBase
         UIEventListener.Get(_ui.MailUIButton.gameObject).onClick = MailUIButtonPage;
         UIEventListener.Get(_ui.LatestActivityUIButton.gameObject).onClick = LatestActivityUIButtonPage;
         UIEventListener.Get(_ui.MajorObjectivesUIButton.gameObject).onClick = MajorObjectivesUIButtonPage;
-        UIEventListener.Get(_ui.NapiFeladatlistaUIButton.gameObject).onClick = NapiFeladatlistaUIButtonPage;
+        UIEventListener.Get(_ui.DailyTaskUIButton.gameObject).onClick = DailyTaskUIButtonPage;
         UIEventListener.Get(_ui.signInUIButton.gameObject).onClick = signInUIButtonPage;
         UIEventListener.Get(_ui.CloseEventButton.gameObject).onClick = CloseEventPage;
         UIEventListener.Get(_ui.SCloseButton.gameObject).onClick = OnClickCloseSystemMailDetails;
@@ -168,7 +168,7 @@ public class TaskAndMailUIControl : UIBase
         Singleton<TaskAndMailMoudle>.Instance._dUpdatemailview += UpdateEmailItem;
         Singleton<TaskAndMailMoudle>.Instance._dUpdatelatestactivityView += UpdateLatestActivityItem;
         Singleton<TaskAndMailMoudle>.Instance._dUpdateMajorObjectives += UpdateMajorObjectivesItem;
-        Singleton<TaskAndMailMoudle>.Instance._dUpdateNapiFeladatlista += UpdateNapiFeladatItem;
+        Singleton<TaskAndMailMoudle>.Instance._dUpdateDailyTask += UpdateDailyTaskItem;
         Singleton<TaskAndMailMoudle>.Instance._dUpdateSignIn += UpdateSignInItem;
 
         _ui.EmailItemsUIScrollView.onDragFinishedDown += RequertMoreMailList;
@@ -178,7 +178,7 @@ public class TaskAndMailUIControl : UIBase
     {
         LatestActivityItemObj.Clear();
         MajorObjectivesItemObj.Clear();
-        NapiFeladatItemObj.Clear();
+        DailyTaskItemObj.Clear();
         SignInItemObj.Clear();
     }
 
@@ -238,7 +238,7 @@ public class TaskAndMailUIControl : UIBase
     {
         _ui.LatestActivityNotice.SetActive(false);
         _ui.MajorObjectivesNotice.SetActive(false);
-        _ui.NapiFeladatlistaNotice.SetActive(false);
+        _ui.DailyTaskNotice.SetActive(false);
         _ui.MailNotice.SetActive(false);
         // The counters are hidden first, so a type missing from unclaimed_list or with a zero
         // count shows no badge. Types 1, 2 and 3 are activities, main tasks and daily tasks; type
@@ -258,8 +258,8 @@ public class TaskAndMailUIControl : UIBase
                         _ui.MajorObjectivesNoticeAmount.text = data.unclaimed_list[j].num.ToString();
                         break;
                     case 3:
-                        _ui.NapiFeladatlistaNotice.SetActive(true);
-                        _ui.NapiFeladatlistaNoticeAmount.text = data.unclaimed_list[j].num.ToString();
+                        _ui.DailyTaskNotice.SetActive(true);
+                        _ui.DailyTaskNoticeAmount.text = data.unclaimed_list[j].num.ToString();
                         break;
                     case 5:
                         break;
@@ -378,7 +378,7 @@ public class TaskAndMailUIControl : UIBase
     }
 
     //每日任务
-    public void UpdateNapiFeladatItem()
+    public void UpdateDailyTaskItem()
     {
         DeleteAllDailyTask();
 
@@ -389,33 +389,33 @@ public class TaskAndMailUIControl : UIBase
         CommonFunction.DebugLog("FinishListCount:   " + Tasklist + "UnFinishListCount   " + Tasklists);
         for (int i = 0; i < Tasklist; i++)
         {
-            GameObject go = CommonFunction.InstantiateObject(NapiFeladatItem, _ui.NapiFeladatlistaUIGrid.transform);
+            GameObject go = CommonFunction.InstantiateObject(DailyTaskItem, _ui.DailyTaskUIGrid.transform);
 
-            NapiFeladatlistaUIItem label = go.GetComponent<NapiFeladatlistaUIItem>();
+            DailyTaskUIItem label = go.GetComponent<DailyTaskUIItem>();
             if (Singleton<TaskAndMailMoudle>.Instance.TaskInfoDaily.ContainsKey(Singleton<TaskAndMailMoudle>.Instance.FinishTaskDailyIdList[i]))
             {
                 label.SetInfo(Singleton<TaskAndMailMoudle>.Instance.TaskInfoDaily[Singleton<TaskAndMailMoudle>.Instance.FinishTaskDailyIdList[i]]);
                 UIEventListener.Get(label.GetAwardButtonUIButton).onClick = DailyTaskGetAwardButton;
             }
-            NapiFeladatItemObj.Add(go);
+            DailyTaskItemObj.Add(go);
 
         }
 
         for (int i = 0; i < Tasklists; i++)
         {
-            GameObject go = CommonFunction.InstantiateObject(NapiFeladatItem, _ui.NapiFeladatlistaUIGrid.transform);
+            GameObject go = CommonFunction.InstantiateObject(DailyTaskItem, _ui.DailyTaskUIGrid.transform);
 
-            NapiFeladatlistaUIItem label = go.GetComponent<NapiFeladatlistaUIItem>();
+            DailyTaskUIItem label = go.GetComponent<DailyTaskUIItem>();
             if (Singleton<TaskAndMailMoudle>.Instance.TaskInfoDaily.ContainsKey(Singleton<TaskAndMailMoudle>.Instance.UnFinishTaskDailyIdList[i]))
             {
                 label.SetInfo(Singleton<TaskAndMailMoudle>.Instance.TaskInfoDaily[Singleton<TaskAndMailMoudle>.Instance.UnFinishTaskDailyIdList[i]]);
                 UIEventListener.Get(label.GetAwardButtonUIButton).onClick = DailyTaskGetAwardButton;
             }
-            NapiFeladatItemObj.Add(go);
+            DailyTaskItemObj.Add(go);
 
         }
-        _ui.NapiFeladatlistaUIGrid.Reposition();
-        _ui.NapiFeladatlistaPageUIScrollView.ResetPosition();
+        _ui.DailyTaskUIGrid.Reposition();
+        _ui.DailyTaskPageUIScrollView.ResetPosition();
     }
 
     public void UpdateSignInItem()
@@ -550,7 +550,7 @@ public class TaskAndMailUIControl : UIBase
     //每日任务领取奖励
     public void DailyTaskGetAwardButton(GameObject go)
     {
-        NapiFeladatlistaUIItem item = NGUITools.FindInParents<NapiFeladatlistaUIItem>(go);
+        DailyTaskUIItem item = NGUITools.FindInParents<DailyTaskUIItem>(go);
         Singleton<TaskAndMailMoudle>.Instance.GetTaskAwardRequest(item.mTaskData.id);
         CommonFunction.DebugLog("DailyTaskGetAwardButton");
     }
@@ -766,16 +766,16 @@ public class TaskAndMailUIControl : UIBase
 
     public void DeleteFinishDailyTask(uint delid)
     {
-        for (int i = NapiFeladatItemObj.Count, j = 0; j < i; j++)
+        for (int i = DailyTaskItemObj.Count, j = 0; j < i; j++)
         {
-            if (NapiFeladatItemObj[j].GetComponent<NapiFeladatlistaUIItem>().mTaskData.id == delid)
+            if (DailyTaskItemObj[j].GetComponent<DailyTaskUIItem>().mTaskData.id == delid)
             {
-                NapiFeladatItemObj[j].SetActive(false);
-                Object.Destroy(NapiFeladatItemObj[j]);
-                NapiFeladatItemObj.Remove(NapiFeladatItemObj[j]);
+                DailyTaskItemObj[j].SetActive(false);
+                Object.Destroy(DailyTaskItemObj[j]);
+                DailyTaskItemObj.Remove(DailyTaskItemObj[j]);
 
                 Singleton<TaskAndMailMoudle>.Instance.FinishTaskDailyIdList.Remove(delid);
-                _ui.NapiFeladatlistaUIGrid.Reposition();
+                _ui.DailyTaskUIGrid.Reposition();
                 break;
             }
         }
@@ -816,12 +816,12 @@ public class TaskAndMailUIControl : UIBase
     //删除所有日常任务列表
     public void DeleteAllDailyTask()
     {
-        for (int i = NapiFeladatItemObj.Count, j = 0; j < i; j++)
+        for (int i = DailyTaskItemObj.Count, j = 0; j < i; j++)
         {
-            NapiFeladatItemObj[j].SetActive(false);
-            Object.Destroy(NapiFeladatItemObj[j]);
+            DailyTaskItemObj[j].SetActive(false);
+            Object.Destroy(DailyTaskItemObj[j]);
         }
-        NapiFeladatItemObj.Clear();
+        DailyTaskItemObj.Clear();
     }
 
     //删除活动列表
@@ -1491,11 +1491,11 @@ public class TaskAndMailUIControl : UIBase
         MajorObjectivesUIButtonPage(Ui);
     }
 
-    public void OpenNapiFeladatlistaUIToggle()
+    public void OpenDailyTaskUIToggle()
     {
-        _ui.NapiFeladatlistaUIToggle.value = true;
+        _ui.DailyTaskUIToggle.value = true;
         GameObject Ui = null;
-        NapiFeladatlistaUIButtonPage(Ui);
+        DailyTaskUIButtonPage(Ui);
     }
 
     public void OpensignInUIToggle()
@@ -1637,7 +1637,7 @@ public class TaskAndMailUIControl : UIBase
     }
 
     //日常任务
-    void NapiFeladatlistaUIButtonPage(GameObject go)
+    void DailyTaskUIButtonPage(GameObject go)
     {
         ShowMailPage = false;
         Singleton<TaskAndMailMoudle>.Instance.TaskAndMailnetwork.SendTaskInfoReq(3);

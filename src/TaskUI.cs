@@ -10,35 +10,35 @@ public class TaskUI
     //主要任务栏按钮
     public UIButton MajorObjectivesUIButton;
     //每日任务栏按钮
-    public UIButton NapiFeladatlistaUIButton;
+    public UIButton DailyTaskUIButton;
     //签到栏按钮
     public UIButton signInUIButton;
     //主要任务栏开关
     public UIToggle MajorObjectivesUIToggle;
     //每日任务栏开关
-    public UIToggle NapiFeladatlistaUIToggle;
+    public UIToggle DailyTaskUIToggle;
     //签到栏开关
     public UIToggle signInUIToggle;
     // 主要任务栏红点
     public GameObject MajorObjectivesNotice;
     // 每日任务栏红点
-    public GameObject NapiFeladatlistaNotice;
+    public GameObject DailyTaskNotice;
     // 主要任务栏红点内容显示
     public UILabel MajorObjectivesNoticeAmount;
     // 每日任务栏红点内容显示
-    public UILabel NapiFeladatlistaNoticeAmount;
+    public UILabel DailyTaskNoticeAmount;
     //主要任务栏列表
     public UIGrid MajorObjectivesUIGrid;
     //签到栏列表
     public UIGrid signInUIGrid;
     //每日任务栏列表
-    public UIGrid NapiFeladatlistaUIGrid;
+    public UIGrid DailyTaskUIGrid;
     //主要任务栏滚动视图
     public UIScrollView MajorObjectivesPageUIScrollView;
     //签到栏滚动视图
     public UIScrollView signInPageUIScrollView;
     //每日任务栏滚动视图
-    public UIScrollView NapiFeladatlistaPageUIScrollView;
+    public UIScrollView DailyTaskPageUIScrollView;
     //奖励说明按钮
     public UIButton AwardExplainUIButton;
     //奖励说明关闭按钮
@@ -84,30 +84,30 @@ public class TaskUI
         // in the scene breaks two fields at once.
         MajorObjectivesUIButton = _uiRoot.transform.FindChild("TaskAndMail/Toggle/MajorObjectives").gameObject.GetComponent<UIButton>();
         
-        NapiFeladatlistaUIButton = _uiRoot.transform.FindChild("TaskAndMail/Toggle/NapiFeladatlista").gameObject.GetComponent<UIButton>();
+        DailyTaskUIButton = _uiRoot.transform.FindChild("TaskAndMail/Toggle/NapiFeladatlista").gameObject.GetComponent<UIButton>();
         
         signInUIButton = _uiRoot.transform.FindChild("TaskAndMail/Toggle/signIn").gameObject.GetComponent<UIButton>();
         
         MajorObjectivesUIToggle = _uiRoot.transform.FindChild("TaskAndMail/Toggle/MajorObjectives").gameObject.GetComponent<UIToggle>();
         
-        NapiFeladatlistaUIToggle = _uiRoot.transform.FindChild("TaskAndMail/Toggle/NapiFeladatlista").gameObject.GetComponent<UIToggle>();
+        DailyTaskUIToggle = _uiRoot.transform.FindChild("TaskAndMail/Toggle/NapiFeladatlista").gameObject.GetComponent<UIToggle>();
         
         signInUIToggle = _uiRoot.transform.FindChild("TaskAndMail/Toggle/signIn").gameObject.GetComponent<UIToggle>();
         
         MajorObjectivesNotice = _uiRoot.transform.FindChild("TaskAndMail/Toggle/MajorObjectives/Notice").gameObject;
 
-        NapiFeladatlistaNotice = _uiRoot.transform.FindChild("TaskAndMail/Toggle/NapiFeladatlista/Notice").gameObject;
+        DailyTaskNotice = _uiRoot.transform.FindChild("TaskAndMail/Toggle/NapiFeladatlista/Notice").gameObject;
         
         // The counter label lives inside the Notice object, so hiding Notice also hides the count.
         MajorObjectivesNoticeAmount = _uiRoot.transform.FindChild("TaskAndMail/Toggle/MajorObjectives/Notice/Amount").gameObject.GetComponent<UILabel>();
         
-        NapiFeladatlistaNoticeAmount = _uiRoot.transform.FindChild("TaskAndMail/Toggle/NapiFeladatlista/Notice/Amount").gameObject.GetComponent<UILabel>();
+        DailyTaskNoticeAmount = _uiRoot.transform.FindChild("TaskAndMail/Toggle/NapiFeladatlista/Notice/Amount").gameObject.GetComponent<UILabel>();
         
         MajorObjectivesUIGrid = _uiRoot.transform.FindChild("TaskAndMail/Items/MajorObjectivesPage/UIGrid").gameObject.GetComponent<UIGrid>();
         
         signInUIGrid = _uiRoot.transform.FindChild("TaskAndMail/Items/signInPage/UIGrid").gameObject.GetComponent<UIGrid>();
 
-        NapiFeladatlistaUIGrid = _uiRoot.transform.FindChild("TaskAndMail/Items/NapiFeladatlistaPage/UIGrid").gameObject.GetComponent<UIGrid>();
+        DailyTaskUIGrid = _uiRoot.transform.FindChild("TaskAndMail/Items/NapiFeladatlistaPage/UIGrid").gameObject.GetComponent<UIGrid>();
         
         // The scroll view is the page object and the grid is its child UIGrid; keep that
         // parent-child layout so the list scrolls inside its page.
@@ -115,7 +115,7 @@ public class TaskUI
         
         signInPageUIScrollView = _uiRoot.transform.FindChild("TaskAndMail/Items/signInPage").gameObject.GetComponent<UIScrollView>();
         
-        NapiFeladatlistaPageUIScrollView = _uiRoot.transform.FindChild("TaskAndMail/Items/NapiFeladatlistaPage").gameObject.GetComponent<UIScrollView>();
+        DailyTaskPageUIScrollView = _uiRoot.transform.FindChild("TaskAndMail/Items/NapiFeladatlistaPage").gameObject.GetComponent<UIScrollView>();
         
         // Explain button, explain panel and sign-in count all live under SignInAbout, and the
         // close button sits inside the panel it closes.

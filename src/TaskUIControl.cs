@@ -14,7 +14,7 @@ public class TaskUIControl : UIBase
 
     public List<GameObject> TaskAwardItemObj = new List<GameObject>();
     public List<GameObject> MajorObjectivesItemObj = new List<GameObject>();
-    public List<GameObject> NapiFeladatItemObj = new List<GameObject>();
+    public List<GameObject> DailyTaskItemObj = new List<GameObject>();
     public List<GameObject> SignInItemObj = new List<GameObject>();
 
     /// <summary>
@@ -33,7 +33,7 @@ public class TaskUIControl : UIBase
     public GameObject TaskAwardProp;
     public GameObject TaskAwardDiamondAndGold;
     public GameObject MajorObjectivesItem;
-    public GameObject NapiFeladatItem;
+    public GameObject DailyTaskItem;
     public GameObject SignInItem;
 
     /// <summary>
@@ -59,7 +59,7 @@ public class TaskUIControl : UIBase
     public override void Uninitialize()
     {
         Singleton<TaskAndMailMoudle>.Instance._dUpdateMajorObjectives -= this.UpdateMajorObjectivesItem;
-        Singleton<TaskAndMailMoudle>.Instance._dUpdateNapiFeladatlista -= this.UpdateNapiFeladatItem;
+        Singleton<TaskAndMailMoudle>.Instance._dUpdateDailyTask -= this.UpdateDailyTaskItem;
         Singleton<TaskAndMailMoudle>.Instance._dUpdateSignIn -= this.UpdateSignInItem;
         this.ClearObjList();
     }
@@ -79,9 +79,9 @@ public class TaskUIControl : UIBase
         {
             this.MajorObjectivesItem = ResourceLoadManager.Instance.GetResources("Prefabs_UI/ItemPrefabs/MajorObjectivesItem", true) as GameObject;
         }
-        if (this.NapiFeladatItem == null)
+        if (this.DailyTaskItem == null)
         {
-            this.NapiFeladatItem = ResourceLoadManager.Instance.GetResources("Prefabs_UI/ItemPrefabs/NapiFeladatlistaItem", true) as GameObject;
+            this.DailyTaskItem = ResourceLoadManager.Instance.GetResources("Prefabs_UI/ItemPrefabs/NapiFeladatlistaItem", true) as GameObject;
         }
         if (this.SignInItem == null)
         {
@@ -109,7 +109,7 @@ public class TaskUIControl : UIBase
         UIEventListener.Get(this._ui.EnterCloseUIButton.gameObject).onClick = this.CloseAwardPage;
 
         UIEventListener.Get(this._ui.MajorObjectivesUIButton.gameObject).onClick = this.MajorObjectivesUIButtonPage;
-        UIEventListener.Get(this._ui.NapiFeladatlistaUIButton.gameObject).onClick = this.NapiFeladatlistaUIButtonPage;
+        UIEventListener.Get(this._ui.DailyTaskUIButton.gameObject).onClick = this.DailyTaskUIButtonPage;
         UIEventListener.Get(this._ui.signInUIButton.gameObject).onClick = this.signInUIButtonPage;
     }
 
@@ -120,14 +120,14 @@ public class TaskUIControl : UIBase
     public void AddDelegate()
     {
         Singleton<TaskAndMailMoudle>.Instance._dUpdateMajorObjectives += this.UpdateMajorObjectivesItem;
-        Singleton<TaskAndMailMoudle>.Instance._dUpdateNapiFeladatlista += this.UpdateNapiFeladatItem;
+        Singleton<TaskAndMailMoudle>.Instance._dUpdateDailyTask += this.UpdateDailyTaskItem;
         Singleton<TaskAndMailMoudle>.Instance._dUpdateSignIn += this.UpdateSignInItem;
     }
 
     public void ClearObjList()
     {
         this.MajorObjectivesItemObj.Clear();
-        this.NapiFeladatItemObj.Clear();
+        this.DailyTaskItemObj.Clear();
         this.SignInItemObj.Clear();
     }
 
@@ -139,7 +139,7 @@ public class TaskUIControl : UIBase
     public void UpdateNoticeAmount(TaskInfoResp data)
     {
         this._ui.MajorObjectivesNotice.SetActive(false);
-        this._ui.NapiFeladatlistaNotice.SetActive(false);
+        this._ui.DailyTaskNotice.SetActive(false);
 
         for (int i = data.unclaimed_list.Count, j = 0; j < i; j++)
         {
@@ -155,8 +155,8 @@ public class TaskUIControl : UIBase
                         this._ui.MajorObjectivesNoticeAmount.text = data.unclaimed_list[j].num.ToString();
                         break;
                     case 3:
-                        this._ui.NapiFeladatlistaNotice.SetActive(true);
-                        this._ui.NapiFeladatlistaNoticeAmount.text = data.unclaimed_list[j].num.ToString();
+                        this._ui.DailyTaskNotice.SetActive(true);
+                        this._ui.DailyTaskNoticeAmount.text = data.unclaimed_list[j].num.ToString();
                         break;
                     case 5:
 
@@ -215,7 +215,7 @@ public class TaskUIControl : UIBase
     /// Same as UpdateMajorObjectivesItem, but for daily tasks: finished rows first, then unfinished
     /// rows.
     /// </summary>
-    public void UpdateNapiFeladatItem()
+    public void UpdateDailyTaskItem()
     {
         this.DeleteAllDailyTask();
         int FinishListCount = Singleton<TaskAndMailMoudle>.Instance.FinishTaskDailyIdList.Count;
@@ -224,29 +224,29 @@ public class TaskUIControl : UIBase
 
         for (int i = 0; i < FinishListCount; i++)
         {
-            GameObject obj = CommonFunction.InstantiateObject(NapiFeladatItem, _ui.NapiFeladatlistaUIGrid.transform);
-            NapiFeladatlistaUIItem item = obj.GetComponent<NapiFeladatlistaUIItem>();
+            GameObject obj = CommonFunction.InstantiateObject(DailyTaskItem, _ui.DailyTaskUIGrid.transform);
+            DailyTaskUIItem item = obj.GetComponent<DailyTaskUIItem>();
             if (Singleton<TaskAndMailMoudle>.Instance.TaskInfoDaily.ContainsKey(Singleton<TaskAndMailMoudle>.Instance.FinishTaskDailyIdList[i]))
             {
                 item.SetInfo(Singleton<TaskAndMailMoudle>.Instance.TaskInfoDaily[Singleton<TaskAndMailMoudle>.Instance.FinishTaskDailyIdList[i]]);
                 UIEventListener.Get(item.GetAwardButtonUIButton).onClick = this.DailyTaskGetAwardButton;
             }
 
-            this.NapiFeladatItemObj.Add(obj);
+            this.DailyTaskItemObj.Add(obj);
         }
         for (int j = 0; j < UnFinishListCount; j++)
         {
-            GameObject obj = CommonFunction.InstantiateObject(NapiFeladatItem, _ui.NapiFeladatlistaUIGrid.transform);
-            NapiFeladatlistaUIItem item = obj.GetComponent<NapiFeladatlistaUIItem>();
+            GameObject obj = CommonFunction.InstantiateObject(DailyTaskItem, _ui.DailyTaskUIGrid.transform);
+            DailyTaskUIItem item = obj.GetComponent<DailyTaskUIItem>();
             if (Singleton<TaskAndMailMoudle>.Instance.TaskInfoDaily.ContainsKey(Singleton<TaskAndMailMoudle>.Instance.UnFinishTaskDailyIdList[j]))
             {
                 item.SetInfo(Singleton<TaskAndMailMoudle>.Instance.TaskInfoDaily[Singleton<TaskAndMailMoudle>.Instance.UnFinishTaskDailyIdList[j]]);
                 UIEventListener.Get(item.GetAwardButtonUIButton).onClick = this.DailyTaskGetAwardButton;
             }
-            this.NapiFeladatItemObj.Add(obj);
+            this.DailyTaskItemObj.Add(obj);
         }
-        _ui.NapiFeladatlistaUIGrid.Reposition();
-        _ui.NapiFeladatlistaPageUIScrollView.ResetPosition();
+        _ui.DailyTaskUIGrid.Reposition();
+        _ui.DailyTaskPageUIScrollView.ResetPosition();
     }
 
     /// <summary>
@@ -299,7 +299,7 @@ public class TaskUIControl : UIBase
     //日常任务
     public void DailyTaskGetAwardButton(GameObject go)
     {
-        NapiFeladatlistaUIItem item = NGUITools.FindInParents<NapiFeladatlistaUIItem>(go);
+        DailyTaskUIItem item = NGUITools.FindInParents<DailyTaskUIItem>(go);
         Singleton<TaskAndMailMoudle>.Instance.GetTaskAwardRequest(item.mTaskData.id);
         CommonFunction.DebugLog("DailyTaskGetAwardButton", LogType.Log);
 
@@ -576,15 +576,15 @@ public class TaskUIControl : UIBase
 
     public void DeleteFinishDailyTask(uint delid)
     {
-        for (int i = this.NapiFeladatItemObj.Count, j = 0; j < i; j++)
+        for (int i = this.DailyTaskItemObj.Count, j = 0; j < i; j++)
         {
-            if (this.NapiFeladatItemObj[j].GetComponent<NapiFeladatlistaUIItem>().mTaskData.id == delid)
+            if (this.DailyTaskItemObj[j].GetComponent<DailyTaskUIItem>().mTaskData.id == delid)
             {
-                this.NapiFeladatItemObj[j].SetActive(false);
-                UnityEngine.Object.Destroy(this.NapiFeladatItemObj[j]);
-                this.NapiFeladatItemObj.Remove(this.NapiFeladatItemObj[j]);
+                this.DailyTaskItemObj[j].SetActive(false);
+                UnityEngine.Object.Destroy(this.DailyTaskItemObj[j]);
+                this.DailyTaskItemObj.Remove(this.DailyTaskItemObj[j]);
                 Singleton<TaskAndMailMoudle>.Instance.FinishTaskDailyIdList.Remove(delid);
-                _ui.NapiFeladatlistaUIGrid.Reposition();
+                _ui.DailyTaskUIGrid.Reposition();
                 break;
             }
         }
@@ -629,12 +629,12 @@ public class TaskUIControl : UIBase
 
     public void DeleteAllDailyTask()
     {
-        for (int i = this.NapiFeladatItemObj.Count, j = 0; j < i; j++)
+        for (int i = this.DailyTaskItemObj.Count, j = 0; j < i; j++)
         {
-            this.NapiFeladatItemObj[j].SetActive(false);
-            UnityEngine.Object.Destroy(this.NapiFeladatItemObj[j]);
+            this.DailyTaskItemObj[j].SetActive(false);
+            UnityEngine.Object.Destroy(this.DailyTaskItemObj[j]);
         }
-        this.NapiFeladatItemObj.Clear();
+        this.DailyTaskItemObj.Clear();
     }
 
     /// <summary>
@@ -725,10 +725,10 @@ public class TaskUIControl : UIBase
         this.MajorObjectivesUIButtonPage(null);
 
     }
-    public void OpenNapiFeladatlistaUIToggle()
+    public void OpenDailyTaskUIToggle()
     {
-        this._ui.NapiFeladatlistaUIToggle.value = true;
-        this.NapiFeladatlistaUIButtonPage(null);
+        this._ui.DailyTaskUIToggle.value = true;
+        this.DailyTaskUIButtonPage(null);
     }
 
     public void OpensignInUIToggle()
@@ -759,7 +759,7 @@ public class TaskUIControl : UIBase
         this._ui.ExplainPanel.SetActive(false);
     }
 
-    private void NapiFeladatlistaUIButtonPage(GameObject go)
+    private void DailyTaskUIButtonPage(GameObject go)
     {
         Singleton<TaskAndMailMoudle>.Instance.TaskAndMailnetwork.SendTaskInfoReq(3);
     }

@@ -23,7 +23,7 @@ namespace Game.Tests
         static Dictionary<string, GameObject> Rows(bool daily)
         {
             TaskUIControl ui = Singleton<UISystem>.Instance.TaskUI;
-            return (daily ? ui.NapiFeladatItemObj : ui.MajorObjectivesItemObj).ToDictionary(r => Text(r, "Title"), r => r);
+            return (daily ? ui.DailyTaskItemObj : ui.MajorObjectivesItemObj).ToDictionary(r => Text(r, "Title"), r => r);
         }
 
         static string Text(GameObject row, string child) { return row.transform.FindChild(child).GetComponent<UILabel>().text; }

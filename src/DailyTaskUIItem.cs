@@ -4,7 +4,7 @@ using UnityEngine;
 /// One daily-task row: title, description, progress, up to two rewards, a type icon and the claim
 /// button state.
 /// </summary>
-public class NapiFeladatlistaUIItem : MonoBehaviour 
+public class DailyTaskUIItem : MonoBehaviour 
 {
     /// <summary>
     /// These values must match tTaskIcon in the daily task config; any other value leaves the type
