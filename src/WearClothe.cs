@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Swaps the mesh, bones and materials of one body or hair part on a character, taken from a loaded
-/// avatar prefab whose skinned meshes are named type_style_id.
+/// avatar prefab whose skinned meshes are named gender_part_id, e.g. female_hair_h1.
 /// </summary>
 public class WearClothe
 {
