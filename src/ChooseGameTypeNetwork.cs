@@ -170,7 +170,6 @@ public class ChooseGameTypeNetwork
             mode = 1;
         }
 
-        string str = "map_" + (int)diff + "_" + mode;
-        return str;
+        return "map_" + (int)diff + "_" + mode;
     }
 }

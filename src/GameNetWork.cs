@@ -36,14 +36,14 @@ public class GameNetWork
     {
         PlayerChooseOrder nPos = new PlayerChooseOrder();
         nPos.card_id = n;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)nPos, (uint)MsgID.MsgID_PlayerChooseOrder, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)nPos, (uint)MsgID.MsgID_PlayerChooseOrder, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog("Select Card");
     }
 
     public void PlayerLoadEnd()
     {
         PlayerLoadEnd msg = new PlayerLoadEnd();
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerLoadEnd, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerLoadEnd, Singleton<MainPlayer>.Instance.AccountID);
     }
 
     public void OnNotifyChooseOrderStart(uint type, MemoryStream msg, uint accountid, uint length)
@@ -180,7 +180,7 @@ public class GameNetWork
         playerRollType.value_range = valuerange;
         playerRollType.roll_value1 = GMrollvalue1;
         playerRollType.roll_value2 = GMrollvalue2;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)playerRollType, (uint)MsgID.MsgID_PlayerRoll, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)playerRollType, (uint)MsgID.MsgID_PlayerRoll, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog(Singleton<MainPlayer>.Instance.AccountID.ToString() + "...Send Roll....ValueRange..." + playerRollType.value_range);
     }
 
@@ -303,7 +303,7 @@ public class GameNetWork
         {
             msg.land_level.Add(lv[i]);
         }
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog(Singleton<MainPlayer>.Instance.AccountID.ToString() + "...SendBuyCity..." + msg.land_id.ToString());
     }
 
@@ -312,7 +312,7 @@ public class GameNetWork
         PlayerOperateLand msg = new PlayerOperateLand();
         msg.type = LandOptType.PREEMPT;
         msg.land_id = id;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog(Singleton<MainPlayer>.Instance.AccountID.ToString() + "...SendForceOccupyCity..." + msg.land_id.ToString());
     }
 
@@ -321,7 +321,7 @@ public class GameNetWork
         PlayerOperateLand msg = new PlayerOperateLand();
         msg.type = LandOptType.BUY;
         msg.land_id = id;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog(Singleton<MainPlayer>.Instance.AccountID.ToString() + "...SendBuyPark..." + msg.land_id.ToString());
     }
 
@@ -330,7 +330,7 @@ public class GameNetWork
         PlayerOperateLand msg = new PlayerOperateLand();
         msg.type = LandOptType.HOLD_OLYMPIC;
         msg.land_id = id;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog(Singleton<MainPlayer>.Instance.AccountID.ToString() + "...SendBuyPark..." + msg.land_id.ToString());
     }
 
@@ -339,7 +339,7 @@ public class GameNetWork
         PlayerOperateLand msg = new PlayerOperateLand();
         msg.type = LandOptType.AUCTION;
         msg.land_id = cityid;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog(Singleton<MainPlayer>.Instance.AccountID.ToString() + "...SendAuctionCity..." + msg.land_id.ToString());
     }
 
@@ -348,7 +348,7 @@ public class GameNetWork
         PlayerOperateLand msg = new PlayerOperateLand();
         msg.type = LandOptType.EARTHQUAKE;
         msg.land_id = cityid;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog(Singleton<MainPlayer>.Instance.AccountID + "...SendEarthquakeCity..." + msg.land_id.ToString());
     }
 
@@ -358,7 +358,7 @@ public class GameNetWork
         msg.type = LandOptType.DONATE_CITY;
         msg.land_id = cityid;
         msg.recipient = recipientid;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog(Singleton<MainPlayer>.Instance.AccountID + "...SendDonateCity..." + msg.land_id + "..To..Player.." + msg.recipient);
     }
 
@@ -367,7 +367,7 @@ public class GameNetWork
         PlayerOperateLand msg = new PlayerOperateLand();
         msg.type = LandOptType.HOLD_OLYMPIC;
         msg.land_id = cityid;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog(Singleton<MainPlayer>.Instance.AccountID + "...SendHostOlympicCity..." + msg.land_id);
     }
 
@@ -376,7 +376,7 @@ public class GameNetWork
         PlayerOperateLand msg = new PlayerOperateLand();
         msg.type = LandOptType.POWER_OUTAGES;
         msg.land_id = cityid;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog(Singleton<MainPlayer>.Instance.AccountID + "...SendPowerOutagesCity..." + msg.land_id);
     }
 
@@ -385,7 +385,7 @@ public class GameNetWork
         PlayerOperateLand msg = new PlayerOperateLand();
         msg.type = LandOptType.SANDSTORM;
         msg.land_id = cityid;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOperateLand, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog(Singleton<MainPlayer>.Instance.AccountID.ToString() + "...SendSandStormCity..." + msg.land_id.ToString());
     }
 
@@ -394,7 +394,7 @@ public class GameNetWork
         PlayerExchangeLand msg = new PlayerExchangeLand();
         msg.myland = mylandid;
         msg.enemyland = enemylandid;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerExchangeLand, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerExchangeLand, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog(Singleton<MainPlayer>.Instance.AccountID.ToString() + "...SendExchangeCity...mycity.." + msg.myland.ToString() + "...enemycity.." + msg.enemyland);
     }
 
@@ -402,7 +402,7 @@ public class GameNetWork
     {
         PlayerFlyTo msg = new PlayerFlyTo();
         msg.land_id = id;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerFlyTo, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerFlyTo, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog(Singleton<MainPlayer>.Instance.AccountID.ToString() + "...SendPlayerFlyTo..." + msg.land_id.ToString());
     }
 
@@ -425,7 +425,7 @@ public class GameNetWork
                 msg.opt = JailBreakType.JB_ROLL;
                 break;
         }
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerJailBreakOpt, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerJailBreakOpt, Singleton<MainPlayer>.Instance.AccountID);
     }
 
     /// <summary>
@@ -438,8 +438,8 @@ public class GameNetWork
         {
             PlayerFinishTurn msg = new PlayerFinishTurn();
             msg.player_id = (int)Singleton<MainPlayer>.Instance.AccountID;
-            msg.bout = (int)Singleton<GameModule>.Instance.GGameRule.GameRound;
-            Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerFinishTurn, (uint)Singleton<MainPlayer>.Instance.AccountID);
+            msg.bout = Singleton<GameModule>.Instance.GGameRule.GameRound;
+            Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerFinishTurn, Singleton<MainPlayer>.Instance.AccountID);
         }
     }
 
@@ -447,7 +447,7 @@ public class GameNetWork
     {
         PlayerMoveToDest msg = new PlayerMoveToDest();
         msg.player_id = playerid;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerMoveToDest, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerMoveToDest, Singleton<MainPlayer>.Instance.AccountID);
     }
 
     /// <summary>
@@ -458,14 +458,14 @@ public class GameNetWork
         PlayerUseCardOpt msg = new PlayerUseCardOpt();
         if (i == 1) msg.opt = PlayerUseCardOpt.UseCardOpt.USE_CARD;
         else msg.opt = PlayerUseCardOpt.UseCardOpt.CANCEL_CARD;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerUseCardOpt, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerUseCardOpt, Singleton<MainPlayer>.Instance.AccountID);
 		CommonFunction.DebugLog(Singleton<MainPlayer>.Instance.AccountID.ToString() + "...Send Use Card");
     }
 
     public void SendPalyerEquipCard()
     {
         PlayerEquipCard msg = new PlayerEquipCard();
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerEquipCard, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerEquipCard, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog(Singleton<MainPlayer>.Instance.AccountID.ToString() + "...Send Equip Card");
     }
 
@@ -475,7 +475,7 @@ public class GameNetWork
         PlayerOptMiniGame msg = new PlayerOptMiniGame();
         msg.opt = type;
         msg.opt_value = n;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOptMiniGame, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerOptMiniGame, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog("Send Minigame Option");
     }
 
@@ -484,7 +484,7 @@ public class GameNetWork
         PlayerDisplayEnd msg = new PlayerDisplayEnd();
         msg.type = type;
         msg.land_id = landid;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerDisplayEnd, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerDisplayEnd, Singleton<MainPlayer>.Instance.AccountID);
     }
 
     /// <summary>
@@ -509,7 +509,7 @@ public class GameNetWork
                 msg.step = StepsToCashStrapped.REQUEST_CANCEL;
                 break;
         }
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerStepsToCashStrapped, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerStepsToCashStrapped, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog("Send Bankrupt Choose..." + n);
     }
 
@@ -521,7 +521,7 @@ public class GameNetWork
         PlayerLoan msg = new PlayerLoan();
         msg.loan_type = data.loan_type;
         msg.loan_value = data.loan_value;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerLoan, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerLoan, Singleton<MainPlayer>.Instance.AccountID);
 
         CommonFunction.DebugLog("SendPlayerLoan data.loan_type = " + data.loan_type + ";data.loan_value = " + data.loan_value);
         if (msg.loan_type == LoanType.DIAMOND_LOAN)
@@ -537,7 +537,7 @@ public class GameNetWork
         {
             msg.sell_lands.Add(landlist[i]);
         }
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerSellLands, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerSellLands, Singleton<MainPlayer>.Instance.AccountID);
         CommonFunction.DebugLog("Send Sell Lands request");
     }
 
@@ -545,7 +545,7 @@ public class GameNetWork
     {
         PlayerLeaveGame msg = new PlayerLeaveGame();
         msg.model = gameModel;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerLeaveGame, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerLeaveGame, Singleton<MainPlayer>.Instance.AccountID);
     }
     /// <summary>
     /// KeepHonour and VerifyGameResult go over the platform connection, not the game connection.
@@ -554,7 +554,7 @@ public class GameNetWork
     {
         KeepHonour msg = new KeepHonour();
         msg.option = choose;
-        Singleton<NetWorkModule>.Instance.PlatNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_KeepHonour, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.PlatNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_KeepHonour, Singleton<MainPlayer>.Instance.AccountID);
     }
 
     public void SendVerifyGameResult(uint type )
@@ -562,13 +562,13 @@ public class GameNetWork
         VerifyGameResult msg = new VerifyGameResult();
         msg.opt_type = type;
 
-        Singleton<NetWorkModule>.Instance.PlatNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_VerifyGameResult, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.PlatNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_VerifyGameResult, Singleton<MainPlayer>.Instance.AccountID);
     }
     public void SendPlayerSignLand(int ceilid)
     {
         PlayerSignLand msg = new PlayerSignLand();
         msg.land_id = ceilid;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerSignLand, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerSignLand, Singleton<MainPlayer>.Instance.AccountID);
     }
     public void OnSyncPlayerSignLand(uint type, MemoryStream msg, uint accountid, uint length)
     {
@@ -618,7 +618,7 @@ public class GameNetWork
     {
         PlayerCancelOpt msg = new PlayerCancelOpt();
         msg.opt = opt;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerCancelOpt, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerCancelOpt, Singleton<MainPlayer>.Instance.AccountID);
     }
 
     public void OnSyncPlayerCancelOpt(uint type, MemoryStream msg, uint accountid, uint length)
@@ -1348,14 +1348,14 @@ public class GameNetWork
     {
         PlayerRootOther msg = new PlayerRootOther();
         msg.victim_id = victimid;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerRootOther, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerRootOther, Singleton<MainPlayer>.Instance.AccountID);
     }
 
     public void SendPlayerRobOther(uint victimid)
     {
         PlayerRobOther msg = new PlayerRobOther();
         msg.victim_id = victimid;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerRobOther, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerRobOther, Singleton<MainPlayer>.Instance.AccountID);
     }
 
     public void OnSyncPlayerEquipCard(uint type, MemoryStream msg, uint accountid, uint length)
@@ -1497,7 +1497,7 @@ public class GameNetWork
             return;
 
         PlayerLeaveGameDeductReq msg = new PlayerLeaveGameDeductReq();
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerLeaveGameDeductReq, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerLeaveGameDeductReq, Singleton<MainPlayer>.Instance.AccountID);
     }
     public void OnPlayerLeaveGameDeductResp(uint type, MemoryStream msg, uint accountid, uint length)
     {
@@ -1511,7 +1511,7 @@ public class GameNetWork
     {
         PlayerSetAuto msg = new PlayerSetAuto();
         msg.type = type;
-        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerSetAuto, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.GameNetWork.SendMsg((uint)0, (ProtoBuf.IExtensible)msg, (uint)MsgID.MsgID_PlayerSetAuto, Singleton<MainPlayer>.Instance.AccountID);
 		CommonFunction.DebugLog("Send Set Auto..." + type);
     }
 

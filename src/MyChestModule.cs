@@ -763,8 +763,7 @@ public class MyChestModule : Singleton<MyChestModule>
             }
             else
             {
-                int retval = x.Part.CompareTo(y.Part);
-                return retval;
+                return x.Part.CompareTo(y.Part);
             }
         }
     }
@@ -790,8 +789,7 @@ public class MyChestModule : Singleton<MyChestModule>
             }
             else
             {
-                int retval = x.SurplusTime.CompareTo(y.SurplusTime);
-                return retval;
+                return x.SurplusTime.CompareTo(y.SurplusTime);
             }
         }
 

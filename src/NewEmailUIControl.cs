@@ -1209,8 +1209,7 @@ public class NewEmailUIControl : UIBase
 
         SetOwnFlowerNumber(Singleton<MainPlayer>.Instance.SurplusFlower);
 
-        string message = GetSendMessage();
-        _ui.MailContentInput.value = message;
+        _ui.MailContentInput.value = GetSendMessage();
     }
     /// <summary>
     /// 获取随机鲜花内容

@@ -260,7 +260,7 @@ public class RoomModule : Singleton<RoomModule>
             {
                 for (int i = 0; i < RoomAllRoleMessage.Count; i++)
                 {
-                    if ((long)RoomAllRoleMessage[i].room_pos == pos && (uint)RoomAllRoleMessage[i].is_room_master == 1)
+                    if ((long)RoomAllRoleMessage[i].room_pos == pos && RoomAllRoleMessage[i].is_room_master == 1)
                     {
                         RoomAllRoleMessage.Remove(RoomAllRoleMessage[i]);
                     }
@@ -367,11 +367,11 @@ public class RoomModule : Singleton<RoomModule>
             RoomPlayer player = new RoomPlayer();
             player.AccountID = (int)roles[i].acc_id;
             player.CharName = roles[i].char_name;
-            if ((uint)roles[i].is_room_master == 0)
+            if (roles[i].is_room_master == 0)
             {
                 player.IsRoomMaster = false;
             }
-            else if ((uint)roles[i].is_room_master == 1)
+            else if (roles[i].is_room_master == 1)
             {
                 player.IsRoomMaster = true;
             }
@@ -379,13 +379,13 @@ public class RoomModule : Singleton<RoomModule>
             player.RoleLevel = roles[i].level;
             player.Gender = (int)roles[i].gender;
             player.MainPlayerProperties = roles[i].b_info.props_final;
-            player.Equippropmaxnumber = (uint)roles[i].b_info.card_equipped.slots_num;
+            player.Equippropmaxnumber = roles[i].b_info.card_equipped.slots_num;
 
-            if ((uint)roles[i].is_room_ready == 0)
+            if (roles[i].is_room_ready == 0)
             {
                 player.is_ready = false;
             }
-            else if ((uint)roles[i].is_room_ready == 1)
+            else if (roles[i].is_room_ready == 1)
             {
                 player.is_ready = true;
             }
@@ -524,11 +524,11 @@ public class RoomModule : Singleton<RoomModule>
                     roomplayer.AccountID = (int)RoomAllRoleMessage[i].acc_id;
                     roomplayer.CharName = RoomAllRoleMessage[i].char_name;
                     roomplayer.Icon = RoomAllRoleMessage[i].icon;
-                    if ((uint)RoomAllRoleMessage[i].is_room_master == 0)
+                    if (RoomAllRoleMessage[i].is_room_master == 0)
                     {
                         roomplayer.IsRoomMaster = false;
                     }
-                    else if ((uint)RoomAllRoleMessage[i].is_room_master == 1)
+                    else if (RoomAllRoleMessage[i].is_room_master == 1)
                     {
                         roomplayer.IsRoomMaster = true;
                     }
@@ -536,13 +536,13 @@ public class RoomModule : Singleton<RoomModule>
                     roomplayer.RoleLevel = RoomAllRoleMessage[i].level;
                     roomplayer.Gender = (int)RoomAllRoleMessage[i].gender;
                     roomplayer.MainPlayerProperties = RoomAllRoleMessage[i].b_info.props_final;
-                    roomplayer.Equippropmaxnumber = (uint)RoomAllRoleMessage[i].b_info.card_equipped.slots_num;
+                    roomplayer.Equippropmaxnumber = RoomAllRoleMessage[i].b_info.card_equipped.slots_num;
 
-                    if ((uint)RoomAllRoleMessage[i].is_room_ready == 0)
+                    if (RoomAllRoleMessage[i].is_room_ready == 0)
                     {
                         roomplayer.is_ready = false;
                     }
-                    else if ((uint)RoomAllRoleMessage[i].is_room_ready == 1)
+                    else if (RoomAllRoleMessage[i].is_room_ready == 1)
                     {
                         roomplayer.is_ready = true;
                     }

@@ -1254,8 +1254,7 @@ public class RoomUIControl : UIBase
 	private int GetRoleID(string name)
 	{
 		int result = -1;
-		string text = name;
-		switch (text)
+		switch (name)
 		{
 		case "Role1":
 			result = 1;

@@ -227,8 +227,7 @@ public class StoreConfig
     private string GetStoreXmlName()
     {
         // This always returns the Android table, whatever the platform.
-        string platform = "client_store_Android";
-        return platform;
+        return "client_store_Android";
     }
 
     public StoreData GetStoreDataByID(int id)

@@ -1445,8 +1445,7 @@ public class TaskAndMailUIControl : UIBase
         // Ids are 1-based.
         int i = Random.Range(1, dataCount);
         MailMessageDate data = Boot.Instance.SendMailMessageConfigData.GetCommomDate(i);
-        string result = data.Message;
-        return result;
+        return data.Message;
     }
 
     public SendMailRequest BaseInfoToSendMailInfo(BaseInfo _binfo)
@@ -1608,8 +1607,7 @@ public class TaskAndMailUIControl : UIBase
     //邮件发送内容
     public string GetInputMsg()
     {
-        string msg = _ui.SendMailContent.value;
-        return msg;
+        return _ui.SendMailContent.value;
     }
 
     //每日签到

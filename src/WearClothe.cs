@@ -94,7 +94,7 @@ public class WearClothe
         //获取模型身上的Skin组件
         SkinnedMeshRenderer targetSmr = character.transform.FindChild(name).GetComponent<SkinnedMeshRenderer>();
         //获取装备身上的Skin组件
-        SkinnedMeshRenderer sourceSmr = data[name][(string)item].GetComponent<SkinnedMeshRenderer>();
+        SkinnedMeshRenderer sourceSmr = data[name][item].GetComponent<SkinnedMeshRenderer>();
         //装备与新的身体骨骼数量不相等  要从新生成并匹配名字
         List<Transform> bons = new List<Transform>();
 
