@@ -110,17 +110,17 @@ public class DailyTaskUIItem : MonoBehaviour
     //设置领取或领取完成状态
     public void SetState(telnorix.proto.msg.TaskData vDta)
     {// 1未接取 2已接取  3已完成 4已领取
-        if (vDta.state == 3)//完成状态
+        if (vDta.state == GlobalConst.TASKSTATE_FINISH)//完成状态
         {
             GetAwardButtonUIButton.SetActive(true);
             TakeOffAwardButtonUIButton.SetActive(false);
         }
-        else if (vDta.state == 2)//接取状态
+        else if (vDta.state == GlobalConst.TASKSTATE_UNFINISH)//接取状态
         {
             GetAwardButtonUIButton.SetActive(false);
             TakeOffAwardButtonUIButton.SetActive(true);
         }
-        else if (vDta.state == 4)//已领取
+        else if (vDta.state == GlobalConst.TASKSTATE_FINISHANDRECEIVE)//已领取
         {
             GetAwardButtonUIButton.SetActive(false);
             TakeOffAwardButtonUIButton.SetActive(true);

@@ -381,10 +381,10 @@ public class FashionUIControl : UIBase
 		}
 		else
 		{
-			if(Singleton<MainPlayer>.Instance.Gender == 0)
-				Singleton<FashionModule>.Instance.TakeOffAvatar(1);
+			if(Singleton<MainPlayer>.Instance.Gender == GlobalConst.GENDER_FEMALE)
+				Singleton<FashionModule>.Instance.TakeOffAvatar(GlobalConst.MODELTYPE_FEMALEHAIR);
 			else
-				Singleton<FashionModule>.Instance.TakeOffAvatar(3);
+				Singleton<FashionModule>.Instance.TakeOffAvatar(GlobalConst.MODELTYPE_MALEHAIR);
 			Singleton<FashionModule>.Instance.AttAlter.GetShopAvatarAttrubute();
 		}
 	}
@@ -405,10 +405,10 @@ public class FashionUIControl : UIBase
 		}
 		else
 		{
-			if(Singleton<MainPlayer>.Instance.Gender == 0)
-				Singleton<FashionModule>.Instance.TakeOffAvatar(2);
+			if(Singleton<MainPlayer>.Instance.Gender == GlobalConst.GENDER_FEMALE)
+				Singleton<FashionModule>.Instance.TakeOffAvatar(GlobalConst.MODELTYPE_FEMALEBODY);
 			else
-				Singleton<FashionModule>.Instance.TakeOffAvatar(4);
+				Singleton<FashionModule>.Instance.TakeOffAvatar(GlobalConst.MODELTYPE_MALEBODY);
 			Singleton<FashionModule>.Instance.AttAlter.GetShopAvatarAttrubute();
 		}
 	}
@@ -419,36 +419,36 @@ public class FashionUIControl : UIBase
 	public void EquipmentAvatar3(GameObject button)
 	{
 		Singleton<MyChestModule>.Instance.RemoveTryOnList(11);
-		Singleton<FashionModule>.Instance.TakeOffAvatar(11);
+		Singleton<FashionModule>.Instance.TakeOffAvatar(GlobalConst.MODELTYPE_HAT);
 		Singleton<FashionModule>.Instance.AttAlter.GetShopAvatarAttrubute();
 	}
 	public void EquipmentAvatar4(GameObject button)
 	{
 		Singleton<MyChestModule>.Instance.RemoveTryOnList(15);
-		Singleton<FashionModule>.Instance.TakeOffAvatar(15);
+		Singleton<FashionModule>.Instance.TakeOffAvatar(GlobalConst.MODELTYPE_GLASSES);
 		Singleton<FashionModule>.Instance.AttAlter.GetShopAvatarAttrubute();
 	}
 	public void EquipmentAvatar5(GameObject button){
 		Singleton<MyChestModule>.Instance.RemoveTryOnList(16);
-		Singleton<FashionModule>.Instance.TakeOffAvatar(16);
+		Singleton<FashionModule>.Instance.TakeOffAvatar(GlobalConst.MODELTYPE_DICE);
 		Singleton<FashionModule>.Instance.AttAlter.GetShopAvatarAttrubute();
 	}
 	public void EquipmentAvatar6(GameObject button)
 	{
 		Singleton<MyChestModule>.Instance.RemoveTryOnList(14);
-		Singleton<FashionModule>.Instance.TakeOffAvatar(14);
+		Singleton<FashionModule>.Instance.TakeOffAvatar(GlobalConst.MODELTYPE_HALO);
 		Singleton<FashionModule>.Instance.AttAlter.GetShopAvatarAttrubute();
 	}
 	public void EquipmentAvatar7(GameObject button)
 	{
 		Singleton<MyChestModule>.Instance.RemoveTryOnList(12);
-		Singleton<FashionModule>.Instance.TakeOffAvatar(12);
+		Singleton<FashionModule>.Instance.TakeOffAvatar(GlobalConst.MODELTYPE_WING);
 		Singleton<FashionModule>.Instance.AttAlter.GetShopAvatarAttrubute();
 	}
 	public void EquipmentAvatar8(GameObject button)
 	{
 		Singleton<MyChestModule>.Instance.RemoveTryOnList(13);
-		Singleton<FashionModule>.Instance.TakeOffAvatar(13);
+		Singleton<FashionModule>.Instance.TakeOffAvatar(GlobalConst.MODELTYPE_BG);
 		Singleton<FashionModule>.Instance.AttAlter.GetShopAvatarAttrubute();
 	}
 	/// <summary>

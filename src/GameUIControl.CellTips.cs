@@ -541,8 +541,8 @@ public partial class GameUIControl : UIBase
             _ui._prisonEscapeMoneyShade.gameObject.SetActive(false);
         }
 
-        // Only card id 30038 enables the card escape, and the sprite is switched to match.
-        if (player.GamePlayerData.MyCardID != 30038)
+        // Only the escape card enables the card escape, and the sprite is switched to match.
+        if (player.GamePlayerData.MyCardID != GlobalConst.ID_ESCAPECARD)
         {
             _ui._prisonEscapeCardShade.gameObject.SetActive(true);
             _ui._prisonEscapeCardTex.spriteName = "taopao02";

@@ -121,12 +121,12 @@ public class MajorObjectivesUIItem : MonoBehaviour
     {
         // State 3 shows the claim button and state 2 the other one; any other state leaves both as
         // they were.
-        if (vDta.state == 3)
+        if (vDta.state == GlobalConst.TASKSTATE_FINISH)
         {
             this.GetAwardButtonUIButton.SetActive(true);
             this.TakeOffAwardButtonUIButton.SetActive(false);
         }
-        else if (vDta.state == 2)
+        else if (vDta.state == GlobalConst.TASKSTATE_UNFINISH)
         {
             this.GetAwardButtonUIButton.SetActive(false);
             this.TakeOffAwardButtonUIButton.SetActive(true);

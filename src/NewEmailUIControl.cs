@@ -1164,7 +1164,7 @@ public class NewEmailUIControl : UIBase
         _ui.BuyPageObj.SetActive(true);
         // The buy limit keeps the total at 999 or fewer. For example, with 120 flowers owned, at
         // most 879 can be bought.
-        _ui.BuyFlowerNumber.MaxNum = 999 - (int)Singleton<MainPlayer>.Instance.SurplusFlower;
+        _ui.BuyFlowerNumber.MaxNum = GlobalConst.FLOWER_MAXNUMBER - (int)Singleton<MainPlayer>.Instance.SurplusFlower;
 
     }
 

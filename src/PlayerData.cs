@@ -173,7 +173,7 @@ public class PlayerData{
         MyCardID = 0;
             switch (syncPlayerUseCard.item_id)
             {
-                case 30035:
+                case GlobalConst.ID_DEFENSECARD:
                     if(Singleton<GameModule>.Instance.GMap.GetCeil(syncPlayerUseCard.land_id).Style==CeilStyle.City)
                     {
                         CityAction mcity=Singleton<GameModule>.Instance.GMap.GetCeil(syncPlayerUseCard.land_id).Action as CityAction;
@@ -202,7 +202,7 @@ public class PlayerData{
                     }
 
                     break;
-                case 30036:
+                case GlobalConst.ID_PROTECTCARD:
                     
                     if (Singleton<GameModule>.Instance.GMap.GetCeil(syncPlayerUseCard.land_id).Style == CeilStyle.City)
                     {
@@ -235,7 +235,7 @@ public class PlayerData{
                         MonoSingleton<HintManager>.Instance.AddHintStr("玩家使用天使卡");
                     }
                     break;
-                case 30037:
+                case GlobalConst.ID_DISCOUNTCARD:
                     // Discount applies to city, revenue and park squares; other styles are left
                     // untouched.
                     if (Singleton<GameModule>.Instance.GMap.GetCeil(syncPlayerUseCard.land_id).Style == CeilStyle.City)
@@ -263,7 +263,7 @@ public class PlayerData{
                         mpark.Discount();
                     }
                     break;
-                case 30038:
+                case GlobalConst.ID_ESCAPECARD:
                     //这里使用的是赛车卡
 
                     break;
