@@ -1051,20 +1051,20 @@ GamePlayerData.PlayerName));
             {
                 TargetID %= 32;
             }
-            int empersSt = 0;
+            int steps = 0;
             if (TargetID > GetCurrentId())
             {
-                empersSt = TargetID - GetCurrentId();
+                steps = TargetID - GetCurrentId();
             }
             else
             {
                 // This is the forward distance with wrap. From 30 to 3 it is 32 + 3 - 30 = 5, and
                 // a full lap from the same square gives 32.
-                empersSt = 32 + TargetID - GetCurrentId();
+                steps = 32 + TargetID - GetCurrentId();
             }
             // Moves of more than 8 squares run at factor 2, doubling both walk clip speed and
             // travel rate. From 5 to 20 is 15 squares, so the factor is 2.
-            if (empersSt > 8)
+            if (steps > 8)
             {
                 mMoveSpeedFactor = 2;
             }
@@ -1081,16 +1081,16 @@ GamePlayerData.PlayerName));
             {
                 TargetID %= 32;
             }
-            int empersSt = 0;
+            int steps = 0;
             if (TargetID > GetCurrentId())
             {
-                empersSt = TargetID - GetCurrentId();
+                steps = TargetID - GetCurrentId();
             }
             else
             {
-                empersSt = 32 + TargetID - GetCurrentId();
+                steps = 32 + TargetID - GetCurrentId();
             }
-            if (empersSt > 8)
+            if (steps > 8)
             {
                 mMoveSpeedFactor = 2;
             }
@@ -1108,16 +1108,16 @@ GamePlayerData.PlayerName));
             {
                 TargetID %= 32;
             }
-            int empersSt = 0;
+            int steps = 0;
             if (TargetID > GetCurrentId())
             {
-                empersSt = TargetID - GetCurrentId();
+                steps = TargetID - GetCurrentId();
             }
             else
             {
-                empersSt = 32 + TargetID - GetCurrentId();
+                steps = 32 + TargetID - GetCurrentId();
             }
-            if (empersSt > 8)
+            if (steps > 8)
             {
                 mMoveSpeedFactor = 2;
             }
