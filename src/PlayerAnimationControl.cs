@@ -16,7 +16,6 @@ public class PlayerAnimationControl
    int anicount = 8;
    int Currentani = 0;
    bool AnoLoop = true;
-   int loopVersion = 0;
 
    /// <summary>
    /// 播放角色的动作
@@ -65,7 +64,6 @@ public class PlayerAnimationControl
         switch(aniType)
         {
             case "idle":
-                loopVersion++;
                 PlayerIdleAni();
                 break;
         }
@@ -102,12 +100,9 @@ public class PlayerAnimationControl
         {
             // Next step is timed to the clip's length; with a null animation no timer is added and
             // the loop stops here.
-            int version = loopVersion;
-            Assets.Script.Common.Scheduler.Instance.AddTimer(this.animation[this.MainCurrentAnimation].length, false, () =>
-            {
-                if (version == loopVersion)
-                    PlayerIdleAni();
-            });
+            // A pending step is dropped first, so a restart keeps one chain.
+            Assets.Script.Common.Scheduler.Instance.RemoveTimer(this.PlayerIdleAni);
+            Assets.Script.Common.Scheduler.Instance.AddTimer(this.animation[this.MainCurrentAnimation].length, false, this.PlayerIdleAni);
         }
     }
 }
