@@ -1614,7 +1614,6 @@ public class TaskAndMailUIControl : UIBase
     void signInUIButtonPage(GameObject go)
     {
         ShowMailPage = false;
-        DestorySignItems();
         UpdateSignInItem();
         // Sign-in items are rebuilt from local config before the type 4 reply arrives, so
         // sign_times may still hold the earlier value.

@@ -743,7 +743,6 @@ public class TaskUIControl : UIBase
     /// </summary>
     private void signInUIButtonPage(GameObject go)
     {
-        DestorySignItems();
         this.UpdateSignInItem();
         Singleton<TaskAndMailMoudle>.Instance.TaskAndMailnetwork.SendTaskInfoReq(4);
     }
