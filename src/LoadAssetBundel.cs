@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using System.IO;
 /// <summary>
 /// 加载UnitWebdate 加载資源
 /// </summary>
@@ -24,13 +23,6 @@ public class LoadAssetBundel : Singleton<LoadAssetBundel>
         // "_1.0.unity3d" suffix is fixed.
         string realpatch = PathURL + prefabname + "_1.0.unity3d";
         UnityEngine.Object result = null;
-
-        // A missing local file returns null. Nothing is cached for it, so the check runs again on every
-        // call. URL paths skip this check.
-        if (!realpatch.Contains("://") && File.Exists(realpatch) == false)
-        {
-            return result;
-        }
 
         if (_resourceList.ContainsKey(realpatch))
             _resourceList.TryGetValue(realpatch, out result);
