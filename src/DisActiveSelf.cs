@@ -18,9 +18,6 @@ public class DisActiveSelf : MonoBehaviour
 
     private IEnumerator Setfalse()
     {
-        // Set at coroutine start, so DisActive only restarts the delay when no hide is pending.
-        _disActive = true;
-
         yield return new WaitForSeconds(DurationTime);
         gameObject.SetActive(false);
     }
@@ -29,6 +26,8 @@ public class DisActiveSelf : MonoBehaviour
     {
         if (_disActive == false && gameObject.activeSelf)
         {
+            // Set here, not by the hide OnEnable starts, so DisActive restarts the delay once per enable.
+            _disActive = true;
             // Stops the pending hide so two coroutines never race to hide the object.
             StopAllCoroutines();
             StartCoroutine(Setfalse());

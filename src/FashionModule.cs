@@ -393,7 +393,7 @@ public partial class FashionModule
             for (int i = NeedClothingItemLineNumber - 1; i > 4; i--)
             {
                 string Special = "items" + i;
-                Object.Destroy(Singleton<UISystem>.Instance.FashionUI._ui.FashionOtherItemsGril.gameObject.transform.Find(Special).gameObject);
+                Object.Destroy(Singleton<UISystem>.Instance.FashionUI._ui.FashionClothingItemsGril.gameObject.transform.Find(Special).gameObject);
                 NeedClothingItemLineNumber--;
             }
         }
