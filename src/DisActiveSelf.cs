@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Hides its object DurationTime seconds after each enable.
+/// Hides its object DurationTime seconds after each enable; DisActive restarts that delay once per enable.
 /// </summary>
 public class DisActiveSelf : MonoBehaviour
 {
